@@ -9,7 +9,7 @@ namespace com.zenmera.highlord {
     /// object from a ProtoReader, and each Write emits one to a ProtoWriter. Field numbers here are
     /// the wire contract, so changing one breaks data already written.
     /// </summary>
-    public sealed class ConfigSerializer : ProtoBuf.Meta.TypeModel {
+    public sealed partial class ConfigSerializer : ProtoBuf.Meta.TypeModel {
         /// <summary>
         /// Fills a PBInstanceNewConf from the reader and returns it. If no instance is passed, one
         /// is created on the first field seen, or at the end if the stream has no fields. The

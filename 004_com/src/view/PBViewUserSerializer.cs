@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using view;
-using VALRORIO.Data;
+using LBE.Data;
 using config;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -24,7 +24,7 @@ namespace view
       // Only the exact PBViewUser type is accepted. A subclass instance throws here instead of
       // being written as its base type and losing its extra members.
       if (!object.ReferenceEquals((object) value.GetType(), (object) typeof (PBViewUser)))
-        TypeModel.ThrowUnexpectedSubtype(typeof (PBViewUser), value.GetType());
+        throw new InvalidOperationException("Unexpected sub-type: " + value.GetType().FullName);
       // For repeated message fields, each element gets its own field header and length-prefixed
       // body. A null list and an empty list both produce no bytes, so the reader cannot tell them
       // apart.

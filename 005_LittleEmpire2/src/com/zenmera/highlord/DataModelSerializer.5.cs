@@ -54,7 +54,7 @@ namespace com.zenmera.highlord
 				// its decoding is defined in that helper. The list stays contiguous, and the
 				// helper holds the place between the raid instance fight and prepare groups.
 				case 524:
-					return this._524(obj, protoReader);
+					return _524(obj, protoReader);
 				case 525:
 					return rpc.PBRaidInstancePrepareMessageSerializer.Read((rpc.PBRaidInstancePrepareMessage)obj, protoReader);
 				case 526:
@@ -126,7 +126,7 @@ namespace com.zenmera.highlord
 				// message and its request are therefore not adjacent here, so the three-in-a-row
 				// pattern cannot be used to work out indexes for this group.
 				case 557:
-					return this._557(obj, protoReader);
+					return _557(obj, protoReader);
 				case 558:
 					return rpc.PBResortBagMessagePBRequestSerializer.Read((rpc.PBResortBagMessage.PBRequest)obj, protoReader);
 				case 559:
@@ -134,7 +134,7 @@ namespace com.zenmera.highlord
 				// The index after the bag response goes through a helper method like 557. Both
 				// indexes are kept so the sacrifice-hero group still begins at 561.
 				case 560:
-					return this._560(obj, protoReader);
+					return _560(obj, protoReader);
 				case 561:
 					return rpc.PBSacrificeHeroMessageSerializer.Read((rpc.PBSacrificeHeroMessage)obj, protoReader);
 				case 562:
@@ -256,7 +256,7 @@ namespace com.zenmera.highlord
 				// Index 617 lies between PBActivityConf at 616 and its nested PBEntry at 618, and
 				// goes through a helper method.
 				case 617:
-					return this._617(obj, protoReader);
+					return _617(obj, protoReader);
 				case 618:
 					return userconfigs.PBActivityConfPBEntrySerializer.Read((userconfigs.PBActivityConf.PBEntry)obj, protoReader);
 				case 619:
@@ -270,7 +270,7 @@ namespace com.zenmera.highlord
 				// A helper method decodes this index, placed between PBMailConf at 622 and
 				// PBMailLanguageConf at 624.
 				case 623:
-					return this._623(obj, protoReader);
+					return _623(obj, protoReader);
 				case 624:
 					return userconfigs.PBMailLanguageConfSerializer.Read((userconfigs.PBMailLanguageConf)obj, protoReader);
 				case 625:
@@ -280,11 +280,11 @@ namespace com.zenmera.highlord
 				// Indexes 627, 628 and 629 all go through helper methods, ahead of
 				// PBMysterySummonConf at 630.
 				case 627:
-					return this._627(obj, protoReader);
+					return _627(obj, protoReader);
 				case 628:
-					return this._628(obj, protoReader);
+					return _628(obj, protoReader);
 				case 629:
-					return this._629(obj, protoReader);
+					return _629(obj, protoReader);
 				case 630:
 					return userconfigs.PBMysterySummonConfSerializer.Read((userconfigs.PBMysterySummonConf)obj, protoReader);
 				// From 631 the indexes move to view records. PBBattleResultMessage keeps its
@@ -304,13 +304,13 @@ namespace com.zenmera.highlord
 				// Index 637 goes through a helper method, between PBViewAlliance at 636 and
 				// PBViewAllianceInstance at 638.
 				case 637:
-					return this._637(obj, protoReader);
+					return _637(obj, protoReader);
 				case 638:
 					return view.PBViewAllianceInstanceSerializer.Read((view.PBViewAllianceInstance)obj, protoReader);
 				// Index 639 is the last one this method handles. An index one past it already
 				// falls to the default.
 				case 639:
-					return this._639(obj, protoReader);
+					return _639(obj, protoReader);
 				// An unknown index returns null and throws nothing. Callers must treat null as
 				// "not handled here" and never as an empty decoded object.
 				default:

@@ -252,7 +252,7 @@ namespace com.zenmera.highlord {
         /// Picks the routine that reads the message type with key num. Each Deserialize0 to
         /// Deserialize5 routine covers one group of 128 consecutive keys.
         /// </summary>
-        public override object Deserialize(int num, object obj, ProtoReader protoReader) {
+        protected override object Deserialize(int num, object obj, ProtoReader protoReader) {
             int key=num;
             // Integer division picks the group. For example, key 300 gives 300 / 128 = 2 and goes
             // to Deserialize2, and key 127 gives 0. C# division truncates toward zero, so keys

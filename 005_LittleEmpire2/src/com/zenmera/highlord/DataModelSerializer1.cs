@@ -242,7 +242,7 @@ namespace com.zenmera.highlord
 		/// Maps a runtime type to its numeric key. Only an exact entry in knownTypes matches, so a
 		/// subclass or proxy type that is not registered itself gets -1, not its base type's key.
 		/// </summary>
-		public override int GetKeyImpl(Type type) {
+		protected override int GetKeyImpl(Type type) {
 			int value;
 			if (knownTypes.TryGetValue(type, out value)) {
 				return value;
@@ -251,7 +251,7 @@ namespace com.zenmera.highlord
 			// type.
 			return -1;
 		}
-		public override void Serialize(int num, object obj, ProtoBuf.ProtoWriter protoWriter) {
+		protected override void Serialize(int num, object obj, ProtoBuf.ProtoWriter protoWriter) {
 			// The key is copied once and the copy is passed to whichever group method is chosen,
 			// so each group method gets the same key it would get from the caller.
 			int num2 = num;

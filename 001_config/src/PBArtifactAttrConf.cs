@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+
+namespace config
+{
+	[Serializable, ProtoContract(Name="PBArtifactAttrConf")]
+	public class PBArtifactAttrConf
+	{
+		[ProtoMember(1, Name="attrType")]
+		public int attrType { get; set; }
+
+		[ProtoMember(2, Name="extra")]
+		public int extra { get; set; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using ProtoBuf;
+
+namespace config
+{
+	[Serializable, ProtoContract(Name="PBLotteryType")]
+	public class PBLotteryType
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace config
+{
+	public class PBNewerTaskPatternConfSerializer : PBSer<PBNewerTaskPatternConf>
+	{
+	}
+}

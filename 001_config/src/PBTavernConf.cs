@@ -1,0 +1,18 @@
+using System;
+using ProtoBuf;
+
+namespace config
+{
+	[Serializable, ProtoContract(Name="PBTavernConf")]
+	public class PBTavernConf
+	{
+		[ProtoMember(1, Name="cost")]
+		public int cost { get; set; }
+
+		[ProtoMember(2, Name="maxDailyCount")]
+		public int maxDailyCount { get; set; }
+
+		[ProtoMember(3, Name="tenCost")]
+		public int tenCost { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace userconfigs
+{
+	public class PBActivityConfPBActivityTypeSerializer : PBEnumSer<PBActivityConf.PBActivityType>
+	{
+	}
+}

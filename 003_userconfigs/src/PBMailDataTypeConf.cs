@@ -1,0 +1,11 @@
+using System;
+using ProtoBuf;
+
+namespace userconfigs
+{
+	[ProtoContract(Name="PBMailDataTypeConf")]
+	public enum PBMailDataTypeConf
+	{
+
+	}
+}

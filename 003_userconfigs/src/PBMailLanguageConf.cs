@@ -1,0 +1,10 @@
+using System;
+using ProtoBuf;
+
+namespace userconfigs
+{
+	[Serializable, ProtoContract(Name="PBMailLanguageConf")]
+	public class PBMailLanguageConf
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace com.zenmera.highlordserver.proto.chat
+{
+	public class PBChatListServerSessionsMessagePBResponseSerializer : PBSer<PBChatListServerSessionsMessage.PBResponse>
+	{
+	}
+}

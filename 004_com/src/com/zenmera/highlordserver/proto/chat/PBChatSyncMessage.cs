@@ -1,0 +1,19 @@
+using System;
+using ProtoBuf;
+
+namespace com.zenmera.highlordserver.proto.chat
+{
+	[Serializable, ProtoContract(Name="PBChatSyncMessage")]
+	public class PBChatSyncMessage
+	{
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="ActivityParams")]
+	public class ActivityParams
+	{
+	}
+}

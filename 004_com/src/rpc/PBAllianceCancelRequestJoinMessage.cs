@@ -1,0 +1,22 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBAllianceCancelRequestJoinMessage")]
+	public class PBAllianceCancelRequestJoinMessage
+	{
+		[ProtoMember(1, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

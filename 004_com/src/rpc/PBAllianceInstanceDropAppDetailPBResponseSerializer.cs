@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace rpc
+{
+	public class PBAllianceInstanceDropAppDetailPBResponseSerializer : PBSer<PBAllianceInstanceDropAppDetail.PBResponse>
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBAllianceInstanceFight")]
+	public class PBAllianceInstanceFight
+	{
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+
+		[ProtoContract(Name="PBResultType")]
+		public enum PBResultType
+		{
+
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBAllianceShopExchangeMessage")]
+	public class PBAllianceShopExchangeMessage
+	{
+		[ProtoMember(1, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(2, Name="request")]
+		public PBAllianceShopExchangeMessage.PBRequest request { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+			[ProtoMember(1, Name="gid")]
+			public int gid { get; set; }
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

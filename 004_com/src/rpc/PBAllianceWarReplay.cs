@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBAllianceWarReplay")]
+	public class PBAllianceWarReplay
+	{
+		[ProtoMember(1, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(2, Name="response")]
+		public PBAllianceWarReplay.PBResponse response { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+			[ProtoMember(1, Name="attack")]
+			public int attack { get; set; }
+
+			[ProtoMember(2, Name="defence")]
+			public int defence { get; set; }
+
+			[ProtoMember(3, Name="playback")]
+			public global::LBE.Data.PlaybackData playback { get; set; }
+		}
+	}
+}

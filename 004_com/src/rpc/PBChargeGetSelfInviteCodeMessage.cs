@@ -1,0 +1,29 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBChargeGetSelfInviteCodeMessage")]
+	public class PBChargeGetSelfInviteCodeMessage
+	{
+		[ProtoMember(1, Name="request")]
+		public PBChargeGetSelfInviteCodeMessage.PBRequest request { get; set; }
+
+		[ProtoMember(2, Name="response")]
+		public PBChargeGetSelfInviteCodeMessage.PBResponse response { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+			[ProtoMember(1, Name="activityId")]
+			public int activityId { get; set; }
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+			[ProtoMember(1, Name="inviteCode")]
+			public string inviteCode { get; set; }
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace rpc
+{
+	public class PBCompleteTutorialMessagePBResponseSerializer : PBSer<PBCompleteTutorialMessage.PBResponse>
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBEvolveHeroMessage")]
+	public class PBEvolveHeroMessage
+	{
+		[ProtoMember(1, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(2, Name="request")]
+		public PBEvolveHeroMessage.PBRequest request { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+			[ProtoMember(1, Name="heroGid")]
+			public int heroGid { get; set; }
+
+			[ProtoMember(2, Name="nextStar")]
+			public int nextStar { get; set; }
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBFriendAddBlackMessage")]
+	public class PBFriendAddBlackMessage
+	{
+		[ProtoMember(1, Name="request")]
+		public PBFriendAddBlackMessage.PBRequest request { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+			[ProtoMember(1, Name="friendId")]
+			public long friendId { get; set; }
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBGetNewerTaskRewardMessage")]
+	public class PBGetNewerTaskRewardMessage
+	{
+		[ProtoMember(1, Name="request")]
+		public PBGetNewerTaskRewardMessage.PBRequest request { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+			[ProtoMember(1, Name="taskGid")]
+			public int taskGid { get; set; }
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+
+namespace rpc
+{
+	[Serializable, ProtoContract(Name="PBGetPVPTopRankMessage")]
+	public class PBGetPVPTopRankMessage
+	{
+		[ProtoMember(1, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(2, Name="response")]
+		public PBGetPVPTopRankMessage.PBResponse response { get; set; }
+
+		[Serializable, ProtoContract(Name="PBRequest")]
+		public class PBRequest
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBResponse")]
+		public class PBResponse
+		{
+			[ProtoMember(1, Name="topRankItems")]
+			public List<global::view.PBViewPVPRankItem> topRankItems { get; set; } = new List<global::view.PBViewPVPRankItem>();
+		}
+	}
+}

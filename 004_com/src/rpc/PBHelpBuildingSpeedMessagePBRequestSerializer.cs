@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace rpc
+{
+	public class PBHelpBuildingSpeedMessagePBRequestSerializer : PBSer<PBHelpBuildingSpeedMessage.PBRequest>
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace rpc
+{
+	public class PBInstanceSweepMessagePBResponseSerializer : PBSer<PBInstanceSweepMessage.PBResponse>
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using ProtoBuf;
+
+namespace view
+{
+	[Serializable, ProtoContract(Name="PBViewAllianceSimple")]
+	public class PBViewAllianceSimple
+	{
+		[ProtoContract(Name="AllianceWarStatus")]
+		public enum AllianceWarStatus
+		{
+
+		}
+	}
+}

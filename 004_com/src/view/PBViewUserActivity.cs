@@ -1,0 +1,49 @@
+using System;
+using ProtoBuf;
+
+namespace view
+{
+	[Serializable, ProtoContract(Name="PBViewUserActivity")]
+	public class PBViewUserActivity
+	{
+		[ProtoMember(1, Name="actitityType")]
+		public int actitityType { get; set; }
+
+		[ProtoMember(2, Name="activityId")]
+		public int activityId { get; set; }
+
+		[ProtoMember(3, Name="data")]
+		public int data { get; set; }
+
+		[ProtoMember(4, Name="otherView")]
+		public int otherView { get; set; }
+
+		[ProtoMember(5, Name="value1")]
+		public int value1 { get; set; }
+
+		[ProtoMember(6, Name="value2")]
+		public int value2 { get; set; }
+
+		[ProtoMember(7, Name="value3")]
+		public int value3 { get; set; }
+
+		[ProtoMember(8, Name="value4")]
+		public int value4 { get; set; }
+
+		[Serializable, ProtoContract(Name="PBActivityOtherView")]
+		public class PBActivityOtherView
+		{
+		}
+
+		[Serializable, ProtoContract(Name="PBUserExtendData")]
+		public class PBUserExtendData
+		{
+			[Serializable, ProtoContract(Name="PBUserActivityEntry")]
+			public class PBUserActivityEntry
+			{
+				[ProtoMember(1, Name="valueString")]
+				public int valueString { get; set; }
+			}
+		}
+	}
+}

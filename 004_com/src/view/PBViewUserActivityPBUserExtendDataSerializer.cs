@@ -1,0 +1,8 @@
+using com.zenmera.highlord;
+
+namespace view
+{
+	public class PBViewUserActivityPBUserExtendDataSerializer : PBSer<PBViewUserActivity.PBUserExtendData>
+	{
+	}
+}

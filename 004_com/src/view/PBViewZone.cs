@@ -1,0 +1,10 @@
+using System;
+using ProtoBuf;
+
+namespace view
+{
+	[Serializable, ProtoContract(Name="PBViewZone")]
+	public class PBViewZone
+	{
+	}
+}
