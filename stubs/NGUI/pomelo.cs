@@ -1,4 +1,8 @@
-// Stand-in for the pomelo client library: only its namespace, which DataModelSerializer.9.cs imports.
+// Stand-in for the pomelo client library: its namespace only, which DataModelSerializer.9.cs imports;
+// a namespace is seen from another assembly only when it holds a type.
 namespace pomelo
 {
+	internal class pomelo
+	{
+	}
 }
