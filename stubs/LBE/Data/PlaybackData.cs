@@ -19,5 +19,14 @@ namespace LBE.Data
 
 		[ProtoMember(4, Name="versionId")]
 		public int versionId { get; set; }
+
+		[ProtoMember(5, Name="configVersionId")]
+		public int configVersionId { get; set; }
+
+		[ProtoMember(6, Name="constrainData")]
+		public List<int> constrainData { get; set; } = new List<int>();
+
+		[ProtoMember(7, Name="manipulationData")]
+		public List<int> manipulationData { get; set; } = new List<int>();
 	}
 }

@@ -1,0 +1,13 @@
+// Stand-in for TweenPosition (NGUI): tweens the local position from 'from' to 'to'.
+using UnityEngine;
+
+public class TweenPosition : UITweener
+{
+    public Vector3 from;
+    public Vector3 to;
+
+    protected override void OnUpdate(float factor)
+    {
+        transform.localPosition = from + (to - from) * factor;
+    }
+}

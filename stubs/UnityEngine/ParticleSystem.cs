@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.ParticleSystem (Unity engine): a particle effect; nothing is drawn.
+namespace UnityEngine
+{
+    public class ParticleSystem : Component
+    {
+    }
+}
