@@ -7,7 +7,7 @@ namespace config
 	public class PBArtifactAttrConf
 	{
 		[ProtoMember(1, Name="attrType")]
-		public int attrType { get; set; }
+		public PBAbilityType attrType { get; set; }
 
 		[ProtoMember(2, Name="extra")]
 		public int extra { get; set; }

@@ -15,6 +15,12 @@ namespace config
 		[ProtoMember(3, Name="type")]
 		public int type { get; set; }
 
+		[ProtoMember(4, Name="gid")]
+		public int gid { get; set; }
+
+		[ProtoMember(5, Name="artifactGid")]
+		public int artifactGid { get; set; }
+
 		[ProtoContract(Name="PBArtifactFragmentType")]
 		public enum PBArtifactFragmentType
 		{

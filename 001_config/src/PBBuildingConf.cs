@@ -11,5 +11,14 @@ namespace config
 
 		[ProtoMember(2, Name="width")]
 		public int width { get; set; }
+
+		[ProtoMember(3, Name="type")]
+		public int type { get; set; }
+
+		[ProtoMember(4, Name="openLevel")]
+		public int openLevel { get; set; }
+
+		[ProtoMember(5, Name="maxCount")]
+		public int maxCount { get; set; }
 	}
 }

@@ -11,5 +11,8 @@ namespace config
 
 		[ProtoMember(2, Name="icon")]
 		public string icon { get; set; }
+
+		[ProtoMember(3, Name="gid")]
+		public int gid { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace config
@@ -7,6 +8,6 @@ namespace config
 	public class PBEquipEnhanceConf
 	{
 		[ProtoMember(1, Name="enhanceGold")]
-		public int enhanceGold { get; set; }
+		public List<int> enhanceGold { get; set; } = new List<int>();
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace config
@@ -7,7 +8,7 @@ namespace config
 	public class PBGlobalConf
 	{
 		[ProtoMember(1, Name="arenaRefreshMojo")]
-		public int arenaRefreshMojo { get; set; }
+		public List<int> arenaRefreshMojo { get; set; } = new List<int>();
 
 		[ProtoMember(2, Name="autoSkillLevel")]
 		public int autoSkillLevel { get; set; }
@@ -43,7 +44,7 @@ namespace config
 		public int joinLeagueNeedLevel { get; set; }
 
 		[ProtoMember(13, Name="loopActivity")]
-		public int loopActivity { get; set; }
+		public bool loopActivity { get; set; }
 
 		[ProtoMember(14, Name="masteryLevel")]
 		public int masteryLevel { get; set; }

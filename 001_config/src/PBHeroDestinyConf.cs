@@ -10,9 +10,18 @@ namespace config
 		public int att1Value { get; set; }
 
 		[ProtoMember(2, Name="attr1Type")]
-		public int attr1Type { get; set; }
+		public PBAbilityType attr1Type { get; set; }
 
 		[ProtoMember(3, Name="quality")]
 		public int quality { get; set; }
+
+		[ProtoMember(4, Name="level")]
+		public int level { get; set; }
+
+		[ProtoMember(5, Name="needStar")]
+		public int needStar { get; set; }
+
+		[ProtoMember(6, Name="needGold")]
+		public int needGold { get; set; }
 	}
 }

@@ -3,8 +3,9 @@ using ProtoBuf;
 
 namespace config
 {
-	[Serializable, ProtoContract(Name="PBLotteryType")]
-	public class PBLotteryType
+	[ProtoContract(Name="PBLotteryType")]
+	public enum PBLotteryType
 	{
+		WARRIOR = LittleEmpire2.GameLogic.DataSystem.DataSysMgr.DATASYS_WARRIOR
 	}
 }

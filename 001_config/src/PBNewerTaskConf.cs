@@ -8,7 +8,7 @@ namespace config
 	public class PBNewerTaskConf
 	{
 		[ProtoMember(1, Name="conditionList")]
-		public int conditionList { get; set; }
+		public PBNewerTaskConf.PBConditionList conditionList { get; set; }
 
 		[ProtoMember(2, Name="gid")]
 		public int gid { get; set; }
@@ -17,9 +17,19 @@ namespace config
 		public List<PBConfReward> rewards { get; set; } = new List<PBConfReward>();
 
 		[ProtoMember(4, Name="target")]
-		public int target { get; set; }
+		public string target { get; set; }
 
 		[ProtoMember(5, Name="taskLink")]
 		public int taskLink { get; set; }
+
+		[Serializable, ProtoContract(Name="PBConditionList")]
+		public class PBConditionList
+		{
+			[ProtoMember(1, Name="targetCount")]
+			public int targetCount { get; set; }
+
+			[ProtoMember(2, Name="condition")]
+			public List<int> condition { get; set; } = new List<int>();
+		}
 	}
 }

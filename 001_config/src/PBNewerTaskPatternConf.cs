@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace config
@@ -6,5 +7,10 @@ namespace config
 	[Serializable, ProtoContract(Name="PBNewerTaskPatternConf")]
 	public class PBNewerTaskPatternConf
 	{
+		[ProtoMember(1, Name="day")]
+		public int day { get; set; }
+
+		[ProtoMember(2, Name="taskGids")]
+		public List<int> taskGids { get; set; } = new List<int>();
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace config
@@ -14,5 +15,14 @@ namespace config
 			set { _dailyQuantity = value; dailyQuantitySpecified = true; }
 		}
 		public bool dailyQuantitySpecified { get; set; }
+
+		[ProtoMember(2, Name="gid")]
+		public int gid { get; set; }
+
+		[ProtoMember(3, Name="storeType")]
+		public int storeType { get; set; }
+
+		[ProtoMember(4, Name="mojoPrice")]
+		public List<int> mojoPrice { get; set; } = new List<int>();
 	}
 }

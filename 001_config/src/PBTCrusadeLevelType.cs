@@ -6,6 +6,6 @@ namespace config
 	[ProtoContract(Name="PBTCrusadeLevelType")]
 	public enum PBTCrusadeLevelType
 	{
-		TWO_MULTI_ONE = 0
+		TWO_MULTI_ONE = 2
 	}
 }

@@ -7,12 +7,15 @@ namespace config
 	public class PBTavernConf
 	{
 		[ProtoMember(1, Name="cost")]
-		public int cost { get; set; }
+		public PBConfReward cost { get; set; }
 
 		[ProtoMember(2, Name="maxDailyCount")]
 		public int maxDailyCount { get; set; }
 
 		[ProtoMember(3, Name="tenCost")]
-		public int tenCost { get; set; }
+		public PBConfReward tenCost { get; set; }
+
+		[ProtoMember(4, Name="type")]
+		public int type { get; set; }
 	}
 }

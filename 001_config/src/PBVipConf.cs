@@ -10,12 +10,15 @@ namespace config
 		public int airshipBattleCount { get; set; }
 
 		[ProtoMember(2, Name="autoSkill")]
-		public int autoSkill { get; set; }
+		public bool autoSkill { get; set; }
 
 		[ProtoMember(3, Name="canSweepRepeatedly")]
-		public int canSweepRepeatedly { get; set; }
+		public bool canSweepRepeatedly { get; set; }
 
 		[ProtoMember(4, Name="elitInstanceCount")]
 		public int elitInstanceCount { get; set; }
+
+		[ProtoMember(5, Name="vipLevel")]
+		public int vipLevel { get; set; }
 	}
 }

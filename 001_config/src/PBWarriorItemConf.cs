@@ -20,27 +20,48 @@ namespace config
 		public int mirror { get; set; }
 
 		[ProtoMember(5, Name="model")]
-		public int model { get; set; }
+		public string model { get; set; }
 
 		[ProtoMember(6, Name="nameId")]
-		public int nameId { get; set; }
+		public string nameId { get; set; }
 
 		[ProtoMember(7, Name="quality")]
 		public int quality { get; set; }
 
 		[ProtoMember(8, Name="recommendArt")]
-		public int recommendArt { get; set; }
+		public List<int> recommendArt { get; set; } = new List<int>();
 
 		[ProtoMember(9, Name="sfId")]
 		public int sfId { get; set; }
 
 		[ProtoMember(10, Name="texture")]
-		public int texture { get; set; }
+		public string texture { get; set; }
 
 		[ProtoMember(11, Name="type")]
 		public int type { get; set; }
 
 		[ProtoMember(12, Name="voice")]
 		public List<string> voice { get; set; } = new List<string>();
+
+		[ProtoMember(13, Name="width")]
+		public int width { get; set; }
+
+		[ProtoMember(14, Name="height")]
+		public int height { get; set; }
+
+		[ProtoMember(15, Name="buildingType")]
+		public int buildingType { get; set; }
+
+		[ProtoMember(16, Name="costGold")]
+		public int costGold { get; set; }
+
+		[ProtoMember(17, Name="costPopulation")]
+		public int costPopulation { get; set; }
+
+		[ProtoMember(18, Name="spendTime")]
+		public int spendTime { get; set; }
+
+		[ProtoMember(19, Name="upgradeGold")]
+		public int upgradeGold { get; set; }
 	}
 }

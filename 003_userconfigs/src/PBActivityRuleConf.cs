@@ -13,7 +13,7 @@ namespace userconfigs
 		public int id { get; set; }
 
 		[ProtoMember(3, Name="packageMessage")]
-		public int packageMessage { get; set; }
+		public PBGiftpackageConf packageMessage { get; set; }
 
 		[ProtoMember(4, Name="value1")]
 		public string value1 { get; set; }

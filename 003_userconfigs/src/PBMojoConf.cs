@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace userconfigs
@@ -6,5 +7,7 @@ namespace userconfigs
 	[Serializable, ProtoContract(Name="PBMojoConf")]
 	public class PBMojoConf
 	{
+		[ProtoMember(1, Name="prices")]
+		public List<PBMojoPriceConf> prices { get; set; } = new List<PBMojoPriceConf>();
 	}
 }

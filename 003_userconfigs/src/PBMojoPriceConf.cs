@@ -16,7 +16,7 @@ namespace userconfigs
 		public int gid { get; set; }
 
 		[ProtoMember(4, Name="itemId")]
-		public int itemId { get; set; }
+		public string itemId { get; set; }
 
 		[ProtoMember(5, Name="payMethod")]
 		public PBMojoPriceConf.PBPayMethod payMethod { get; set; }
@@ -25,7 +25,7 @@ namespace userconfigs
 		public PBMojoPriceConf.PBPaySubmethod paySubmethod { get; set; }
 
 		[ProtoMember(7, Name="usdPrice")]
-		public int usdPrice { get; set; }
+		public float usdPrice { get; set; }
 
 		[ProtoContract(Name="PBCurrencyCode")]
 		public enum PBCurrencyCode

@@ -7,7 +7,7 @@ using userconfigs;
 using view;
 using game;
 using LittleEmpire2;
-using LittleEmpire2.App;
+using static LittleEmpire2.App;
 using LittleEmpire2.Base.Brick;
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.Base;

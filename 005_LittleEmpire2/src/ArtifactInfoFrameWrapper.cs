@@ -11,7 +11,7 @@ using LittleEmpire2.UnityEx;
 using UnityEngine;
 using view;
 using config;
-using LotteryType = PBLotteryType;
+using LotteryType = config.PBLotteryType;
 using App = LittleEmpire2.App;
 
 /// <summary>
@@ -335,7 +335,7 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour
         if (targetHeroID != 0)
         {
             Logger.Log("Unloading artifact from hero: " + targetHeroID);
-            HttpMsgSender.Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)UnloadEquipmentReason.UnloadEquipmentBySelf, targetHeroID);
+            LittleEmpire2.GameLogic.HttpMsgSender.Http_HeroManagemnet_Sender.SendPBUnEquipHeroMessage((int)UnloadEquipmentReason.UnloadEquipmentBySelf, targetHeroID);
             App.Game.GUIFrameMgr.DeActive((int)FrameId.ARTIFACT_ENHANCE_CONFIRM_FRAME, false);
         }
         else

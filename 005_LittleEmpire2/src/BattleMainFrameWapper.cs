@@ -9,9 +9,9 @@ using LittleEmpire2.Base.Util;
 using LBE;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
-using LittleEmpire2.App.Game;
+using static LittleEmpire2.App.Game;
 using LittleEmpire2.Base.AssetsHelper;
-using LittleEmpire2.App;
+using static LittleEmpire2.App;
 using LittleEmpire2.UnityEx;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.PerformanceControl;
@@ -472,7 +472,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	}
 	public void ReaLCalulateFightCap()
 	{
-		var myCap = (GameStateMgr.ActiveState as Battle3DState).GetMyCurrentFightCap();
+		var myCap = (App.Game.GameStateMgr.ActiveState as Battle3DState).GetMyCurrentFightCap();
         FightCapLeft.gameObject.SetActive(true);
         FightCapLeft.text = myCap.ToString();
 
@@ -480,7 +480,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         // label.
         if (Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eInstance)
         {
-            SetRightFightCap((GameStateMgr.ActiveState as Battle3DState).GetEnemyFightCap());
+            SetRightFightCap((App.Game.GameStateMgr.ActiveState as Battle3DState).GetEnemyFightCap());
         }
         else
         {
@@ -615,7 +615,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		var count = 0;
 		
 		carriedHeros.Clear();
-		var warriorData = DataSysMgr.GetDataSys((int)EDataSysType.ST_Warrior) as DataSysWarrior;
+		var warriorData = App.Game.DataSysMgr.GetDataSys((int)EDataSysType.ST_Warrior) as DataSysWarrior;
 		warriorData.LoadCarriedHerosFormDisk();
 		carriedHeros.AddRange(warriorData.CarryedHeros);
 		count += warriorData.CarryedHeros.Count;
@@ -669,7 +669,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 				runeOpenCountToLevelDic.Add(r.runeCount, r.userLevel);
 		}
 
-		var playerData=DataSysMgr.GetDataSys (EDataSysType.ST_User) as DataSysUser;
+		var playerData=App.Game.DataSysMgr.GetDataSys (EDataSysType.ST_User) as DataSysUser;
 		RefreshSelectedRunes();
 
 	}
@@ -682,7 +682,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		if (EmbattleOperation.cameraMoveType != Battle3DState.EBattleCameraMoveType.eNormal)
 		{
 			
-			((GameStateMgr.ActiveState as Battle3DState)).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
+			((App.Game.GameStateMgr.ActiveState as Battle3DState)).CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy);
 		}
 	}
 
@@ -831,7 +831,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		QuitButton.SetActive(true);
 		SoldierPanel.SetActive(true);
         SmallControlBoard.SetActive(true);
-        var playerData = DataSysMgr.GetDataSys(EDataSysType.ST_User) as DataSysUser;
+        var playerData = App.Game.DataSysMgr.GetDataSys(EDataSysType.ST_User) as DataSysUser;
         viewOther.SetActive(BattleMainFrame.BattleState.BattleState.ShowViewOther());
 		CalculateMyFightCap();
         //头像显示
@@ -885,7 +885,7 @@ public class BattleMainFrameWapper : MonoBehaviour
         {
             case Battle3DState.EBattleType.eInstance:
 				{
-					var playerData = DataSysMgr.DataSysUser;
+					var playerData = App.Game.DataSysMgr.DataSysUser;
 					var vipData = App.Game.ConfigureMgr.GetVipConf(playerData.ViewUser.vip.vipLevel);
 
                     // Auto-cast needs either the configured level or a VIP level that grants it;
@@ -980,7 +980,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		ProgressObj.SetActive(BattleMainFrame.BattleState.BattleState.ShowProgress());
         UserHeadInfoObject.SetActive(true);
 		//切换的时候
-        var playerData = DataSysMgr.GetDataSys((int)EDataSysType.ST_User) as DataSysUser;
+        var playerData = App.Game.DataSysMgr.GetDataSys((int)EDataSysType.ST_User) as DataSysUser;
 		// Hint arrows on the spell heads are shown only to players below level 5.
 		showHintArrow = playerData.ViewUser.level < 5;
 		
@@ -1133,7 +1133,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			uiSpell.gameObject.SetActive(false);
 		}
 		
-		var state = GameStateMgr.ActiveState as Battle3DState;
+		var state = App.Game.GameStateMgr.ActiveState as Battle3DState;
 
 		var Bm = state.GetBattleManager();
 		var army = Bm.IsRevertShow ? Bm.RightArmy:Bm.LeftArmy;
@@ -1142,7 +1142,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 		if (heros.Length > 0)
 		{
 
-			var warriorData = DataSysMgr.GetDataSys((int)EDataSysType.ST_Warrior) as DataSysWarrior;
+			var warriorData = App.Game.DataSysMgr.GetDataSys((int)EDataSysType.ST_Warrior) as DataSysWarrior;
 			// Heroes are ordered by the pos of the matching carried hero. A hero with no match
 			// sorts with key -1.
 			Array.Sort(heros, new CompareChain<LBE.Warrior>(false).Add<int>(item => 
@@ -1232,7 +1232,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 	}
     private void OpenRuneChooseFrame(int index)
     {
-        var playerData=DataSysMgr.GetDataSys (EDataSysType.ST_User) as DataSysUser;
+        var playerData=App.Game.DataSysMgr.GetDataSys (EDataSysType.ST_User) as DataSysUser;
         // Rune slot index is zero-based but the dictionary is keyed by rune count, so slot 0 looks
         // up count 1. A count with no entry in the level config throws KeyNotFoundException here.
         var needLevel = runeOpenCountToLevelDic[index + 1];
@@ -1318,7 +1318,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 
 	public void ShowEventWave()
 	{
-		var playerData = DataSysMgr.DataSysUser;
+		var playerData = App.Game.DataSysMgr.DataSysUser;
 		var wave = playerData.ViewUser.raidPalace;
 		WaveNumLabel.gameObject.SetActive(true);
 		// Wave numbers are shown one-based, e.g. waveCount 0 is shown as wave 1.
@@ -1349,7 +1349,7 @@ public class BattleMainFrameWapper : MonoBehaviour
     /// </summary>
     private void RefreshRuneIndictor()
     {
-        var runeData = DataSysMgr.GetDataSys((int)EDataSysType.ST_Rune) as DataSysRune;
+        var runeData = App.Game.DataSysMgr.GetDataSys((int)EDataSysType.ST_Rune) as DataSysRune;
         // The red-dot hint follows whether another rune can still be equipped.
         if (runeData.CanEquipedMoreRune())
         {

@@ -1,6 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using config;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.UI.Extension;
+using LittleEmpire2.UnityEx;
 using rpc;
 using UnityEngine;
 using view;

@@ -1,5 +1,7 @@
 using config;
-using LittleEmpire2.App;
+using App = LittleEmpire2.App;
+using LittleEmpire2;
+using LittleEmpire2.Base.NewbieGuide;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;

@@ -52,7 +52,7 @@ public class StarChestBoardFrameWrapper : MonoBehaviour {
                 ConfirmBtnLabel.text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_13");
                 break;
 
-            case StarChestBoardFrame.Type.Unlocked:
+            case StarChestBoardFrame.Type.Obtain:
                 ConfirmBtnObj.SetActive(true);
                 ConfirmBtnLabel.text = LittleEmpire2.MultilanguageMgr.GetMutiText("text_1673");
                 break;

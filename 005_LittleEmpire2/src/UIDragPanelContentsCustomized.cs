@@ -1,5 +1,5 @@
 using UnityEngine;
-using LittleEmpire2.App;
+using App = LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.Base.InputManager;

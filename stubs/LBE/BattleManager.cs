@@ -133,6 +133,11 @@ namespace LBE
 				warrior.Id = id++;
 				warrior.isLeftSide = isLeft;
 				warrior.IsShowingLeft = isLeft != IsRevertShow;
+				Hero hero = warrior as Hero;
+				if (hero != null)
+				{
+					hero.Manager = this;
+				}
 				army.Add(warrior);
 			}
 			// front first: nearest the centre, then top to bottom
@@ -154,7 +159,8 @@ namespace LBE
 			}
 			BattleConstrain timeout = new BattleConstrains(playback.ConstrainData).Find(BattleConstrain.Type.Timeout);
 			timeoutFrames = timeout != null && timeout.count > 0 ? timeout.count * Frames_Per_Second : 0;
-			leftAutoSpell = true;
+			// the player casts by tapping unless auto is posted; the other side casts by itself
+			leftAutoSpell = false;
 			rightAutoSpell = true;
 			FrameCount = 0;
 			elapsed = 0f;
@@ -358,10 +364,24 @@ namespace LBE
 			case PlaybackElem.FINISH:
 				End(elem.Value(0) != 0, elem.Value(1) != 0);
 				break;
+			case PlaybackElem.TAP_SPELL:
+				Tap(elem.Value(0), elem.Value(1));
+				break;
 			}
 		}
 
-		// damage one side deals this frame: its attack per frame, plus the spells of heroes whose energy is full
+		// the tap is tried at the hero's next strike
+		private void Tap(int warriorId, int spellType)
+		{
+			Hero hero = (LeftArmy.Warriors.Find(w => w.Id == warriorId) ?? RightArmy.Warriors.Find(w => w.Id == warriorId)) as Hero;
+			BigSpell spell = hero != null ? hero.GetSpell(spellType) as BigSpell : null;
+			if (spell != null)
+			{
+				spell.tapped = true;
+			}
+		}
+
+		// damage one side deals this frame: its attack per frame, plus the spells its heroes cast (tapped ones, or any on auto)
 		private float Strike(Army army, bool autoSpell, ref bool cast)
 		{
 			float damage = 0f;
@@ -378,11 +398,14 @@ namespace LBE
 					continue;
 				}
 				hero.Energy = Math.Min(hero.MaxEnergy, hero.Energy + Energy_Per_Second / Frames_Per_Second);
-				if (autoSpell && hero.Energy >= hero.MaxEnergy)
+				foreach (Spell spell in hero.Spells)
 				{
-					hero.Energy = 0f;
-					damage += hero.AbilityPower * Spell_Damage_Rate;
-					cast = true;
+					BigSpell big = spell as BigSpell;
+					if (big != null && big.Step(autoSpell))
+					{
+						damage += hero.AbilityPower * Spell_Damage_Rate;
+						cast = true;
+					}
 				}
 			}
 			return damage;

@@ -1,4 +1,4 @@
-// Stand-in for the battle simulation (LBE): a hero in a fight; it gains energy and casts a spell when full.
+// Stand-in for the battle simulation (LBE): a hero in a fight; it gains energy and casts its spells on a tap, or by itself on auto.
 using System;
 using LBE.Data;
 
@@ -12,10 +12,20 @@ namespace LBE
 
 		public int Star;
 
+		// the fight it is in
+		internal BattleManager Manager;
+
 		public Hero(HeroInfo info, Ability[] abilities) : base(info, abilities)
 		{
 			Star = info.star;
 			Energy = info.serverEnergy >= 0 ? Math.Min(info.serverEnergy, MaxEnergy) : 0f;
+			for (int i = 0; info.SpellsInfo != null && i + 1 < info.SpellsInfo.Length; i += 2)
+			{
+				if (info.SpellsInfo[i] != 0)
+				{
+					Spells.Add(new BigSpell(this, info.SpellsInfo[i], info.SpellsInfo[i + 1]));
+				}
+			}
 		}
 
 		public float EnergyRate
@@ -23,6 +33,25 @@ namespace LBE
 			get
 			{
 				return MaxEnergy > 0f ? Energy / MaxEnergy : 0f;
+			}
+		}
+
+		public Spell GetSpell(int type)
+		{
+			return Spells.Find(s => s.Type == type);
+		}
+
+		public BigSpell GetBigSpell(int index)
+		{
+			return index >= 0 && index < Spells.Count ? Spells[index] as BigSpell : null;
+		}
+
+		// cast at the next frame if it can be; recorded in the playback
+		public void PostTapSpell(int type)
+		{
+			if (Manager != null)
+			{
+				Manager.PostManipulation(new TapSpellManipulation(Id, type));
 			}
 		}
 	}

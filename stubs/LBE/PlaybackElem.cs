@@ -8,6 +8,7 @@ namespace LBE
 		public const int RETREAT = 1;
 		public const int AUTO_SPELL = 2;
 		public const int FINISH = 3;
+		public const int TAP_SPELL = 4;
 
 		// FrameCount when the order took effect
 		public int Frame;

@@ -1,5 +1,6 @@
 // Stand-in for the battle simulation (LBE): a unit in a fight, with its stats, hp and side.
 using System;
+using System.Collections.Generic;
 using LBE.Configs;
 using LBE.Data;
 
@@ -16,6 +17,8 @@ namespace LBE
 		public WarriorInfo Info;
 
 		public Ability[] Abilities;
+
+		public List<Spell> Spells = new List<Spell>();
 
 		// the army it fights in
 		public bool isLeftSide;

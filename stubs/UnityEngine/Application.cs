@@ -8,6 +8,11 @@ namespace UnityEngine
             Engine.QuitRequested = true;
         }
 
+        public static bool isLoadingLevel
+        {
+            get { return Engine.pendingLevel != null; }
+        }
+
         public static void LoadLevel(string name)
         {
             Engine.pendingLevel = name;

@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Camera (Unity engine): a camera: nothing is drawn; WorldToScreenPoint projects with a 60 degree perspective on a 1280x720 screen.
+// Stand-in for UnityEngine.Camera (Unity engine): a camera: nothing is drawn; WorldToScreenPoint and ScreenPointToRay project with a 60 degree perspective on a 1280x720 screen.
 namespace UnityEngine
 {
     public class Camera : Behaviour
@@ -38,6 +38,14 @@ namespace UnityEngine
             float h = (float)System.Math.Tan(FieldOfView * System.Math.PI / 360.0) * (p.z == 0f ? 1E-05f : p.z);
             float w = h * Screen.width / Screen.height;
             return new Vector3((p.x / w + 1f) * 0.5f * Screen.width, (p.y / h + 1f) * 0.5f * Screen.height, p.z);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            float h = (float)System.Math.Tan(FieldOfView * System.Math.PI / 360.0);
+            float w = h * Screen.width / Screen.height;
+            Vector3 dir = new Vector3((position.x / Screen.width * 2f - 1f) * w, (position.y / Screen.height * 2f - 1f) * h, 1f);
+            return new Ray(transform.position, Quaternion.Rotate(transform.rotation, dir));
         }
     }
 }

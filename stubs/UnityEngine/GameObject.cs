@@ -114,7 +114,7 @@ namespace UnityEngine
             return (T)AddComponent(typeof(T));
         }
 
-        internal Component AddComponent(Type type)
+        public Component AddComponent(Type type)
         {
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
             {
@@ -133,7 +133,7 @@ namespace UnityEngine
             return c;
         }
 
-        internal Component GetComponent(Type type)
+        public Component GetComponent(Type type)
         {
             foreach (Component c in components)
             {

@@ -3,5 +3,8 @@ namespace UnityEngine
 {
     public class ParticleSystem : Component
     {
+        public void Play()
+        {
+        }
     }
 }

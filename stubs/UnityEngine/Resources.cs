@@ -26,6 +26,14 @@ namespace UnityEngine
 
         public static Object Load(string path, Type systemTypeInstance)
         {
+            string txt = Path.Combine(Engine.ResourcesRoot, path.Replace('\\', '/') + ".txt");
+            if (systemTypeInstance == typeof(TextAsset) && File.Exists(txt))
+            {
+                TextAsset asset = new TextAsset();
+                asset.name = Path.GetFileName(path);
+                asset.text = File.ReadAllText(txt);
+                return asset;
+            }
             Object o = Load(path);
             if (o is GameObject go && typeof(Component).IsAssignableFrom(systemTypeInstance))
             {

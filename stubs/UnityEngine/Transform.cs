@@ -163,6 +163,11 @@ namespace UnityEngine
             return new Vector3(Div(p.x, mLocalScale.x), Div(p.y, mLocalScale.y), Div(p.z, mLocalScale.z));
         }
 
+        public void Rotate(float xAngle, float yAngle, float zAngle)
+        {
+            mLocalRotation = Quaternion.Mul(mLocalRotation, Quaternion.Euler(xAngle, yAngle, zAngle));
+        }
+
         public void Rotate(Vector3 axis, float angle)
         {
             Rotate(axis, angle, Space.Self);

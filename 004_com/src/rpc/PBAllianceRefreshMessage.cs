@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -12,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceRefreshMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceRefreshMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -21,7 +28,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="allianceData")]
-			public int allianceData { get; set; }
+			public List<global::view.PBViewAllianceSimple> allianceData { get; set; } = new List<global::view.PBViewAllianceSimple>();
 		}
 	}
 }

@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceSearchNameMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceSearchNameMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -21,7 +27,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="alliance")]
-			public int alliance { get; set; }
+			public global::view.PBViewAlliance alliance { get; set; }
 		}
 	}
 }

@@ -13,16 +13,27 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceWarFight.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarFight.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
+			[ProtoMember(1, Name="layout")]
+			public global::view.PBViewLayout layout { get; set; }
+
+			[ProtoMember(2, Name="oppId")]
+			public long oppId { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="opponentIcon")]
-			public string opponentIcon { get; set; }
+			public int opponentIcon { get; set; }
 
 			[ProtoMember(2, Name="opponentLevel")]
 			public int opponentLevel { get; set; }
@@ -37,7 +48,7 @@ namespace rpc
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 
 			[ProtoMember(6, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 	}
 }

@@ -12,9 +12,17 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceWarMap.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarMap.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
+			[ProtoMember(1, Name="allianceId")]
+			public long allianceId { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBResponse")]

@@ -10,7 +10,13 @@ namespace rpc
 		public PBCommonResponse commonResponse { get; set; }
 
 		[ProtoMember(2, Name="response")]
-		public PBBaseMessage response { get; set; }
+		public PBAllianceWarMemberList.PBResponse response { get; set; }
+
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarMemberList.PBRequest request { get; set; }
 
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest

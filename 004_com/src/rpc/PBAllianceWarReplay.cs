@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceWarReplay.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarReplay.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -21,10 +27,10 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="attack")]
-			public int attack { get; set; }
+			public global::view.PBViewUserSimple attack { get; set; }
 
 			[ProtoMember(2, Name="defence")]
-			public int defence { get; set; }
+			public global::view.PBViewUserSimple defence { get; set; }
 
 			[ProtoMember(3, Name="playback")]
 			public global::LBE.Data.PlaybackData playback { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -12,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceWarReportDetail.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarReportDetail.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -21,13 +28,13 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="events")]
-			public int events { get; set; }
+			public List<PBAllianceWarReportDetail.PBWarEvent> events { get; set; } = new List<PBAllianceWarReportDetail.PBWarEvent>();
 
 			[ProtoMember(2, Name="opponent")]
-			public int opponent { get; set; }
+			public PBAllianceWarReportDetail.PBWarPlayer opponent { get; set; }
 
 			[ProtoMember(3, Name="self")]
-			public int self { get; set; }
+			public PBAllianceWarReportDetail.PBWarPlayer self { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBWarDetail")]

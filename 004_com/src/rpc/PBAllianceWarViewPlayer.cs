@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -12,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBAllianceWarViewPlayer.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBAllianceWarViewPlayer.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -21,7 +28,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="armyData")]
-			public int armyData { get; set; }
+			public List<int> armyData { get; set; } = new List<int>();
 
 			[ProtoMember(2, Name="name")]
 			public string name { get; set; }
@@ -33,7 +40,7 @@ namespace rpc
 			public int sex { get; set; }
 
 			[ProtoMember(5, Name="version")]
-			public string version { get; set; }
+			public int version { get; set; }
 		}
 	}
 }

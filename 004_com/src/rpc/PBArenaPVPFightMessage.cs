@@ -16,6 +16,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBArenaPVPFightMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -29,10 +32,10 @@ namespace rpc
 			public long oppId { get; set; }
 
 			[ProtoMember(4, Name="rune")]
-			public int rune { get; set; }
+			public List<int> rune { get; set; } = new List<int>();
 
 			[ProtoMember(5, Name="skill")]
-			public int skill { get; set; }
+			public List<int> skill { get; set; } = new List<int>();
 		}
 
 		[Serializable, ProtoContract(Name="PBResponse")]
@@ -69,7 +72,7 @@ namespace rpc
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 
 			[ProtoMember(9, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 	}
 }

@@ -175,16 +175,16 @@ namespace rpc
 		public PBEnlargeFriendMessage enlargeFriend { get; set; }
 
 		[ProtoMember(57, Name="equipDecompose")]
-		public int equipDecompose { get; set; }
+		public PBEquipDecomposeMessage equipDecompose { get; set; }
 
 		[ProtoMember(58, Name="equipEnhance")]
-		public int equipEnhance { get; set; }
+		public PBEquipEnhanceMessage equipEnhance { get; set; }
 
 		[ProtoMember(59, Name="equipHero")]
 		public PBEquipHeroMessage equipHero { get; set; }
 
 		[ProtoMember(60, Name="equipUpgrade")]
-		public int equipUpgrade { get; set; }
+		public PBEquipUpgradeMessage equipUpgrade { get; set; }
 
 		[ProtoMember(61, Name="evolveHero")]
 		public PBEvolveHeroMessage evolveHero { get; set; }
@@ -205,13 +205,13 @@ namespace rpc
 		public PBFriendRemBlackMessage friendRemBlack { get; set; }
 
 		[ProtoMember(67, Name="gemDecompose")]
-		public int gemDecompose { get; set; }
+		public PBGemDecomposeMessage gemDecompose { get; set; }
 
 		[ProtoMember(68, Name="gemFragmentSynthesis")]
-		public int gemFragmentSynthesis { get; set; }
+		public PBgemFragmentSynthesisMessage gemFragmentSynthesis { get; set; }
 
 		[ProtoMember(69, Name="gemInlay")]
-		public int gemInlay { get; set; }
+		public PBGemInlayMessage gemInlay { get; set; }
 
 		[ProtoMember(70, Name="gemShopExchange")]
 		public PBGemShopExchangeMessage gemShopExchange { get; set; }
@@ -220,10 +220,10 @@ namespace rpc
 		public PBGemShopRefreshMessage gemShopRefresh { get; set; }
 
 		[ProtoMember(72, Name="gemSynthesis")]
-		public int gemSynthesis { get; set; }
+		public PBGemSynthesisMessage gemSynthesis { get; set; }
 
 		[ProtoMember(73, Name="gemUnInlay")]
-		public int gemUnInlay { get; set; }
+		public PBGemUnInlayMessage gemUnInlay { get; set; }
 
 		[ProtoMember(74, Name="getActivationCodeReward")]
 		public PBGetActivationCodeRewardMessage getActivationCodeReward { get; set; }
@@ -286,13 +286,13 @@ namespace rpc
 		public PBInviteFriendMessage inviteFriend { get; set; }
 
 		[ProtoMember(94, Name="itemBuy")]
-		public int itemBuy { get; set; }
+		public PBItemBuyMessage itemBuy { get; set; }
 
 		[ProtoMember(95, Name="itemSell")]
-		public int itemSell { get; set; }
+		public PBItemSellMessage itemSell { get; set; }
 
 		[ProtoMember(96, Name="itemUse")]
-		public int itemUse { get; set; }
+		public PBItemUseMessage itemUse { get; set; }
 
 		[ProtoMember(97, Name="layoutArmy")]
 		public PBLayoutArmyMessage layoutArmy { get; set; }
@@ -346,7 +346,7 @@ namespace rpc
 		public PBRejectInviteMessage rejectInvite { get; set; }
 
 		[ProtoMember(114, Name="resortBag")]
-		public int resortBag { get; set; }
+		public PBResortBagMessage resortBag { get; set; }
 
 		[ProtoMember(115, Name="sacrificeHero")]
 		public PBSacrificeHeroMessage sacrificeHero { get; set; }
@@ -361,19 +361,28 @@ namespace rpc
 		public PBSyncMessage sync { get; set; }
 
 		[ProtoMember(119, Name="synthesisEquip")]
-		public string synthesisEquip { get; set; }
+		public PBSynthesisEquipMessage synthesisEquip { get; set; }
 
 		[ProtoMember(120, Name="unEquipHero")]
 		public PBUnEquipHeroMessage unEquipHero { get; set; }
 
 		[ProtoMember(121, Name="useGoldenFinger")]
-		public int useGoldenFinger { get; set; }
+		public PBUseGoldenFingerMessage useGoldenFinger { get; set; }
 
 		[ProtoMember(122, Name="visitArmyLayout")]
 		public PBVisitArmyLayoutMessage visitArmyLayout { get; set; }
 
 		[ProtoMember(123, Name="visitUser")]
 		public PBVisitUserMessage visitUser { get; set; }
+
+		[ProtoMember(124, Name="arenaGrabFight")]
+		public PBArenaGrabFightMessage arenaGrabFight { get; set; }
+
+		[ProtoMember(125, Name="getServerList2")]
+		public PBGetServerListMessage2 getServerList2 { get; set; }
+
+		[ProtoMember(126, Name="login")]
+		public PBLoginMessage login { get; set; }
 
 		[ProtoContract(Name="Action")]
 		public enum Action
@@ -456,7 +465,16 @@ namespace rpc
 			send_client_error = 75,
 			starChestOpen = 76,
 			sync = 77,
-			unEquipHero = 78
+			unEquipHero = 78,
+			allianceWarFight = 79,
+			allianceWarMap = 80,
+			arenaGrabFight = 81,
+			findPVPOpponent = 82,
+			getPVPTopRank = 83,
+			getServerList2 = 84,
+			itemBuy = 85,
+			itemUse = 86,
+			login = 87
 		}
 	}
 }

@@ -9,6 +9,15 @@ namespace rpc
 		[ProtoMember(1, Name="request")]
 		public PBChargeGetRewardMessage.PBRequest request { get; set; }
 
+		[ProtoMember(2, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(3, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBChargeGetRewardMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -16,7 +25,7 @@ namespace rpc
 			public int activityId { get; set; }
 
 			[ProtoMember(2, Name="elnolinChannelId")]
-			public int elnolinChannelId { get; set; }
+			public string elnolinChannelId { get; set; }
 
 			[ProtoMember(3, Name="elnolinToken")]
 			public string elnolinToken { get; set; }

@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBChargeGetSelfInviteCodeMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

@@ -8,11 +8,11 @@ namespace rpc
 	public class PBCommonResponse
 	{
 		[ProtoMember(1, Name="activityConfs")]
-		public int activityConfs { get; set; }
+		public List<global::userconfigs.PBActivityConf> activityConfs { get; set; } = new List<global::userconfigs.PBActivityConf>();
 
-		private int _chatServer;
+		private string _chatServer;
 		[ProtoMember(2, Name="chatServer")]
-		public int chatServer
+		public string chatServer
 		{
 			get { return _chatServer; }
 			set { _chatServer = value; chatServerSpecified = true; }
@@ -23,38 +23,38 @@ namespace rpc
 		public global::view.PBViewUser city { get; set; }
 
 		[ProtoMember(4, Name="create")]
-		public int create { get; set; }
+		public global::view.PBViewCreate create { get; set; }
 
 		[ProtoMember(5, Name="delete")]
-		public int delete { get; set; }
+		public global::view.PBViewDelete delete { get; set; }
 
 		[ProtoMember(6, Name="error")]
 		public int error { get; set; }
 
 		[ProtoMember(7, Name="hasActConf")]
-		public int hasActConf { get; set; }
+		public bool hasActConf { get; set; }
 
-		private string _hasActivationCode;
+		private bool _hasActivationCode;
 		[ProtoMember(8, Name="hasActivationCode")]
-		public string hasActivationCode
+		public bool hasActivationCode
 		{
 			get { return _hasActivationCode; }
 			set { _hasActivationCode = value; hasActivationCodeSpecified = true; }
 		}
 		public bool hasActivationCodeSpecified { get; set; }
 
-		private int _hasMailId;
+		private bool _hasMailId;
 		[ProtoMember(9, Name="hasMailId")]
-		public int hasMailId
+		public bool hasMailId
 		{
 			get { return _hasMailId; }
 			set { _hasMailId = value; hasMailIdSpecified = true; }
 		}
 		public bool hasMailIdSpecified { get; set; }
 
-		private int _hasMojoConf;
+		private bool _hasMojoConf;
 		[ProtoMember(10, Name="hasMojoConf")]
-		public int hasMojoConf
+		public bool hasMojoConf
 		{
 			get { return _hasMojoConf; }
 			set { _hasMojoConf = value; hasMojoConfSpecified = true; }
@@ -62,16 +62,16 @@ namespace rpc
 		public bool hasMojoConfSpecified { get; set; }
 
 		[ProtoMember(11, Name="hasMysterSummon")]
-		public int hasMysterSummon { get; set; }
+		public bool hasMysterSummon { get; set; }
 
 		[ProtoMember(12, Name="mailIds")]
 		public List<long> mailIds { get; set; } = new List<long>();
 
 		[ProtoMember(13, Name="mojoConfs")]
-		public int mojoConfs { get; set; }
+		public List<global::userconfigs.PBMojoConf> mojoConfs { get; set; } = new List<global::userconfigs.PBMojoConf>();
 
 		[ProtoMember(14, Name="mysterySummon")]
-		public int mysterySummon { get; set; }
+		public global::userconfigs.PBMysterySummonConf mysterySummon { get; set; }
 
 		[ProtoMember(15, Name="notifications")]
 		public List<global::view.PBViewNotification> notifications { get; set; } = new List<global::view.PBViewNotification>();
@@ -85,9 +85,9 @@ namespace rpc
 		}
 		public bool offsetInMinuteSpecified { get; set; }
 
-		private int _server;
+		private string _server;
 		[ProtoMember(17, Name="server")]
-		public int server
+		public string server
 		{
 			get { return _server; }
 			set { _server = value; serverSpecified = true; }
@@ -98,9 +98,9 @@ namespace rpc
 		public bool success { get; set; }
 
 		[ProtoMember(19, Name="thirdPartyMojoConf")]
-		public int thirdPartyMojoConf { get; set; }
+		public global::userconfigs.PBMojoConf thirdPartyMojoConf { get; set; }
 
 		[ProtoMember(20, Name="update")]
-		public int update { get; set; }
+		public global::view.PBViewUpdate update { get; set; }
 	}
 }

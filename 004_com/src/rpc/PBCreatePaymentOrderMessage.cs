@@ -15,6 +15,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBCreatePaymentOrderMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -29,7 +32,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="orderId")]
-			public int orderId { get; set; }
+			public string orderId { get; set; }
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -15,14 +16,17 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBCrusadeFightNewMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
 			[ProtoMember(1, Name="battleResults")]
-			public int battleResults { get; set; }
+			public List<global::view.PBBattleResultMessage> battleResults { get; set; } = new List<global::view.PBBattleResultMessage>();
 
 			[ProtoMember(2, Name="playbacks")]
-			public int playbacks { get; set; }
+			public List<global::LBE.Data.PlaybackData> playbacks { get; set; } = new List<global::LBE.Data.PlaybackData>();
 
 			[ProtoMember(3, Name="stage")]
 			public int stage { get; set; }
@@ -32,16 +36,16 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="hasNext")]
-			public int hasNext { get; set; }
+			public bool hasNext { get; set; }
 
 			[ProtoMember(2, Name="playbacks")]
-			public int playbacks { get; set; }
+			public List<global::LBE.Data.PlaybackData> playbacks { get; set; } = new List<global::LBE.Data.PlaybackData>();
 
 			[ProtoMember(3, Name="rewards")]
-			public int rewards { get; set; }
+			public List<global::view.PBViewReward> rewards { get; set; } = new List<global::view.PBViewReward>();
 
 			[ProtoMember(4, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 	}
 }

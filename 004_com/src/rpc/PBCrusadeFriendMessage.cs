@@ -13,11 +13,17 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBCrusadeFriendMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBCrusadeFriendMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="FriendHero")]
 		public class FriendHero
 		{
 			[ProtoMember(1, Name="user")]
-			public int user { get; set; }
+			public global::view.PBViewUserSimple user { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBRequest")]

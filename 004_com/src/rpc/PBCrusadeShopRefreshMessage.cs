@@ -9,6 +9,15 @@ namespace rpc
 		[ProtoMember(1, Name="commonResponse")]
 		public PBCommonResponse commonResponse { get; set; }
 
+		[ProtoMember(2, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(3, Name="request")]
+		public PBCrusadeShopRefreshMessage.PBRequest request { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBCrusadeShopRefreshMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

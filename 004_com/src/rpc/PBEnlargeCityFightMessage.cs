@@ -13,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBEnlargeCityFightMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBEnlargeCityFightMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -22,13 +28,13 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="heroLevelUp")]
-			public int heroLevelUp { get; set; }
+			public List<global::view.PBViewHero> heroLevelUp { get; set; } = new List<global::view.PBViewHero>();
 
 			[ProtoMember(2, Name="reward")]
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 
 			[ProtoMember(3, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 
 		[ProtoContract(Name="PBResultType")]

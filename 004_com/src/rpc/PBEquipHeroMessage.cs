@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBEquipHeroMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBEquipHeroMessage.PBResponse response { get; set; }
+
 		[ProtoContract(Name="HeroEquipPos")]
 		public enum HeroEquipPos
 		{

@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBEvolveHeroMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBEvolveHeroMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

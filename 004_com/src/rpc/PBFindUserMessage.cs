@@ -15,6 +15,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBFindUserMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -26,7 +29,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="user")]
-			public int user { get; set; }
+			public global::view.PBViewUserSimple user { get; set; }
 		}
 	}
 }

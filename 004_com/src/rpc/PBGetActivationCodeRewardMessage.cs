@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -15,6 +16,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBGetActivationCodeRewardMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -26,7 +30,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="reward")]
-			public int reward { get; set; }
+			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -15,6 +16,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBGetActivityRankMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -29,16 +33,16 @@ namespace rpc
 			public int myRank { get; set; }
 
 			[ProtoMember(2, Name="name")]
-			public string name { get; set; }
+			public List<string> name { get; set; } = new List<string>();
 
 			[ProtoMember(3, Name="rank")]
-			public int rank { get; set; }
+			public List<int> rank { get; set; } = new List<int>();
 
 			[ProtoMember(4, Name="score")]
-			public int score { get; set; }
+			public List<int> score { get; set; } = new List<int>();
 
 			[ProtoMember(5, Name="userId")]
-			public int userId { get; set; }
+			public List<long> userId { get; set; } = new List<long>();
 		}
 	}
 }

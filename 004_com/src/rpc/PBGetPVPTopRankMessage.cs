@@ -13,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBGetPVPTopRankMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBGetPVPTopRankMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

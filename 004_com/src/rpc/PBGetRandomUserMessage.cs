@@ -13,6 +13,12 @@ namespace rpc
 		[ProtoMember(2, Name="response")]
 		public PBGetRandomUserMessage.PBResponse response { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="request")]
+		public PBGetRandomUserMessage.PBRequest request { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

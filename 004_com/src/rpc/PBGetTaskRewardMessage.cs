@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBGetTaskRewardMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBGetTaskRewardMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

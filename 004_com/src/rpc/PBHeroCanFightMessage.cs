@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -12,11 +13,17 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBHeroCanFightMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBHeroCanFightMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
 			[ProtoMember(1, Name="hero")]
-			public int hero { get; set; }
+			public List<long> hero { get; set; } = new List<long>();
 
 			[ProtoMember(2, Name="pos")]
 			public int pos { get; set; }

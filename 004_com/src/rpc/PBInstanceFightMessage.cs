@@ -26,7 +26,7 @@ namespace rpc
 			public int battleId { get; set; }
 
 			[ProtoMember(2, Name="heroLayoutData")]
-			public int heroLayoutData { get; set; }
+			public List<long> heroLayoutData { get; set; } = new List<long>();
 
 			[ProtoMember(3, Name="levelId")]
 			public int levelId { get; set; }
@@ -45,16 +45,16 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="heroLevelUp")]
-			public int heroLevelUp { get; set; }
+			public List<global::view.PBViewHero> heroLevelUp { get; set; } = new List<global::view.PBViewHero>();
 
 			[ProtoMember(2, Name="nextLevelId")]
 			public int nextLevelId { get; set; }
 
 			[ProtoMember(3, Name="nextLevelSpecialBattle")]
-			public int nextLevelSpecialBattle { get; set; }
+			public bool nextLevelSpecialBattle { get; set; }
 
 			[ProtoMember(4, Name="nextLevelplayback")]
-			public int nextLevelplayback { get; set; }
+			public global::LBE.Data.PlaybackData nextLevelplayback { get; set; }
 
 			[ProtoMember(5, Name="reward")]
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
@@ -66,7 +66,7 @@ namespace rpc
 			public int star { get; set; }
 
 			[ProtoMember(8, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 	}
 }

@@ -15,6 +15,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBInstancePrepareMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -29,7 +32,7 @@ namespace rpc
 			public global::LBE.Data.PlaybackData playback { get; set; }
 
 			[ProtoMember(2, Name="specialBattle")]
-			public int specialBattle { get; set; }
+			public bool specialBattle { get; set; }
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -9,6 +10,15 @@ namespace rpc
 		[ProtoMember(1, Name="request")]
 		public PBMainHeroActiveSkillMessage.PBRequest request { get; set; }
 
+		[ProtoMember(2, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(3, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBMainHeroActiveSkillMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -16,7 +26,7 @@ namespace rpc
 			public bool pvp { get; set; }
 
 			[ProtoMember(2, Name="skillPos")]
-			public int skillPos { get; set; }
+			public List<int> skillPos { get; set; } = new List<int>();
 		}
 
 		[Serializable, ProtoContract(Name="PBResponse")]

@@ -15,6 +15,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBOnSaleBuyMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

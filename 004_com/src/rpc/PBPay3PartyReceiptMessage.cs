@@ -12,11 +12,17 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBPay3PartyReceiptMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBPay3PartyReceiptMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
 			[ProtoMember(1, Name="currency")]
-			public int currency { get; set; }
+			public string currency { get; set; }
 
 			[ProtoMember(2, Name="receipt")]
 			public string receipt { get; set; }

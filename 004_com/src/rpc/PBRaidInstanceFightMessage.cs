@@ -16,6 +16,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBRaidInstanceFightMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -23,7 +26,7 @@ namespace rpc
 			public int difficulty { get; set; }
 
 			[ProtoMember(2, Name="heroLayoutData")]
-			public int heroLayoutData { get; set; }
+			public List<long> heroLayoutData { get; set; } = new List<long>();
 
 			[ProtoMember(3, Name="playback")]
 			public global::LBE.Data.PlaybackData playback { get; set; }
@@ -39,7 +42,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="nextPlayback")]
-			public int nextPlayback { get; set; }
+			public global::LBE.Data.PlaybackData nextPlayback { get; set; }
 
 			[ProtoMember(2, Name="reward")]
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();

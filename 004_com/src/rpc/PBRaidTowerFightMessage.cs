@@ -16,11 +16,14 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBRaidTowerFightMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
 			[ProtoMember(1, Name="heroLayoutData")]
-			public int heroLayoutData { get; set; }
+			public List<long> heroLayoutData { get; set; } = new List<long>();
 
 			[ProtoMember(2, Name="playback")]
 			public global::LBE.Data.PlaybackData playback { get; set; }
@@ -39,7 +42,7 @@ namespace rpc
 			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 
 			[ProtoMember(2, Name="summary")]
-			public int summary { get; set; }
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 	}
 }

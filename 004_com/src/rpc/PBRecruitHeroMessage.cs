@@ -36,11 +36,11 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="buyReward")]
-			public int buyReward { get; set; }
+			public global::view.PBViewReward buyReward { get; set; }
 
-			private int _isFirstElit;
+			private bool _isFirstElit;
 			[ProtoMember(2, Name="isFirstElit")]
-			public int isFirstElit
+			public bool isFirstElit
 			{
 				get { return _isFirstElit; }
 				set { _isFirstElit = value; isFirstElitSpecified = true; }

@@ -12,6 +12,12 @@ namespace rpc
 		[ProtoMember(2, Name="request")]
 		public PBSendClientErrorMessage.PBRequest request { get; set; }
 
+		[ProtoMember(3, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBSendClientErrorMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

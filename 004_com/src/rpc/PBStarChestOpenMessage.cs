@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -11,6 +12,12 @@ namespace rpc
 
 		[ProtoMember(2, Name="request")]
 		public PBStarChestOpenMessage.PBRequest request { get; set; }
+
+		[ProtoMember(3, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBStarChestOpenMessage.PBResponse response { get; set; }
 
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
@@ -25,6 +32,8 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="reward")]
+			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 		}
 	}
 }

@@ -6,6 +6,18 @@ namespace rpc
 	[Serializable, ProtoContract(Name="PBSynthesisEquipMessage")]
 	public class PBSynthesisEquipMessage
 	{
+		[ProtoMember(1, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(2, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(3, Name="request")]
+		public PBSynthesisEquipMessage.PBRequest request { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBSynthesisEquipMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -14,6 +26,8 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="id")]
+			public long id { get; set; }
 		}
 	}
 }

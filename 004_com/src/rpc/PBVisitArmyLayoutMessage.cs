@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -15,6 +16,9 @@ namespace rpc
 		[ProtoMember(3, Name="response")]
 		public PBVisitArmyLayoutMessage.PBResponse response { get; set; }
 
+		[ProtoMember(4, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
@@ -26,7 +30,7 @@ namespace rpc
 		public class PBResponse
 		{
 			[ProtoMember(1, Name="armyData")]
-			public int armyData { get; set; }
+			public List<int> armyData { get; set; } = new List<int>();
 
 			[ProtoMember(2, Name="powerList")]
 			public int powerList { get; set; }
@@ -35,7 +39,7 @@ namespace rpc
 			public int sex { get; set; }
 
 			[ProtoMember(4, Name="version")]
-			public string version { get; set; }
+			public int version { get; set; }
 		}
 	}
 }

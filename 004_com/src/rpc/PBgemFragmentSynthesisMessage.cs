@@ -6,6 +6,18 @@ namespace rpc
 	[Serializable, ProtoContract(Name="PBgemFragmentSynthesisMessage")]
 	public class PBgemFragmentSynthesisMessage
 	{
+		[ProtoMember(1, Name="commonRequest")]
+		public PBCommonRequest commonRequest { get; set; }
+
+		[ProtoMember(2, Name="commonResponse")]
+		public PBCommonResponse commonResponse { get; set; }
+
+		[ProtoMember(3, Name="request")]
+		public PBgemFragmentSynthesisMessage.PBRequest request { get; set; }
+
+		[ProtoMember(4, Name="response")]
+		public PBgemFragmentSynthesisMessage.PBResponse response { get; set; }
+
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -7,12 +8,12 @@ namespace view
 	public class PBBattleSummaryMessage
 	{
 		[ProtoMember(1, Name="leftWarriorDead")]
-		public int leftWarriorDead { get; set; }
+		public List<int> leftWarriorDead { get; set; } = new List<int>();
 
 		[ProtoMember(2, Name="leftWin")]
 		public bool leftWin { get; set; }
 
 		[ProtoMember(3, Name="rightWarriorDead")]
-		public int rightWarriorDead { get; set; }
+		public List<int> rightWarriorDead { get; set; } = new List<int>();
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -7,23 +8,23 @@ namespace view
 	public class PBViewAlliance
 	{
 		[ProtoMember(1, Name="allianceSimple")]
-		public int allianceSimple { get; set; }
+		public PBViewAllianceSimple allianceSimple { get; set; }
 
 		[ProtoMember(2, Name="applicant")]
-		public int applicant { get; set; }
+		public List<PBViewUserSimple> applicant { get; set; } = new List<PBViewUserSimple>();
 
-		private int _hasApps;
+		private bool _hasApps;
 		[ProtoMember(3, Name="hasApps")]
-		public int hasApps
+		public bool hasApps
 		{
 			get { return _hasApps; }
 			set { _hasApps = value; hasAppsSpecified = true; }
 		}
 		public bool hasAppsSpecified { get; set; }
 
-		private int _hasMembers;
+		private bool _hasMembers;
 		[ProtoMember(4, Name="hasMembers")]
-		public int hasMembers
+		public bool hasMembers
 		{
 			get { return _hasMembers; }
 			set { _hasMembers = value; hasMembersSpecified = true; }
@@ -31,11 +32,11 @@ namespace view
 		public bool hasMembersSpecified { get; set; }
 
 		[ProtoMember(5, Name="members")]
-		public int members { get; set; }
+		public List<PBViewAllianceMember> members { get; set; } = new List<PBViewAllianceMember>();
 
-		private int _userHasAlliance;
+		private bool _userHasAlliance;
 		[ProtoMember(6, Name="userHasAlliance")]
-		public int userHasAlliance
+		public bool userHasAlliance
 		{
 			get { return _userHasAlliance; }
 			set { _userHasAlliance = value; userHasAllianceSpecified = true; }

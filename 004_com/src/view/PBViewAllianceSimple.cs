@@ -11,5 +11,7 @@ namespace view
 		{
 
 		}
+		[ProtoMember(1, Name="warStatus")]
+		public PBAllianceWarStatus warStatus { get; set; }
 	}
 }

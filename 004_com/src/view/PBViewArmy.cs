@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -6,18 +7,18 @@ namespace view
 	[Serializable, ProtoContract(Name="PBViewArmy")]
 	public class PBViewArmy
 	{
-		private int _hasSoldierLevel;
+		private bool _hasSoldierLevel;
 		[ProtoMember(1, Name="hasSoldierLevel")]
-		public int hasSoldierLevel
+		public bool hasSoldierLevel
 		{
 			get { return _hasSoldierLevel; }
 			set { _hasSoldierLevel = value; hasSoldierLevelSpecified = true; }
 		}
 		public bool hasSoldierLevelSpecified { get; set; }
 
-		private int _hasSoldiers;
+		private bool _hasSoldiers;
 		[ProtoMember(2, Name="hasSoldiers")]
-		public int hasSoldiers
+		public bool hasSoldiers
 		{
 			get { return _hasSoldiers; }
 			set { _hasSoldiers = value; hasSoldiersSpecified = true; }
@@ -34,10 +35,10 @@ namespace view
 		public bool keySpecified { get; set; }
 
 		[ProtoMember(4, Name="soldierLevel")]
-		public int soldierLevel { get; set; }
+		public List<PBViewSoldierLevel> soldierLevel { get; set; } = new List<PBViewSoldierLevel>();
 
 		[ProtoMember(5, Name="soldiers")]
-		public int soldiers { get; set; }
+		public List<int> soldiers { get; set; } = new List<int>();
 
 		[Serializable, ProtoContract(Name="PBViewArmySoldierCount")]
 		public class PBViewArmySoldierCount

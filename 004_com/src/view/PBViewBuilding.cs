@@ -18,6 +18,12 @@ namespace view
 		[ProtoMember(4, Name="type")]
 		public int type { get; set; }
 
+		[ProtoMember(5, Name="timeLeft")]
+		public int timeLeft { get; set; }
+
+		[ProtoMember(6, Name="id")]
+		public long id { get; set; }
+
 		[ProtoContract(Name="PBProduceType")]
 		public enum PBProduceType
 		{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -10,25 +11,25 @@ namespace view
 		public int currentStage { get; set; }
 
 		[ProtoMember(2, Name="deadHeros")]
-		public int deadHeros { get; set; }
+		public List<int> deadHeros { get; set; } = new List<int>();
 
 		[ProtoMember(3, Name="fightedHeros")]
-		public int fightedHeros { get; set; }
+		public List<int> fightedHeros { get; set; } = new List<int>();
 
 		[ProtoMember(4, Name="finalFinished")]
-		public int finalFinished { get; set; }
+		public bool finalFinished { get; set; }
 
 		[ProtoMember(5, Name="losed")]
-		public int losed { get; set; }
+		public bool losed { get; set; }
 
 		[ProtoMember(6, Name="opponets")]
-		public int opponets { get; set; }
+		public List<PBOpponent> opponets { get; set; } = new List<PBOpponent>();
 
 		[ProtoMember(7, Name="playedCount")]
 		public int playedCount { get; set; }
 
 		[ProtoMember(8, Name="pveLayout")]
-		public int pveLayout { get; set; }
+		public List<int> pveLayout { get; set; } = new List<int>();
 
 		[Serializable, ProtoContract(Name="PBHero")]
 		public class PBHero
@@ -50,7 +51,10 @@ namespace view
 			public int sex { get; set; }
 
 			[ProtoMember(3, Name="sign")]
-			public int sign { get; set; }
+			public string sign { get; set; }
+
+			[ProtoMember(4, Name="levelType")]
+			public int levelType { get; set; }
 		}
 	}
 }

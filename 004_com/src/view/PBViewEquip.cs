@@ -10,10 +10,10 @@ namespace view
 		public int gid { get; set; }
 
 		[ProtoMember(2, Name="heroId")]
-		public int heroId { get; set; }
+		public long heroId { get; set; }
 
 		[ProtoMember(3, Name="id")]
-		public int id { get; set; }
+		public long id { get; set; }
 
 		[ProtoMember(4, Name="level")]
 		public int level { get; set; }

@@ -8,5 +8,8 @@ namespace view
 	{
 		[ProtoMember(1, Name="friendId")]
 		public int friendId { get; set; }
+
+		[ProtoMember(2, Name="id")]
+		public long id { get; set; }
 	}
 }

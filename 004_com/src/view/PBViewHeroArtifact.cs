@@ -17,5 +17,8 @@ namespace view
 
 		[ProtoMember(4, Name="level")]
 		public int level { get; set; }
+
+		[ProtoMember(5, Name="xp")]
+		public int xp { get; set; }
 	}
 }

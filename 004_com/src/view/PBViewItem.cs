@@ -11,5 +11,8 @@ namespace view
 
 		[ProtoMember(2, Name="id")]
 		public int id { get; set; }
+
+		[ProtoMember(3, Name="gid")]
+		public int gid { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -6,5 +7,7 @@ namespace view
 	[Serializable, ProtoContract(Name="PBViewLayout")]
 	public class PBViewLayout
 	{
+		[ProtoMember(1, Name="layout")]
+		public List<long> layout { get; set; } = new List<long>();
 	}
 }

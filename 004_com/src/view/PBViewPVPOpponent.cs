@@ -10,10 +10,10 @@ namespace view
 		public int powerRank { get; set; }
 
 		[ProtoMember(2, Name="pvpRank")]
-		public int pvpRank { get; set; }
+		public PBViewArenaPVP pvpRank { get; set; }
 
 		[ProtoMember(3, Name="userSimple")]
-		public int userSimple { get; set; }
+		public PBViewUserSimple userSimple { get; set; }
 
 		[ProtoContract(Name="PBGrabProb")]
 		public enum PBGrabProb

@@ -11,5 +11,8 @@ namespace view
 
 		[ProtoMember(2, Name="password")]
 		public string password { get; set; }
+
+		[ProtoMember(3, Name="id")]
+		public long id { get; set; }
 	}
 }

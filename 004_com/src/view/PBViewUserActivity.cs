@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -13,10 +14,10 @@ namespace view
 		public int activityId { get; set; }
 
 		[ProtoMember(3, Name="data")]
-		public int data { get; set; }
+		public PBViewUserActivity.PBUserExtendData data { get; set; }
 
 		[ProtoMember(4, Name="otherView")]
-		public int otherView { get; set; }
+		public PBViewUserActivity.PBActivityOtherView otherView { get; set; }
 
 		[ProtoMember(5, Name="value1")]
 		public int value1 { get; set; }
@@ -33,16 +34,30 @@ namespace view
 		[Serializable, ProtoContract(Name="PBActivityOtherView")]
 		public class PBActivityOtherView
 		{
+			[ProtoMember(1, Name="hasGotReward")]
+			public bool hasGotReward { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBUserExtendData")]
 		public class PBUserExtendData
 		{
+			[ProtoMember(1, Name="entry")]
+			public List<PBViewUserActivity.PBUserExtendData.PBUserActivityEntry> entry { get; set; } = new List<PBViewUserActivity.PBUserExtendData.PBUserActivityEntry>();
+
 			[Serializable, ProtoContract(Name="PBUserActivityEntry")]
 			public class PBUserActivityEntry
 			{
 				[ProtoMember(1, Name="valueString")]
-				public int valueString { get; set; }
+				public string valueString { get; set; }
+
+				[ProtoMember(2, Name="key")]
+				public string key { get; set; }
+
+				[ProtoMember(3, Name="valueInt")]
+				public int valueInt { get; set; }
+
+				[ProtoMember(4, Name="valueIntArray")]
+				public List<int> valueIntArray { get; set; } = new List<int>();
 			}
 		}
 	}

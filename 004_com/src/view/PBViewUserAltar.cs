@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -6,9 +7,9 @@ namespace view
 	[Serializable, ProtoContract(Name="PBViewUserAltar")]
 	public class PBViewUserAltar
 	{
-		private int _hasTechs;
+		private bool _hasTechs;
 		[ProtoMember(1, Name="hasTechs")]
-		public int hasTechs
+		public bool hasTechs
 		{
 			get { return _hasTechs; }
 			set { _hasTechs = value; hasTechsSpecified = true; }
@@ -25,6 +26,6 @@ namespace view
 		public bool sacrificePointSpecified { get; set; }
 
 		[ProtoMember(3, Name="techs")]
-		public int techs { get; set; }
+		public List<PBViewUserTech> techs { get; set; } = new List<PBViewUserTech>();
 	}
 }

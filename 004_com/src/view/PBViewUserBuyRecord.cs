@@ -8,5 +8,8 @@ namespace view
 	{
 		[ProtoMember(1, Name="gid")]
 		public int gid { get; set; }
+
+		[ProtoMember(2, Name="dailyCount")]
+		public int dailyCount { get; set; }
 	}
 }

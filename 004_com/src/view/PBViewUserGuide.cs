@@ -10,7 +10,7 @@ namespace view
 		public int guideGid { get; set; }
 
 		[ProtoMember(2, Name="isLogin")]
-		public int isLogin { get; set; }
+		public bool isLogin { get; set; }
 
 		[ProtoMember(3, Name="status")]
 		public PBViewUserGuide.PBGuideStatus status { get; set; }

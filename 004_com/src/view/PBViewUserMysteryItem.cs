@@ -15,9 +15,9 @@ namespace view
 		}
 		public bool dailyMojoRefreshCountSpecified { get; set; }
 
-		private int _isHighlight;
+		private bool _isHighlight;
 		[ProtoMember(2, Name="isHighlight")]
-		public int isHighlight
+		public bool isHighlight
 		{
 			get { return _isHighlight; }
 			set { _isHighlight = value; isHighlightSpecified = true; }

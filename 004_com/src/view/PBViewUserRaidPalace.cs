@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -7,16 +8,16 @@ namespace view
 	public class PBViewUserRaidPalace
 	{
 		[ProtoMember(1, Name="armyData")]
-		public int armyData { get; set; }
+		public List<int> armyData { get; set; } = new List<int>();
 
 		[ProtoMember(2, Name="constrainTime")]
 		public int constrainTime { get; set; }
 
 		[ProtoMember(3, Name="isFighting")]
-		public int isFighting { get; set; }
+		public bool isFighting { get; set; }
 
 		[ProtoMember(4, Name="playbackVersion")]
-		public string playbackVersion { get; set; }
+		public int playbackVersion { get; set; }
 
 		[ProtoMember(5, Name="score")]
 		public int score { get; set; }

@@ -6,5 +6,7 @@ namespace view
 	[Serializable, ProtoContract(Name="PBViewUserRaidTower")]
 	public class PBViewUserRaidTower
 	{
+		[ProtoMember(1, Name="remainSweepCount")]
+		public int remainSweepCount { get; set; }
 	}
 }

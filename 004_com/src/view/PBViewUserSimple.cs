@@ -15,9 +15,9 @@ namespace view
 		}
 		public bool emailSpecified { get; set; }
 
-		private string _icon;
+		private int _icon;
 		[ProtoMember(2, Name="icon")]
-		public string icon
+		public int icon
 		{
 			get { return _icon; }
 			set { _icon = value; iconSpecified = true; }
@@ -33,9 +33,9 @@ namespace view
 		}
 		public bool idSpecified { get; set; }
 
-		private string _isSetName;
+		private bool _isSetName;
 		[ProtoMember(4, Name="isSetName")]
-		public string isSetName
+		public bool isSetName
 		{
 			get { return _isSetName; }
 			set { _isSetName = value; isSetNameSpecified = true; }
@@ -119,5 +119,8 @@ namespace view
 		{
 
 		}
+
+		[ProtoMember(13, Name="level")]
+		public int level { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace view
@@ -16,7 +17,7 @@ namespace view
 		public bool keySpecified { get; set; }
 
 		[ProtoMember(2, Name="techLevel")]
-		public int techLevel { get; set; }
+		public List<int> techLevel { get; set; } = new List<int>();
 
 		[Serializable, ProtoContract(Name="PBViewTechLevel")]
 		public class PBViewTechLevel

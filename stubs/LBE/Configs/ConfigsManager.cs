@@ -1,4 +1,4 @@
-// Stand-in for the battle simulation (LBE.Configs): the engine's configs: their version and the warrior configs.
+// Stand-in for the battle simulation (LBE.Configs): the engine's configs: their version, and the warrior and spell configs.
 using System.Collections.Generic;
 
 namespace LBE.Configs
@@ -17,17 +17,34 @@ namespace LBE.Configs
 
 		public int VersionId = 1;
 
-		private readonly Dictionary<int, WarriorConfig> warriors = new Dictionary<int, WarriorConfig>();
+		private readonly Dictionary<long, WarriorConfig> warriors = new Dictionary<long, WarriorConfig>();
 
-		public WarriorConfig GetWarriorConfig(int type)
+		private readonly Dictionary<int, SpellConfig> spells = new Dictionary<int, SpellConfig>();
+
+		public WarriorConfig GetWarriorConfig(int type, int upgrade)
 		{
 			lock (warriors)
 			{
 				WarriorConfig conf;
-				if (!warriors.TryGetValue(type, out conf))
+				long key = ((long)type << 32) | (uint)upgrade;
+				if (!warriors.TryGetValue(key, out conf))
 				{
-					conf = new WarriorConfig(type);
-					warriors[type] = conf;
+					conf = new WarriorConfig(type, upgrade);
+					warriors[key] = conf;
+				}
+				return conf;
+			}
+		}
+
+		public SpellConfig GetSpellConfig(int type)
+		{
+			lock (spells)
+			{
+				SpellConfig conf;
+				if (!spells.TryGetValue(type, out conf))
+				{
+					conf = new SpellConfig(type);
+					spells[type] = conf;
 				}
 				return conf;
 			}

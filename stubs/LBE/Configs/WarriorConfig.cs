@@ -1,4 +1,4 @@
-// Stand-in for the battle simulation (LBE.Configs): the engine's config of a warrior type.
+// Stand-in for the battle simulation (LBE.Configs): the engine's config of a warrior type at one upgrade grade.
 namespace LBE.Configs
 {
 	public class WarriorConfig
@@ -6,9 +6,12 @@ namespace LBE.Configs
 		// the warrior type (config gid)
 		public int type;
 
-		public WarriorConfig(int type)
+		public int upgrade;
+
+		public WarriorConfig(int type, int upgrade)
 		{
 			this.type = type;
+			this.upgrade = upgrade;
 		}
 	}
 }

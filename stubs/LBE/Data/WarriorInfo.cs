@@ -28,6 +28,9 @@ namespace LBE.Data
 
 		public int serverEnergy = -1;
 
+		// destiny level of a main character (not in the int[][] form)
+		public int destinyLevel;
+
 		public WarriorInfo()
 		{
 		}
@@ -52,7 +55,8 @@ namespace LBE.Data
 		{
 			get
 			{
-				return ConfigsManager.Instance.GetWarriorConfig(Type);
+				HeroInfo hero = this as HeroInfo;
+				return ConfigsManager.Instance.GetWarriorConfig(Type, hero != null ? hero.upgrade : 0);
 			}
 		}
 	}

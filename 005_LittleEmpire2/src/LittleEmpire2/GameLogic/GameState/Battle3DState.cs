@@ -1,7 +1,7 @@
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.Equipment;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.GUIFrame;
 using LBE;
 using LBE.Configs;
 using LBE.Data;
@@ -30,6 +30,7 @@ using LittleEmpire2.UnityEx;
 using view;
 using config;
 using Guide;
+using GUIFrameId = GUIFrameID;
 
 namespace LittleEmpire2.GameLogic.GameState
 {
@@ -111,6 +112,7 @@ namespace LittleEmpire2.GameLogic.GameState
             eNormal,           // 默认战斗摄像机视角
             eViewEnemy,        // 查看敌军
             eViewMyArmy,       // 查看我军
+            eKeyBoard,
         }
         #endregion
         #region parameter
@@ -335,7 +337,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
             if (freezeCamera == null)
             {
-                freezeCamera = (Instantiate(App.ResourceMgr.LoadRes("FreezingCamera")) as GameObject).transform;
+                freezeCamera = (GameObject.Instantiate(App.ResourceMgr.LoadRes("FreezingCamera")) as GameObject).transform;
             }
 
             GameObject SceneController = GameObject.Find("scene");
@@ -533,13 +535,13 @@ namespace LittleEmpire2.GameLogic.GameState
             GameObject redlight = GameObject.Find("redlight");
             if (redlight != null)
             {
-                Destroy(redlight);
+                GameObject.Destroy(redlight);
 
             }
             GameObject bluelight = GameObject.Find("bluelight");
             if (bluelight != null)
             {
-                Destroy(bluelight);
+                GameObject.Destroy(bluelight);
             }
 
             if (battleSceneController != null)
@@ -693,7 +695,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     // units, so cell (1,0) lands at 0.3 back in x and 0.3 back in z from pieceV.
                     float fx = x - 0.5f;
                     float fy = y + 0.5f;
-                    GameObject piece = (GameObject)Instantiate(
+                    GameObject piece = (GameObject)GameObject.Instantiate(
                         gridBoardPiece,
                         new Vector3(pieceV.x - fx * 0.6f, pieceV.y, pieceV.z - fy * 0.6f),
                         Quaternion.identity);
@@ -1375,7 +1377,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// <param name="isLeft"></param>
         /// <param name="callback"></param>
         /// <returns></returns>
-        public LogicObj CreateTempWarrior(LBE.Data.WarriorInfo info, bool isLeft, System.Action<LBE.Data.WarriorInfo, LogicObj> callback = null)
+        public LogicObj CreateTempWarrior(LBE.Data.WarriorInfo info, bool isLeft = false, System.Action<LBE.Data.WarriorInfo, LogicObj> callback = null)
         {
             // 先从池中取
             LogicObj logicObj = App.Game.LogicSceneMgr.FindLogicObj(302, obj =>

@@ -6,7 +6,6 @@ using LBE.Data;
 using TreeNodeHelper;
 using UnityEngine;
 using view;
-using LittleEmpire2.GameLogic.Component.StateController;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.Base.Timer;

@@ -1,5 +1,4 @@
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Component;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.GameState

@@ -1,6 +1,7 @@
 using System;
 using LBE;
 using LBE.Data;
+using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;

@@ -77,5 +77,10 @@ namespace LittleEmpire2.GameLogic.GameState
                 return true;
             }
         }
+
+        public static class StateId
+        {
+            public const int eBattle3D = 8;
+        }
     }
 }

@@ -15,6 +15,7 @@ using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.UI.SmallTip;
 using LittleEmpire2.GameLogic.Controller;
 using config;
+using userconfigs;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {
@@ -1032,7 +1033,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                         // The battle list is refreshed only when it is open on the arena tab.
                         // Other tabs do not show opponents.
-                        if (App.Game.GUIFrameMgr.IsActive(GuiFrameConfig.GUIFrame.BattleListFrame) && BattleListFrame.Instance.CurTab == BattleListFrame.BATTLELIST_TAB_ARENA)
+                        if (App.Game.GUIFrameMgr.IsActive(GuiFrameConfig.GUIFrame.BattleListFrame) && BattleListFrame.Instance.CurTab == 0)
                         {
                             BattleListFrame.Instance.Refresh();
                         }

@@ -4,16 +4,13 @@ using LittleEmpire2.GameLogic.Camera;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
-using justice.pb;
+using CommonResponse = rpc.PBCommonResponse;
 using UnityEngine;
 using view;
-using methods;
 using rpc;
-using Config.ConfigSys.Camera;
 using Config;
 using LittleEmpire2.GameLogic.LogicObjs;
 using Object = System.Object;
-using justice.net.http;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {

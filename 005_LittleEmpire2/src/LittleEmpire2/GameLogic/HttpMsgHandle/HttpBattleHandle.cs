@@ -4,6 +4,7 @@ using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
+using view;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle
 {

@@ -1,10 +1,8 @@
 using rpc;
+using view;
 using UnityEngine;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Utils;
-using LittleEmpire2.GameLogic.DataSystem.Request;
-using LittleEmpire2.Base.Message;
 using LittleEmpire2.GameLogic.UI;
 
 namespace LittleEmpire2.GameLogic.HttpMsgHandle

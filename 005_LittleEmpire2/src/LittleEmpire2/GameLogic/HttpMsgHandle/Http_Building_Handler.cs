@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using rpc;
+using view;
 using LBE.Data;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;

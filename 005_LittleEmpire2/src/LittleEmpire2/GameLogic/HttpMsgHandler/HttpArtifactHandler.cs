@@ -1,5 +1,3 @@
-using justice.pb;
-using justice.net.http;
 using rpc;
 using LittleEmpire2.GameLogic.UI;
 using view;

@@ -1,9 +1,6 @@
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.Utils;
-using LittleEmpire2.GameLogic.DataSystem.Request;
 using UnityEngine;
-using LittleEmpire2.Base.Message;
 using LittleEmpire2.GameLogic.Network.Http;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
     using GameLogic.UI;
     using HttpMsgHandle;
     using LBE.Data;
-    using MsgCenter;
     using ProtoBuf;
     using rpc;
     using System;

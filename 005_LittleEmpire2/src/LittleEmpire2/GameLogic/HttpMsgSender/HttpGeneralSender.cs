@@ -4,7 +4,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
     using DataSystem;
     using GameLogic.Network.Http;
     using HttpMsgHandle;
-    using MsgCenter;
     using ProtoBuf;
     using rpc;
     using System;

@@ -2,10 +2,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgSender
 {
     using DataModel;
     using DataSystem;
-    using Global;
-    using GMCmd;
     using HttpMsgHandle;
-    using LBE;
+    using LBE.Data;
     using LittleEmpire2.GameLogic.LogicObjs;
     using ProtoBuf;
     using rpc;

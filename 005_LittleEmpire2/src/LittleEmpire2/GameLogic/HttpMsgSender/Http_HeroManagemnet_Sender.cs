@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
-using LittleEmpire2.GameLogic.DataType;
 using LittleEmpire2.GameLogic.Battle;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.DataStatistic;
 using System;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
 using LittleEmpire2.Base.NetWork;

@@ -78,7 +78,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
                 {
                     // A null parent destroys the owner and drops the loaded assets, so no orphan
                     // object is left.
-                    UnityEngine.Object.Destroy(owner);
+                    owner.Release(true);
                     return;
                 }
                 GameObject go = (GameObject)GameObject.Instantiate(meshObj);

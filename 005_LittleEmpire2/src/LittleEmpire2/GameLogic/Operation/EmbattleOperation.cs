@@ -14,7 +14,7 @@ using game;
 using LittleEmpire2.Base.Math;
 using LittleEmpire2.Base.Util;
 using CommonEvent;
-using LittleEmpire2.GameLogic.GameState.Battle3DState;
+using static LittleEmpire2.GameLogic.GameState.Battle3DState;
 using LittleEmpire2.Base.NewbieGuide;
 using Proto.client;
 using game.data;

@@ -136,7 +136,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysBattleList.CurrentOpponentInfo = pvpMsg.Item.Opponent;
             // -1 marks this as an arena fight rather than one started from a mail.
             Battle3DState.PVPArenaMailId = -1;
-            Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena);
+            Battle3DState.EnterBattle(Battle3DState.EBattleType.eArena, null);
         }
 
 

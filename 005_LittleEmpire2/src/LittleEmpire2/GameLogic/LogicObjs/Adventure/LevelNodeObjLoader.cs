@@ -1,4 +1,4 @@
-using LittleEmpire2.GameLogic.LogicObj;
+using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.ObjPool;
 using UnityEngine;
 

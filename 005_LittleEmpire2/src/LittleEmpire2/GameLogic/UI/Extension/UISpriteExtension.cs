@@ -2,7 +2,7 @@ using UnityEngine;
 using config;
 using plugin;
 
-using LittleEmpire2.App;
+using static LittleEmpire2.App;
 using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.GameLogic.Effect;
 using LittleEmpire2.GameLogic.Battle;

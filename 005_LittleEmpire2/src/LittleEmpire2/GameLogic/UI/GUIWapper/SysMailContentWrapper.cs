@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI.GUIWapper
                 bool hasTakenAttachments = mailItem.Attachments.Count > 0;
                 PanelLayout = hasTakenAttachments ? 0 : 1;
                 AttachmentView.SetActive(false);
-                (AttachmentStatusMsgLabel as Component).gameObject.SetActive(hasTakenAttachments);
+                (AttachmentStatusMsgLabel as UnityEngine.Component).gameObject.SetActive(hasTakenAttachments);
                 AttachmentStatusMsgLabel.text = (mailItem.Attachments.Count > 0) ? MultilanguageMgr.GetMutiText("mail_attachment_taken") : string.Empty;
             }
             ContentPanel.SetRect(ContentPanel.baseClipRegion.x,

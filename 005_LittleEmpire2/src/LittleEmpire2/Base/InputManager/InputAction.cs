@@ -1,0 +1,10 @@
+namespace LittleEmpire2.Base.InputManager
+{
+    public class InputAction
+    {
+        /// <summary>
+        /// One of InputActionIndex.
+        /// </summary>
+        public int id;
+    }
+}

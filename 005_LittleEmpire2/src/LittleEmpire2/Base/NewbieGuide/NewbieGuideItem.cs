@@ -1,0 +1,7 @@
+namespace LittleEmpire2.Base.NewbieGuide
+{
+    public class NewbieGuideItem
+    {
+        public NewbieGuideArrow mArrow;
+    }
+}

@@ -1,0 +1,6 @@
+namespace LittleEmpire2.GameLogic.Camera
+{
+    public class HomeCamAIParam : CameraAIParam
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace LittleEmpire2.GameLogic.GameState
+{
+    /// <summary>
+    /// The same ids as GameStateID, under the names the battle states use.
+    /// </summary>
+    public class EGameState
+    {
+        public const int Battle3D = 8;
+        public const int GameHome = 13;
+    }
+}

@@ -1,0 +1,9 @@
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    public class BuildingLoaderParam : LoaderParam
+    {
+        public string meshName;
+        public string texName;
+        public string lmtexName;
+    }
+}

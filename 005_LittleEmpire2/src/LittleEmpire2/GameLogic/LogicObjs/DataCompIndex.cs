@@ -1,0 +1,7 @@
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    public enum DataCompIndex
+    {
+        CHARACTER = 200
+    }
+}

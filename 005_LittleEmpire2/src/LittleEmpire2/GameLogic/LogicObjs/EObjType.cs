@@ -1,0 +1,7 @@
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    public enum EObjType
+    {
+        EBOSS_GRID = 303
+    }
+}

@@ -1,0 +1,7 @@
+namespace LittleEmpire2.GameLogic.LogicObjs
+{
+    public class LoaderParam
+    {
+        public bool isAsyncLoad;
+    }
+}

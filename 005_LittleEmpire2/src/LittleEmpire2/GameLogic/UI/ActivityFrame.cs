@@ -1,0 +1,21 @@
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// The activity centre.
+    /// </summary>
+    public class ActivityFrame : GUIFrame
+    {
+        public static ActivityFrame Instance = null;
+
+        public ActivityFrame(int id) : base(id)
+        {
+            Instance = this;
+            isModal = true;
+        }
+
+        public void Refresh()
+        {
+            CallWapperFunction("Refresh", null);
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using LittleEmpire2.Base.Util;
+using LittleEmpire2.GameLogic.DataSystem;
+
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// The players to loot an artifact fragment from.
+    /// </summary>
+    public class LootListFrame : GUIFrame
+    {
+        public static LootListFrame Instance = null;
+
+        public LootListFrame(int id) : base(id)
+        {
+            Instance = this;
+            isModal = true;
+        }
+
+        internal override void RegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.RegisterHandlers(mgr);
+            mgr.RegisterHandler(SysUtil.StringToHash("RefreshTargetMsg"), HandleRefreshTargetMsg);
+        }
+
+        internal override void UnRegisterHandlers(GUIMsgMgr mgr)
+        {
+            base.UnRegisterHandlers(mgr);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("RefreshTargetMsg"), HandleRefreshTargetMsg);
+        }
+
+        /// <summary>
+        /// Lists the players to loot the fragment gid from.
+        /// </summary>
+        public void HandleFragmentClick(int gid)
+        {
+            DataSysPlayBackData.LootFragmentId = gid;
+            App.Game.GUIFrameMgr.Active(ID);
+            CallWapperFunction("RefreshTargets", gid);
+        }
+
+        public void HandleRefreshTargetMsg(GUIMsg msg)
+        {
+            CallWapperFunction("RefreshTargets", DataSysPlayBackData.LootFragmentId);
+        }
+    }
+}

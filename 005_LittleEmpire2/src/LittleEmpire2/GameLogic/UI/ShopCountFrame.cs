@@ -1,0 +1,46 @@
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// Buys a chosen number of one shop item; ViewTypeForOnlyGold makes it the gold purchase.
+    /// </summary>
+    public class ShopCountFrame : GUIFrame
+    {
+        public static ShopCountFrame Instance = null;
+
+        public ShopCountFrame(int id) : base(id)
+        {
+            Instance = this;
+            isModal = true;
+        }
+
+        public const int ViewTypeForOnlyGold = 1;
+        public int ViewType;
+        public int ShopItemGid;
+
+        public void ShowBuyResultTips()
+        {
+            UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_820"));
+        }
+
+        public void ShowBuyGoldTips()
+        {
+            CallWapperFunction("RefreshUI", this);
+            UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_820"));
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", this);
+        }
+
+        /// <summary>
+        /// The gold view lasts one opening.
+        /// </summary>
+        public override void DeActive()
+        {
+            base.DeActive();
+            ViewType = 0;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace LittleEmpire2.GameLogic.UI
+{
+    /// <summary>
+    /// The chat; IsSpeak marks the loudspeaker channel.
+    /// </summary>
+    public class TalkFrame : GUIFrame
+    {
+        public static TalkFrame Instance = null;
+
+        public TalkFrame(int id) : base(id)
+        {
+            Instance = this;
+            isModal = true;
+        }
+
+        public static bool IsSpeak;
+    }
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using view;
+
+/// <summary>
+/// Wrapper of the home screen: the player's level and resources, the bag's new-item mark, the gift
+/// menu and the cycle-activity mark.
+/// </summary>
+public class MainUIFrameWapper : MonoBehaviour
+{
+	public GameObject GiftMenu;
+	public GameObject IndicatorCycleAct;
+	public GameObject BagIndicator;
+	public UILabel LevelLabel;
+	public UILabel GoldLabel;
+	public UILabel MojoLabel;
+	public UILabel StaminaLabel;
+
+	void UpdateMainUIValue()
+	{
+		PBViewUser user = App.Game.DataSysMgr.DataSysUser.ViewUser;
+		// Levels are held from 0 and shown from 1.
+		LevelLabel.text = (user.level + 1).ToString();
+		MojoLabel.text = user.mojo.ToString();
+		StaminaLabel.text = user.stamina.ToString();
+		UpdateGoldValue();
+	}
+
+	void UpdateGoldValue()
+	{
+		GoldLabel.text = App.Game.DataSysMgr.DataSysUser.ViewUser.gold.ToString();
+	}
+
+	void RefreshBagItem()
+	{
+		BagIndicator.SetActive(MainUIFrame.haveNewItemInBag);
+	}
+}

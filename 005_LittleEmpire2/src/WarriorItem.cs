@@ -1,0 +1,45 @@
+using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Extension;
+using LittleEmpire2.GameLogic.DataSystem;
+using view;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
+
+/// <summary>
+/// One carried-hero slot of the battle deploy panel: the hero's head, grayed once the hero is on the
+/// field, and the main hero's skills.
+/// </summary>
+public class WarriorItem : MonoBehaviour
+{
+	public UISprite Icon;
+	public UISprite[] SkillIcons;
+	private PBViewHero hero;
+
+	public void InitHeroID(long id)
+	{
+		hero = (App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHero(id);
+		// The drag component on the same slot learns which hero it deploys.
+		gameObject.SendMessage("InitCustItemID", id);
+		Icon.spriteName = hero.GetHeroIconName();
+		RefreshNum();
+		RefreshSkills();
+	}
+
+	public void RefreshNum()
+	{
+		Icon.SetSpriteInGray(BattleMainFrame.CarryedHeros.ContainsKey(hero.id) && BattleMainFrame.CarryedHeros[hero.id] == 0);
+	}
+
+	public void RefreshSkills()
+	{
+		for (int i = 0; i < SkillIcons.Length; i++)
+		{
+			SkillIcons[i].gameObject.SetActive(hero.IsMainCharacter() && hero.GetSkillStatus(i + 1));
+			if (SkillIcons[i].gameObject.activeSelf)
+			{
+				SkillIcons[i].spriteName = hero.GetSkillIcon(i + 1);
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class XDataArtifactComposeEffectItem : MonoBehaviour
+{
+	public UISprite Icon;
+	public UILabel NameLabel;
+
+	void Awake()
+	{
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class XDataBuildingSellFrameWrapper : MonoBehaviour
+{
+	public GameObject Desc;
+
+	void Awake()
+	{
+		SingletonMonoBehavior<CodeUpdateManager>.Instance.bind(this.GetType().Name, this.gameObject);
+	}
+}

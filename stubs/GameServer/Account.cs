@@ -1,0 +1,88 @@
+// Stand-in for the game server: one player account kept in memory, with the player's city (PBViewUser).
+using view;
+
+namespace GameServer
+{
+	public class Account
+	{
+		public long Id;
+
+		public string Email;
+
+		public string Password;
+
+		public string Token;
+
+		public PBViewUser City = new PBViewUser();
+
+		/// <summary>
+		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, and the
+		/// starting hero.
+		/// </summary>
+		public Account(long id, string email, string password)
+		{
+			this.Id = id;
+			this.Email = string.IsNullOrEmpty(email) ? "player" + id + "@le2" : email;
+			this.Password = string.IsNullOrEmpty(password) ? "pw" + id : password;
+			PBViewUserSimple info = new PBViewUserSimple();
+			info.id = (int)id;
+			info.name = "Player" + id;
+			info.email = this.Email;
+			this.City.userInfo = info;
+			this.City.level = 1;
+			this.City.cityLevel = 1;
+			this.City.gold = 1000;
+			this.City.mojo = 100;
+			this.City.power = 30;
+			this.City.stamina = 30;
+			this.City.hasItems = true;
+			this.City.hasHeroes = true;
+			this.AddHero(PublicConst.InitHero);
+		}
+
+		public PBViewHero AddHero(int gid)
+		{
+			PBViewHero hero = new PBViewHero();
+			hero.id = this.City.heroes.Count + 1;
+			hero.gid = gid;
+			hero.level = 1;
+			this.City.heroes.Add(hero);
+			return hero;
+		}
+
+		/// <summary>
+		/// Adds count (which may be negative) of the item gid to the bag.
+		/// </summary>
+		public void AddItem(int gid, int count)
+		{
+			PBViewItem item = this.City.items.Find(e => e.gid == gid);
+			if (item == null)
+			{
+				item = new PBViewItem();
+				item.id = this.City.items.Count + 1;
+				item.gid = gid;
+				this.City.items.Add(item);
+			}
+			item.count += count;
+		}
+
+		/// <summary>
+		/// The part of the city a reply carries: only the lists named, flagged as present.
+		/// </summary>
+		public PBViewUser Part(bool heroes, bool items)
+		{
+			PBViewUser part = new PBViewUser();
+			if (heroes)
+			{
+				part.hasHeroes = true;
+				part.heroes.AddRange(this.City.heroes);
+			}
+			if (items)
+			{
+				part.hasItems = true;
+				part.items.AddRange(this.City.items);
+			}
+			return part;
+		}
+	}
+}
