@@ -13,8 +13,8 @@ using rpc;
 namespace LittleEmpire2.Base.NetWork
 {
 	/// <summary>
-	/// Posts each request envelope to the game server and hands the reply over on the main thread, inside a
-	/// frame: its commonResponse is applied first, then it goes to the request's callback or, without one, to
+	/// Posts each request envelope to the game server and hands the reply over on the main thread, in the frame
+	/// after the request (which waits for it): its commonResponse is applied first, then it goes to the request's callback or, without one, to
 	/// the handler that MsgMgr names for the reply's action. A request that gets no reply is answered with the
 	/// same sub-message carrying success = false and error NetErrorCode.
 	/// </summary>
@@ -55,18 +55,15 @@ namespace LittleEmpire2.Base.NetWork
 			MemoryStream stream = new MemoryStream();
 			serializer.Serialize(stream, msg.message);
 			Task<byte[]> task = Post(this.ServerURL, stream.ToArray());
-			while (!task.IsCompleted)
-			{
-				yield return null;
-			}
+			// The reply is handled in the next frame, never inside the sender's own call; that frame waits for it.
+			yield return null;
 			PBBaseMessage reply;
-			if (task.Status == TaskStatus.RanToCompletion)
+			if (task.Result != null)
 			{
 				reply = (PBBaseMessage)serializer.Deserialize(new MemoryStream(task.Result), null, typeof(PBBaseMessage));
 			}
 			else
 			{
-				Logger.LogError("Http " + msg.message.action + " failed: " + task.Exception?.GetBaseException().Message);
 				reply = new PBBaseMessage();
 				reply.action = msg.message.action;
 				PropertyInfo field = BodyField(msg.message);
@@ -88,11 +85,22 @@ namespace LittleEmpire2.Base.NetWork
 			}
 		}
 
+		/// <summary>
+		/// The reply's bytes, or null when there is none.
+		/// </summary>
 		private static async Task<byte[]> Post(string url, byte[] body)
 		{
-			HttpResponseMessage response = await client.PostAsync(url, new ByteArrayContent(body));
-			response.EnsureSuccessStatusCode();
-			return await response.Content.ReadAsByteArrayAsync();
+			try
+			{
+				HttpResponseMessage response = await client.PostAsync(url, new ByteArrayContent(body));
+				response.EnsureSuccessStatusCode();
+				return await response.Content.ReadAsByteArrayAsync();
+			}
+			catch (Exception e)
+			{
+				Logger.LogError("Http request to " + url + " failed: " + e.Message);
+				return null;
+			}
 		}
 
 		/// <summary>

@@ -50,7 +50,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
             string name = string.Format("Building/{0}_{1}", type, level);
             BuildingLoaderParam param = new BuildingLoaderParam();
             param.meshName = name;
-            param.texName = name;
+            param.texName = name + "_tex";
             param.lmtexName = name + "_lm";
             loader.Load(param);
             return obj;

@@ -12,20 +12,27 @@ namespace LittleEmpire2.GameLogic.ObjPool
         private Dictionary<string, Stack<GameObject>> objs = new Dictionary<string, Stack<GameObject>>();
 
         /// <summary>
-        /// A taken model is shown again with its rotation and scale reset.
+        /// A taken model is shown again with its rotation and scale reset. Models that a scene
+        /// change destroyed are passed over.
         /// </summary>
         public GameObject Get(string key)
         {
             Stack<GameObject> stack;
-            if (!objs.TryGetValue(key, out stack) || stack.Count == 0)
+            if (objs.TryGetValue(key, out stack))
             {
-                return null;
+                while (stack.Count > 0)
+                {
+                    GameObject go = stack.Pop();
+                    if (go != null)
+                    {
+                        go.transform.localRotation = Quaternion.identity;
+                        go.transform.localScale = Vector3.one;
+                        go.SetActive(true);
+                        return go;
+                    }
+                }
             }
-            GameObject go = stack.Pop();
-            go.transform.localRotation = Quaternion.identity;
-            go.transform.localScale = Vector3.one;
-            go.SetActive(true);
-            return go;
+            return null;
         }
 
         public void Put(string key, GameObject go)
