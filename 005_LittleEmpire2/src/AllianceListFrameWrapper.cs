@@ -1,4 +1,8 @@
+using System.Text;
 using UnityEngine;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
+using view;
 
 /// <summary>
 /// Wrapper of the alliance list screen. IngoreOnce is set when the list was fetched just before the
@@ -7,4 +11,20 @@ using UnityEngine;
 public class AllianceListFrameWrapper : MonoBehaviour
 {
 	public static bool IngoreOnce;
+
+	public UILabel ListLabel;
+
+	/// <summary>
+	/// One line per alliance of the ranking, in rank order, with its war status.
+	/// </summary>
+	void RefreshAllianceByRank()
+	{
+		DataSysAlliance alliances = (DataSysAlliance)App.Game.DataSysMgr.GetDataSys(ESystemType.Alliance);
+		StringBuilder text = new StringBuilder();
+		for (int i = 0; i < alliances.TempRankList.Count; i++)
+		{
+			text.AppendLine((i + 1) + ". " + alliances.TempRankList[i].warStatus);
+		}
+		ListLabel.text = text.ToString();
+	}
 }

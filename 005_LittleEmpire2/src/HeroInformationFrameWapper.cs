@@ -1,18 +1,28 @@
+using System.Text;
 using UnityEngine;
 using view;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
-/// Wrapper of the hero screen: the hero's name and level, the tab pages, the mastery panel, and the
-/// five equipment slots (weapon, cloth, armet, left and right decoration).
+/// Wrapper of the hero screen: the hero's name and level, the tab pages (0 attributes, 1 skills,
+/// 2 troops), the mastery panel, and the five equipment slots (weapon, cloth, armet, left and
+/// right decoration).
 /// </summary>
 public class HeroInformationFrameWapper : MonoBehaviour
 {
 	public GameObject[] HeroEquips;
 	public GameObject[] Tabs;
 	public GameObject MasterPanel;
+	public GameObject ChangeHeroButton;
+	public GameObject EquipIndicator;
 	public UILabel NameLabel;
 	public UILabel LevelLabel;
+	public UILabel SkillLabel;
+	public UILabel SoldierLabel;
 
 	/// <summary>
 	/// The slot's tween plays while its equipment is below the player's level, that is, while it
@@ -32,10 +42,129 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		}
 	}
 
-	void SetHeroAttr(PBViewHero hero)
+	static long[] EquipIds(PBViewHero hero)
+	{
+		return new long[] { hero.weaponId, hero.clothId, hero.armetId, hero.decorationLeftId, hero.decorationRightId };
+	}
+
+	/// <summary>
+	/// The model itself is art; its name plate is shown.
+	/// </summary>
+	void SetHeroModel(PBViewHero hero)
 	{
 		NameLabel.text = hero.GetName();
+	}
+
+	/// <summary>
+	/// State 0 lets the player swap the hero for another.
+	/// </summary>
+	void ShowChooseHero(int state)
+	{
+		ChangeHeroButton.SetActive(state == 0);
+	}
+
+	/// <summary>
+	/// The upgrade-all mark shows while a worn equipment is below the player's level.
+	/// </summary>
+	void RefreshIndicators()
+	{
+		DataSysItem items = App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem;
+		bool upgradable = false;
+		foreach (long id in EquipIds(HeroInformationFrame.Hero))
+		{
+			PBViewEquip equip = items.GetEquip(id);
+			upgradable |= equip != null && equip.level < App.Game.DataSysMgr.DataSysUser.ViewUser.level;
+		}
+		EquipIndicator.SetActive(upgradable);
+	}
+
+	void SetHeroAttr(PBViewHero hero)
+	{
+		SetActiveTab(0);
 		LevelLabel.text = "Lv." + hero.level;
+	}
+
+	void SetHeroSkill(PBViewHero hero)
+	{
+		SetActiveTab(1);
+		int[] levels = { hero.skill1Level, hero.skill2Level, hero.skill3Level, hero.skill4Level };
+		StringBuilder text = new StringBuilder();
+		for (int slot = 1; slot <= 4; slot++)
+		{
+			AppendSkill(text, hero.GetSkillGid(slot), levels[slot - 1]);
+		}
+		SkillLabel.text = text.ToString();
+	}
+
+	static void AppendSkill(StringBuilder text, int gid, int level)
+	{
+		config.PBSkillConf conf = App.Game.ConfigureMgr.GetSkillConf(gid);
+		if (conf != null && level != -1)
+		{
+			text.AppendLine(MultilanguageMgr.GetMutiText(conf.nameId) + " Lv." + level);
+		}
+	}
+
+	void SetHeroFollow(PBViewHero hero)
+	{
+		SetActiveTab(2);
+		RefreshSoldierUI(hero);
+	}
+
+	/// <summary>
+	/// The troops the heroes lead: each soldier type of the army with its level.
+	/// </summary>
+	void RefreshSoldierUI(PBViewHero hero)
+	{
+		StringBuilder text = new StringBuilder();
+		PBViewArmy army = App.Game.DataSysMgr.DataSysUser.ViewUser.army;
+		if (army != null)
+		{
+			foreach (PBViewSoldierLevel soldier in army.soldierLevel)
+			{
+				config.PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(soldier.type);
+				text.AppendLine((conf == null ? soldier.type.ToString() : MultilanguageMgr.GetMutiText(conf.nameId)) + " Lv." + soldier.level);
+			}
+		}
+		SoldierLabel.text = text.ToString();
+	}
+
+	/// <summary>
+	/// Each slot tells the level of the equipment it holds, or nothing when empty.
+	/// </summary>
+	void UpdateEquip(PBViewHero hero)
+	{
+		DataSysItem items = App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem;
+		long[] ids = EquipIds(hero);
+		for (int i = 0; i < HeroEquips.Length; i++)
+		{
+			PBViewEquip equip = items.GetEquip(ids[i]);
+			HeroEquips[i].GetComponentInChildren<UILabel>().text = equip == null ? string.Empty : "Lv." + equip.level;
+		}
+	}
+
+	/// <summary>
+	/// Asks for the next star; the reply opens the evolution result for this hero.
+	/// </summary>
+	void HeroAdv(PBViewHero hero)
+	{
+		HeroEvolveConformFrame.HeroID = hero.id;
+		Http_HeroManagemnet_Sender.SendHeroEvolveRequest(hero.gid, hero.upgrade + 1);
+	}
+
+	void HeroImprove(PBViewHero hero)
+	{
+		Http_HeroManagemnet_Sender.SendHeroImproveRequest(hero.id, (req, resp) => HeroInformationFrame.Instance.Refresh());
+	}
+
+	void OnHeroMaster()
+	{
+		Http_HeroManagemnet_Sender.SendHeroMasterRequest(HeroInformationFrame.Hero.id, (req, resp) => HeroInformationFrame.Instance.Refresh());
+	}
+
+	void OnSoldierUpgrade()
+	{
+		Http_HeroManagemnet_Sender.SendPBHeroSoldierUpgradeMessage(HeroInformationFrame.Hero.id, 1, (req, resp) => HeroInformationFrame.Instance.Refresh());
 	}
 
 	public void ShowMasterPanel()
@@ -53,5 +182,13 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		{
 			Tabs[i].SetActive(i == tab);
 		}
+	}
+
+	/// <summary>
+	/// The screen closes with the mastery panel folded.
+	/// </summary>
+	void OnClose()
+	{
+		MasterPanel.SetActive(false);
 	}
 }

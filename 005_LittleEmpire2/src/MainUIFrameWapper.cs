@@ -16,6 +16,12 @@ public class MainUIFrameWapper : MonoBehaviour
 	public UILabel GoldLabel;
 	public UILabel MojoLabel;
 	public UILabel StaminaLabel;
+	/// <summary>
+	/// The resource bar, and the panel drawn above every frame that it is lifted into.
+	/// </summary>
+	public Transform ResBar;
+	public Transform TopPanel;
+	private Transform resBarParent;
 
 	void UpdateMainUIValue()
 	{
@@ -35,5 +41,20 @@ public class MainUIFrameWapper : MonoBehaviour
 	void RefreshBagItem()
 	{
 		BagIndicator.SetActive(MainUIFrame.haveNewItemInBag);
+	}
+
+	void Awake()
+	{
+		resBarParent = ResBar.parent;
+	}
+
+	void SetResBarTop()
+	{
+		ResBar.parent = TopPanel;
+	}
+
+	void SetResBarNormal()
+	{
+		ResBar.parent = resBarParent;
 	}
 }

@@ -28,7 +28,7 @@ public class WarriorItem : MonoBehaviour
 
 	public void RefreshNum()
 	{
-		Icon.SetSpriteInGray(BattleMainFrame.CarryedHeros.ContainsKey(hero.id) && BattleMainFrame.CarryedHeros[hero.id] == 0);
+		Icon.SetSpriteInGray(hero != null && BattleMainFrame.CarryedHeros.ContainsKey(hero.id) && BattleMainFrame.CarryedHeros[hero.id] == 0);
 	}
 
 	public void RefreshSkills()

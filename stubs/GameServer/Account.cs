@@ -16,8 +16,8 @@ namespace GameServer
 		public PBViewUser City = new PBViewUser();
 
 		/// <summary>
-		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, and the
-		/// starting hero.
+		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
+		/// instance level played yet, no crusade stage, and the starting hero.
 		/// </summary>
 		public Account(long id, string email, string password)
 		{
@@ -32,11 +32,14 @@ namespace GameServer
 			this.City.level = 1;
 			this.City.cityLevel = 1;
 			this.City.gold = 1000;
-			this.City.mojo = 100;
+			this.City.mojo = 1000;
 			this.City.power = 30;
 			this.City.stamina = 30;
 			this.City.hasItems = true;
 			this.City.hasHeroes = true;
+			this.City.vip = new PBViewUserVip();
+			this.City.instance = new PBViewInstance();
+			this.City.crusade = new PBViewCrusade();
 			this.AddHero(PublicConst.InitHero);
 		}
 
@@ -67,11 +70,30 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The part of the city a reply carries: only the lists named, flagged as present.
+		/// The player's record of an instance level, made on first use.
+		/// </summary>
+		public PBViewInstance.PBLevel Level(int levelId)
+		{
+			PBViewInstance.PBLevel level = this.City.instance.levels.Find(e => e.levelId == levelId);
+			if (level == null)
+			{
+				level = new PBViewInstance.PBLevel();
+				level.levelId = levelId;
+				this.City.instance.levels.Add(level);
+			}
+			return level;
+		}
+
+		/// <summary>
+		/// The part of the city a reply carries: gold, mojo, the buy record, and only the lists named, flagged as
+		/// present.
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
 			PBViewUser part = new PBViewUser();
+			part.gold = this.City.gold;
+			part.mojo = this.City.mojo;
+			part.buyRecord.AddRange(this.City.buyRecord);
 			if (heroes)
 			{
 				part.hasHeroes = true;

@@ -1,11 +1,16 @@
 // Stand-in for the game server: answers each request with the same action and the same sub-message, its
-// commonResponse.success set and the reply data that the game's success path reads, worked out from the request
-// and the in-memory accounts. Requests other than the server list and login need the token of a logged-in account.
+// commonResponse.success set and the reply data that the game's success path reads, worked out from the request,
+// the in-memory accounts and the game's own config (prices, tavern costs, heroes). Requests other than the server
+// list and login need the token of a logged-in account; an action that no sender of the game sends is refused.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using config;
 using LBE;
 using LBE.Data;
+using LBE.Highlord;
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.Conf;
 using rpc;
 using view;
 using A = rpc.PBBaseMessage.Action;
@@ -20,6 +25,15 @@ namespace GameServer
 
 		public const int ErrorWrongPassword = 3;
 
+		public const int ErrorNotEnough = 4;
+
+		/// <summary>
+		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
+		/// </summary>
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight equipHero unEquipHero enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE GET_NEWER_TASK_REWARD REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM starChestOpen RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+
+		private static readonly ConfigureMgr conf = new ConfigureMgr();
+
 		private readonly string url;
 
 		private readonly List<Account> accounts = new List<Account>();
@@ -31,19 +45,23 @@ namespace GameServer
 			this.url = url;
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
-				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url; r.response.basechecksum = string.Empty; r.response.pchecksum = string.Empty; r.commonResponse.server = url; } },
+				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
 				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
-				{ A.recruitHero, (a, q, r) => Recruit(a, r) },
-				{ A.mysterySummon, (a, q, r) => Recruit(a, r) },
-				{ A.itemBuy, (a, q, r) => { a.AddItem(q.request.gid, q.request.count); r.commonResponse.city = a.Part(false, true); } },
-				{ A.itemUse, (a, q, r) => { a.City.items.Find(e => e.id == q.request.itemId).count -= q.request.count; r.commonResponse.city = a.Part(false, true); } },
-				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(a, a) },
-				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(a, a) },
-				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(a, a)) },
-				{ A.arena_pvp_fight, (a, q, r) => { r.response.playback = Battle(a, this.Opponent(a, q.request.oppId)); r.response.summary = Summary(true); } },
-				{ A.allianceWarFight, (a, q, r) => { r.response.playback = Battle(a, this.Opponent(a, q.request.oppId)); r.response.summary = Summary(true); } },
-				{ A.instance_fight, (a, q, r) => { r.response.star = q.request.star; r.response.summary = Summary(q.request.type == PBResultType.success); } },
+				{ A.recruitHero, (a, q, r) => Recruit(a, r, q.request.isTenRecruite ? 10 : 1, Cost(q.request.type, q.request.mojo, q.request.isTenRecruite), q.request.type == 0) },
+				{ A.mysterySummon, (a, q, r) => Recruit(a, r, 1, conf.Cfg.globalConf.mysterySummonMojo, false) },
+				{ A.convertSoulToHero, (a, q, r) => { a.AddHero(conf.GetSoulConf(q.request.soulGid).recruitHeroId); r.commonResponse.city = a.Part(true, false); } },
+				{ A.itemBuy, (a, q, r) => { if (q.request.levelId != 0) { Reset(a, q.request.gid, a.Level((int)q.request.levelId), r); } else { Buy(a, q.request.gid, q.request.count, r); } } },
+				{ A.itemUse, (a, q, r) => Use(a, a.City.items.Find(e => e.id == q.request.itemId), q.request.count, r) },
+				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new List<int>(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
+				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
+				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
+				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.valueInt } },
+				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
+				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
+				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(Battle(a, this.Opponent(a, q.request.oppId)), r) },
+				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(Battle(a, this.Opponent(a, q.request.oppId)), r) },
+				{ A.instance_fight, (a, q, r) => { r.response.star = q.request.star; r.response.summary = Summary(q.request.type == PBResultType.success); if (r.response.summary.leftWin) Won(a, q.request.levelId, q.request.star, r); } },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
 				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
 				{ A.CHARGE_GET_SELF_INVITE_CODE, (a, q, r) => r.response.inviteCode = "LE2-" + a.Id },
@@ -52,6 +70,10 @@ namespace GameServer
 				{ A.VISIT_USER, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
 				{ A.VisitArmyLayout, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
 			};
+			foreach (string action in SuccessOnly.Split(' '))
+			{
+				this.replies.Add(Enum.Parse<A>(action), (a, q, r) => { });
+			}
 		}
 
 		public PBBaseMessage Reply(PBBaseMessage request)
@@ -67,7 +89,7 @@ namespace GameServer
 			}
 			Account account = null;
 			int error = 0;
-			if (!Enum.IsDefined(typeof(A), request.action))
+			if (!this.replies.ContainsKey(request.action))
 			{
 				error = ErrorUnknownAction;
 			}
@@ -87,13 +109,13 @@ namespace GameServer
 				account = this.accounts.Find(e => e.Token != null && e.Token == token);
 				error = account == null ? ErrorNotLoggedIn : 0;
 			}
+			if (error == 0)
+			{
+				this.replies[request.action](account, q, r);
+				error = r.commonResponse.error;
+			}
 			r.commonResponse.success = error == 0;
 			r.commonResponse.error = error;
-			Action<Account, dynamic, dynamic> build;
-			if (error == 0 && this.replies.TryGetValue(request.action, out build))
-			{
-				build(account, q, r);
-			}
 			PBBaseMessage reply = new PBBaseMessage();
 			reply.action = request.action;
 			field.SetValue(reply, r);
@@ -133,13 +155,108 @@ namespace GameServer
 			return this.accounts.Find(e => e.Id == userId) ?? self;
 		}
 
-		private static void Recruit(Account a, dynamic r)
+		/// <summary>
+		/// A paid recruit's price from the tavern config; a free one costs nothing.
+		/// </summary>
+		private static int Cost(int type, bool paid, bool ten)
 		{
-			PBViewUserReward reward = new PBViewUserReward();
-			reward.type = a.AddHero(PublicConst.InitHero).gid;
-			reward.count = 1;
-			r.response.rewards.Add(reward);
+			PBTavernConf tavern = conf.GetTavernConf(type);
+			PBConfReward cost = !paid || tavern == null ? null : ten ? tavern.tenCost : tavern.cost;
+			return cost == null ? 0 : cost.count;
+		}
+
+		/// <summary>
+		/// Takes the price in gold or mojo; false, with the error set, when the account has too little.
+		/// </summary>
+		private static bool Pay(Account a, int price, bool gold, dynamic r)
+		{
+			if ((gold ? a.City.gold : a.City.mojo) < price)
+			{
+				r.commonResponse.error = ErrorNotEnough;
+				return false;
+			}
+			if (gold)
+			{
+				a.City.gold -= price;
+			}
+			else
+			{
+				a.City.mojo -= price;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Gives, in turn, the heroes of the config other than the main hero.
+		/// </summary>
+		private static void Recruit(Account a, dynamic r, int count, int price, bool gold)
+		{
+			if (!Pay(a, price, gold, r))
+			{
+				return;
+			}
+			List<int> heroes = conf.Cfg.warriorConf.ConvertAll(e => e.gid).FindAll(e => e.IsHero() && e != PublicConst.InitHero);
+			for (int i = 0; i < count; i++)
+			{
+				PBViewUserReward reward = new PBViewUserReward();
+				reward.type = a.AddHero(heroes[a.City.heroes.Count % heroes.Count]).gid;
+				reward.count = 1;
+				r.response.rewards.Add(reward);
+			}
 			r.commonResponse.city = a.Part(true, false);
+		}
+
+		/// <summary>
+		/// A shop item at its store price in mojo, which rises with each one bought (the buy record).
+		/// </summary>
+		private static void Buy(Account a, int gid, int count, dynamic r)
+		{
+			PBStoreConf store = conf.GetStoreItemConf(gid, 0);
+			PBViewUserBuyRecord record = a.City.buyRecord.Find(e => e.gid == gid);
+			if (record == null)
+			{
+				record = new PBViewUserBuyRecord();
+				record.gid = gid;
+				a.City.buyRecord.Add(record);
+			}
+			int price = 0;
+			for (int i = 0; store != null && store.mojoPrice.Count > 0 && i < count; i++)
+			{
+				price += store.mojoPrice[Math.Min(record.dailyCount + i, store.mojoPrice.Count - 1)];
+			}
+			if (Pay(a, price, false, r))
+			{
+				record.dailyCount += count;
+				a.AddItem(gid, count);
+				r.commonResponse.city = a.Part(false, true);
+			}
+		}
+
+		/// <summary>
+		/// A reset bought for a level, at the price for the resets the level already had: it can be played again
+		/// today.
+		/// </summary>
+		private static void Reset(Account a, int gid, PBViewInstance.PBLevel level, dynamic r)
+		{
+			PBStoreConf store = conf.GetStoreItemConf(gid, 0);
+			if (Pay(a, store.mojoPrice[Math.Min(level.resetCount, store.mojoPrice.Count - 1)], false, r))
+			{
+				level.count = 0;
+				level.resetCount++;
+				r.commonResponse.city = a.Part(false, false);
+				r.commonResponse.city.instance = a.City.instance;
+			}
+		}
+
+		private static void Use(Account a, PBViewItem item, int count, dynamic r)
+		{
+			if (item == null || item.count < count)
+			{
+				r.commonResponse.error = ErrorNotEnough;
+				return;
+			}
+			item.count -= count;
+			r.commonResponse.city = a.Part(false, true);
 		}
 
 		private static void Visit(Account target, dynamic r)
@@ -157,16 +274,73 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A fight still to be fought between the two accounts' heroes.
+		/// A fight still to be fought between the two accounts' heroes; with no left account the player places
+		/// the left army.
 		/// </summary>
 		private static PlaybackData Battle(Account left, Account right)
+		{
+			return Battle(left == null ? new List<int>() : Army(left), Army(right));
+		}
+
+		private static PlaybackData Battle(List<int> left, List<int> right)
 		{
 			PlaybackData playback = new PlaybackData();
 			playback.mode = PlaybackMode.PM_PREPARE;
 			playback.versionId = ArmyInfo.Data_Version;
-			playback.leftArmyData = Army(left);
-			playback.rightArmyData = Army(right);
+			playback.leftArmyData = left;
+			playback.rightArmyData = right;
 			return playback;
+		}
+
+		/// <summary>
+		/// The fight fought out by the battle simulation: its record, which the game replays, and its summary.
+		/// </summary>
+		private static PlaybackData Fight(PlaybackData prepared, dynamic r)
+		{
+			ArmyInfo left = new ArmyInfo();
+			left.Initiate(PlaybackElem.ToIntsInts(prepared.leftArmyData.ToArray()), prepared.versionId);
+			ArmyInfo right = new ArmyInfo();
+			right.Initiate(PlaybackElem.ToIntsInts(prepared.rightArmyData.ToArray()), prepared.versionId);
+			BattleManager battle = new BattleManager(BattleManager.Grid_Width, 6, 6, 0, 0, 0f, 0f);
+			battle.PrepareFight(left, right, BattleMode.PVP);
+			battle.Fight();
+			battle.UpdateToEnd();
+			r.response.summary = Summary(battle.Result.IsLeftWin);
+			return PlaybackUtils.Encode(battle.GetPlayback());
+		}
+
+		/// <summary>
+		/// A won level keeps its best stars, gives the rewards of its config, and opens the level that follows it, if
+		/// any.
+		/// </summary>
+		private static void Won(Account a, int levelId, int star, dynamic r)
+		{
+			PBViewInstance.PBLevel level = a.Level(levelId);
+			level.star = Math.Max(level.star, star);
+			foreach (PBConfReward e in conf.InstanceConfMgr.GetInstanceLevelConfig(levelId).Rewards)
+			{
+				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
+			}
+			InstanceLevelConfig next = conf.InstanceConfMgr.LevelConfigs.Find(e => e.PreLevelID == levelId);
+			if (next != null)
+			{
+				r.response.nextLevelId = next.LevelID;
+				r.response.nextLevelplayback = Battle(new List<int>(), Monsters(next));
+			}
+		}
+
+		/// <summary>
+		/// The level's opponents at level 1, side by side from the front.
+		/// </summary>
+		private static List<int> Monsters(InstanceLevelConfig level)
+		{
+			ArmyInfo army = new ArmyInfo();
+			foreach (InstanceLevelConfig.Opponent e in level.Opponents)
+			{
+				int left = 2 * army.AllWarriors.Count;
+				army.AddWarrior(e.Gid.IsHero() ? new HeroInfo(e.Gid, 1, 0, 0, 0, left, 0) : new WarriorInfo(e.Gid, 1, left, 0));
+			}
+			return new List<int>(PlaybackElem.ToInts(army.ToIntsInts()));
 		}
 
 		/// <summary>

@@ -22,6 +22,11 @@ namespace GameServer
 			while (true)
 			{
 				HttpListenerContext context = listener.GetContext();
+				if (context.Request.HttpMethod == "GET")
+				{
+					Bundles.Serve(context);
+					continue;
+				}
 				MemoryStream body = new MemoryStream();
 				context.Request.InputStream.CopyTo(body);
 				body.Position = 0;

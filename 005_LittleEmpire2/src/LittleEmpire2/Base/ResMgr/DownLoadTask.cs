@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Security.Cryptography;
+using System.Threading;
 using UnityEngine;
 
 namespace LittleEmpire2.Base.ResMgr
@@ -33,21 +34,21 @@ namespace LittleEmpire2.Base.ResMgr
             this.recordLocally = recordLocally;
         }
 
+        /// <summary>
+        /// Each download is taken up in the next frame, which waits for it, as HttpMgr does for
+        /// requests, so frames that run faster than real time still see it arrive.
+        /// </summary>
         public IEnumerator Load()
         {
             www = new WWW(ResourceMgr.RemotePrimaryPath + "/" + data.name);
-            while (!www.isDone)
-            {
-                yield return null;
-            }
+            yield return null;
+            SpinWait.SpinUntil(() => www.isDone);
             if (!string.IsNullOrEmpty(www.error))
             {
                 Logger.LogWarning("Download failed, trying the backup server: " + www.url + " " + www.error);
                 www = new WWW(ResourceMgr.RemoteBackupPath + "/" + data.name);
-                while (!www.isDone)
-                {
-                    yield return null;
-                }
+                yield return null;
+                SpinWait.SpinUntil(() => www.isDone);
             }
         }
 

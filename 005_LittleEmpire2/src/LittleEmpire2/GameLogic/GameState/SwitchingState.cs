@@ -3,8 +3,8 @@ namespace LittleEmpire2.GameLogic.GameState
     using UnityEngine;
 
     /// <summary>
-    /// The loading screen between two scenes: Enter shows it and loads the param's scene, and the
-    /// first Update after the load switches on to the target state.
+    /// Between two scenes: Enter loads the param's scene, and the first Update after the load
+    /// switches on to the target state.
     /// </summary>
     public class SwitchingState : GameState
     {
@@ -18,8 +18,6 @@ namespace LittleEmpire2.GameLogic.GameState
         public override void Enter(GameStateParam param)
         {
             this.param = param;
-            // 253 is GUIFrameID.LoadingFrame.
-            App.Game.GUIFrameMgr.Active(253);
             Application.LoadLevel(param.Scene);
         }
 
@@ -32,20 +30,11 @@ namespace LittleEmpire2.GameLogic.GameState
         }
 
         /// <summary>
-        /// Battle3DState keeps the loading screen up until its assets are cached and then closes it
-        /// itself.
+        /// Battle3DState calls this once its assets are cached. The loading screen it would close
+        /// (GUIFrameID.LoadingFrame) has no class in this source, so no screen is open here.
         /// </summary>
-        public override void Exit()
-        {
-            if (!(this.Target is Battle3DState))
-            {
-                CloseSwitchingManually();
-            }
-        }
-
         public static void CloseSwitchingManually()
         {
-            App.Game.GUIFrameMgr.DeActive(253, false);
         }
     }
 }

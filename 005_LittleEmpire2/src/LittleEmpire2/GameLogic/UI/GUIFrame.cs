@@ -1,4 +1,5 @@
 using System.IO;
+using LittleEmpire2.Base.Util;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.UI
@@ -80,12 +81,23 @@ namespace LittleEmpire2.GameLogic.UI
             IsActive = false;
         }
 
+        /// <summary>
+        /// Every frame closes on the message "Close" + its class name + "Msg" (e.g. CloseBagFrameMsg),
+        /// which the close button of its view sends.
+        /// </summary>
         internal virtual void RegisterHandlers(GUIMsgMgr mgr)
         {
+            mgr.RegisterHandler(SysUtil.StringToHash("Close" + GetType().Name + "Msg"), HandleCloseFrameMsg);
         }
 
         internal virtual void UnRegisterHandlers(GUIMsgMgr mgr)
         {
+            mgr.UnRegisterHandler(SysUtil.StringToHash("Close" + GetType().Name + "Msg"), HandleCloseFrameMsg);
+        }
+
+        private void HandleCloseFrameMsg(GUIMsg msg)
+        {
+            App.Game.GUIFrameMgr.DeActive(ID);
         }
 
         /// <summary>

@@ -17,5 +17,11 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("RefreshUI", this);
         }
+
+        public override void Active()
+        {
+            base.Active();
+            SetCurVipInfo();
+        }
     }
 }

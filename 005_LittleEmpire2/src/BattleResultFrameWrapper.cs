@@ -1,0 +1,37 @@
+using System.Text;
+using UnityEngine;
+using config;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+
+/// <summary>
+/// Wrapper of the fight result: won or lost, the stars, and the rewards (one line each, item name
+/// or type with its count). Confirm closes it and leaves the battle (BattleQuit).
+/// </summary>
+public class BattleResultFrameWrapper : MonoBehaviour
+{
+	public GameObject WinPanel;
+	public GameObject LosePanel;
+	public UILabel StarLabel;
+	public UILabel RewardsLabel;
+
+	void RefreshUI(BattleResultFrame frame)
+	{
+		WinPanel.SetActive(BattleResultFrame.Summary.leftWin);
+		LosePanel.SetActive(!BattleResultFrame.Summary.leftWin);
+		StarLabel.text = new string('*', BattleResultFrame.starNum);
+		StringBuilder text = new StringBuilder();
+		for (int i = 0; i + 2 < BattleResultFrame.rewards.Count; i += 3)
+		{
+			PBItemConf conf = App.Game.ConfigureMgr.GetItemConf(BattleResultFrame.rewards[i]);
+			text.AppendLine((conf == null ? BattleResultFrame.rewards[i].ToString() : MultilanguageMgr.GetMutiText(conf.nameId)) + " x" + BattleResultFrame.rewards[i + 1]);
+		}
+		RewardsLabel.text = text.ToString();
+	}
+
+	void OnConfirm()
+	{
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleResultFrame, false);
+		App.Game.GUIFrameMgr.GUIMsgMgr.SendMsg(new GUIMsg("BattleQuit"));
+	}
+}

@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using UnityEngine;
+using view;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
+using LittleEmpire2.GameLogic.UI;
+
+/// <summary>
+/// Wrapper of the hero list: one button per hero of the player, named "Hero" + its id, with its name
+/// and level; pressing it opens the hero's screen.
+/// </summary>
+public class HeroListFrameWrapper : MonoBehaviour
+{
+	public UIGrid Grid;
+	public GameObject ItemTemplate;
+	private bool comparePowerRank;
+	private readonly List<GameObject> items = new List<GameObject>();
+
+	void InitUI(bool comparePowerRank)
+	{
+		this.comparePowerRank = comparePowerRank;
+		RefreshCurrentList();
+	}
+
+	/// <summary>
+	/// With comparePowerRank the strongest come first: by level, then by stars.
+	/// </summary>
+	void RefreshCurrentList()
+	{
+		items.ForEach(Destroy);
+		items.Clear();
+		List<PBViewHero> heroes = new List<PBViewHero>(App.Game.DataSysMgr.DataSysUser.ViewUser.heroes);
+		if (comparePowerRank)
+		{
+			heroes.Sort((a, b) => a.level != b.level ? b.level - a.level : b.upgrade - a.upgrade);
+		}
+		foreach (PBViewHero hero in heroes)
+		{
+			GameObject item = NGUITools.AddChild(Grid.gameObject, ItemTemplate);
+			item.name = "Hero" + hero.id;
+			item.SetActive(true);
+			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + hero.level;
+			PBViewHero shown = hero;
+			UIEventListener.Get(item).onClick = go => OpenHero(shown);
+			items.Add(item);
+		}
+		Grid.Reposition();
+	}
+
+	void OpenHero(PBViewHero hero)
+	{
+		HeroInformationFrame.HeroID = hero.id;
+		HeroInformationFrame.Hero = hero;
+		HeroInformationFrame.ShowState = 0;
+		HeroInformationFrame.OpenFromHeroList = true;
+		App.Game.GUIFrameMgr.Active(GUIFrameID.HeroInformationFrame);
+	}
+}

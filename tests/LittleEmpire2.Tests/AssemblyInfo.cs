@@ -1,0 +1,4 @@
+using Xunit;
+
+// The engine stand-in and the game keep their state in statics, as in one Unity player: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

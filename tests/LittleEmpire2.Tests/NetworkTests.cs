@@ -1,0 +1,137 @@
+using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using rpc;
+using view;
+using Xunit;
+
+namespace LittleEmpire2.Tests
+{
+	/// <summary>
+	/// Requests sent by the game's own senders to the game-server stand-in (LE2_SERVER_URL), their replies applied
+	/// by the game's own handlers.
+	/// </summary>
+	public class NetworkTests
+	{
+		private static DataSysUser LogIn()
+		{
+			GameRunner.Boot();
+			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
+			return App.Game.DataSysMgr.DataSysUser;
+		}
+
+		[Fact]
+		public void SyncFillsTheUserFromTheServer()
+		{
+			DataSysUser user = LogIn();
+			int gold = user.ViewUser.gold;
+			user.ViewUser.gold = -1;
+			HttpGeneralSender.SendSyncRequest();
+			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
+			Assert.Equal(gold, user.ViewUser.gold);
+		}
+
+		[Fact]
+		public void ShopPurchaseTakesTheStorePriceAndFillsTheBag()
+		{
+			DataSysUser user = LogIn();
+			int gid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
+			int price = (App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysShop) as DataSysShop).CalSingleShopItemMojo(gid);
+			int mojo = user.ViewUser.mojo;
+			DataSysItem items = App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem;
+			int count = items.GetItemCount(gid);
+			HttpItemSender.SendBuyItemRequset(gid, 0, 1);
+			Assert.True(GameRunner.RunUntil(() => user.ViewUser.mojo != mojo));
+			Assert.Equal(mojo - price, user.ViewUser.mojo);
+			Assert.Equal(count + 1, items.GetItemCount(gid));
+		}
+
+		[Fact]
+		public void ItemUseTakesTheItemFromTheBag()
+		{
+			DataSysUser user = LogIn();
+			int gid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
+			if (user.GetItem(gid) == null || user.GetItem(gid).count == 0)
+			{
+				HttpItemSender.SendBuyItemRequset(gid, 0, 1);
+				Assert.True(GameRunner.RunUntil(() => user.GetItem(gid) != null && user.GetItem(gid).count > 0));
+			}
+			int count = user.GetItem(gid).count;
+			HttpItemSender.SendPBItemUseMessage(user.GetItem(gid).id, 1);
+			Assert.True(GameRunner.RunUntil(() => user.GetItem(gid).count != count));
+			Assert.Equal(count - 1, user.GetItem(gid).count);
+		}
+
+		[Fact]
+		public void HeroRecruitAddsTheHeroAndShowsIt()
+		{
+			DataSysUser user = LogIn();
+			int heroes = user.ViewUser.heroes.Count;
+			BistroFrame.IsRecruitByCost = false;
+			BistroFrame.RecruitType = 0;
+			BistroFrame.IsTenRecruit = false;
+			Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+			Assert.True(GameRunner.RunUntil(() => !Http_HeroManagemnet_Sender.IsSendingRecruitMessage));
+			Assert.Equal(heroes + 1, user.ViewUser.heroes.Count);
+			PBViewUserReward reward = Assert.Single(BistroLotteryFrame.Instance.rewards);
+			Assert.NotNull((App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(reward.type));
+			Assert.True(App.Game.GUIFrameMgr.IsActive(155));
+		}
+
+		/// <summary>
+		/// A reply refused by the server (a session that is no longer logged in) and a request that gets no reply
+		/// both reach the callback's error branch, after the error code is shown.
+		/// </summary>
+		[Fact]
+		public void ErrorRepliesReachTheCallbacksErrorBranch()
+		{
+			LogIn();
+			string token = DataSysUser.Token;
+			string url = App.HttpMgr.ServerURL;
+			try
+			{
+				DataSysUser.Token = "expired";
+				Recruit();
+				DataSysUser.Token = token;
+				App.HttpMgr.ServerURL = "http://127.0.0.1:1/";
+				Assert.Equal(LittleEmpire2.Base.NetWork.HttpMgr.NetErrorCode, Recruit());
+			}
+			finally
+			{
+				DataSysUser.Token = token;
+				App.HttpMgr.ServerURL = url;
+			}
+		}
+
+		/// <summary>
+		/// Sends a recruit with a callback and gives the error code of its reply, checking that the tip showed it.
+		/// </summary>
+		private static int Recruit()
+		{
+			PBBaseMessage reply = null;
+			Http_HeroManagemnet_Sender.SendHeroRecuitRequest(0, false, false, (req, resp) => reply = resp);
+			Assert.True(GameRunner.RunUntil(() => reply != null));
+			Assert.False(reply.recruitHero.commonResponse.success);
+			Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.TipFrame));
+			Assert.Equal("error code:" + reply.recruitHero.commonResponse.error, TipFrame.Instance.Text);
+			return reply.recruitHero.commonResponse.error;
+		}
+
+		[Fact]
+		public void ServerListReplyMovesTheServerUrl()
+		{
+			LogIn();
+			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+			string url = App.HttpMgr.ServerURL;
+			App.HttpMgr.ServerURL = url + "old/";
+			PBBaseMessage reply = null;
+			Http_Login_Sender.SendGetServerListRequest(account.LoginCachedEmail, account.LoginCachedPassword, (req, resp) => reply = resp);
+			Assert.True(GameRunner.RunUntil(() => reply != null));
+			Assert.True(reply.getServerList2.commonResponse.serverSpecified);
+			Assert.Equal(reply.getServerList2.commonResponse.server, App.HttpMgr.ServerURL);
+			Assert.NotEqual(url + "old/", App.HttpMgr.ServerURL);
+		}
+	}
+}
