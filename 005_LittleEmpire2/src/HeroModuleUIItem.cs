@@ -12,7 +12,7 @@ public class HeroModuleUIItem
 
 	public HeroModuleUIItem(int heroGid, int sex, Transform parent, Action<GameObject> onLoaded)
 	{
-		model = (GameObject)UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes(App.Game.ConfigureMgr.GetWarriorConf(heroGid).model));
+		model = (GameObject)UnityEngine.Object.Instantiate(App.ResourceMgr.LoadRes(string.Format("Character/{0}_{1}", App.Game.ConfigureMgr.GetWarriorConf(heroGid).model, sex)));
 		model.transform.parent = parent;
 		onLoaded(model);
 	}

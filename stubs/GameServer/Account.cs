@@ -17,7 +17,8 @@ namespace GameServer
 
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
-		/// instance level played yet, no crusade stage, and the starting hero.
+		/// instance level played yet, no crusade stage, no arena rank, the new-server event open for a week, and the
+		/// starting hero.
 		/// </summary>
 		public Account(long id, string email, string password)
 		{
@@ -40,6 +41,11 @@ namespace GameServer
 			this.City.vip = new PBViewUserVip();
 			this.City.instance = new PBViewInstance();
 			this.City.crusade = new PBViewCrusade();
+			this.City.arena = new PBViewArenaPVP();
+			this.City.arena.bestRank = -1;
+			this.City.userServerAttr = new PBViewUserOpenServerAttr();
+			this.City.userServerAttr.newerTaskActiveLeftTime = 7 * 24 * 3600;
+			this.City.userServerAttr.newerTaskGotRewardLeftTime = 7 * 24 * 3600;
 			this.AddHero(PublicConst.InitHero);
 		}
 

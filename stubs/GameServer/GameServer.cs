@@ -317,6 +317,8 @@ namespace GameServer
 		{
 			PBViewInstance.PBLevel level = a.Level(levelId);
 			level.star = Math.Max(level.star, star);
+			r.commonResponse.city = a.Part(false, false);
+			r.commonResponse.city.instance = a.City.instance;
 			foreach (PBConfReward e in conf.InstanceConfMgr.GetInstanceLevelConfig(levelId).Rewards)
 			{
 				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });

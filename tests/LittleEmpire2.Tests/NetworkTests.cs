@@ -1,6 +1,7 @@
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
@@ -132,6 +133,41 @@ namespace LittleEmpire2.Tests
 			Assert.True(reply.getServerList2.commonResponse.serverSpecified);
 			Assert.Equal(reply.getServerList2.commonResponse.server, App.HttpMgr.ServerURL);
 			Assert.NotEqual(url + "old/", App.HttpMgr.ServerURL);
+		}
+
+		/// <summary>
+		/// A reply to a request sent without a callback goes through the message table to the game's handler, which
+		/// hands it once to the callback the sender left with it: a sweep of two runs gives two results.
+		/// </summary>
+		[Fact]
+		public void SweepReplyReachesTheCallbackLeftWithItsHandlerOnce()
+		{
+			LogIn();
+			PBInstanceSweepMessage reply = null;
+			HttpInstanceMsgSender.SendSweepRequest(App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs[0].LevelID, 0, 2, message => reply = message);
+			Assert.True(GameRunner.RunUntil(() => reply != null));
+			Assert.Equal(2, reply.response.result.Count);
+			Assert.Null(HttpInstanceMsgHandler.InstanceSweepCallback);
+		}
+
+		/// <summary>
+		/// A request with a callback gets its reply there and not also from the table's handler; the same request
+		/// without one reaches the handler, which opens the alliance war map with the reply.
+		/// </summary>
+		[Fact]
+		public void ReplyGoesToTheCallbackOrElseToTheTableHandler()
+		{
+			LogIn();
+			AllianceBattleMatchFrame.Instance.WarMap = null;
+			PBBaseMessage reply = null;
+			HttpAllianceSender.SendPBAllianceWarMapMessage(0L, (req, resp) => reply = resp);
+			Assert.True(GameRunner.RunUntil(() => reply != null));
+			GameRunner.Step();
+			Assert.Null(AllianceBattleMatchFrame.Instance.WarMap);
+			HttpAllianceSender.SendPBAllianceWarMapMessage(0L, null);
+			Assert.True(GameRunner.RunUntil(() => AllianceBattleMatchFrame.Instance.WarMap != null));
+			Assert.True(App.Game.GUIFrameMgr.IsActive(ESysFuncEnum.AllianceBattleMap));
+			App.Game.GUIFrameMgr.DeActive(ESysFuncEnum.AllianceBattleMap);
 		}
 	}
 }

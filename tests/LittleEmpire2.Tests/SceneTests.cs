@@ -219,5 +219,25 @@ namespace LittleEmpire2.Tests
 				GameRunner.Step();
 			}
 		}
+
+		[Fact]
+		public void TapOnTheBuildingTheCameraFacesOpensItsScreen()
+		{
+			Home();
+			float yaw = Yaw();
+			try
+			{
+				((HomeState)App.Game.GameStateMgr.ActiveState).MoveCameraToBuilding(GameObject.Find("Root/Buildings/HeroTavern"));
+				GameRunner.Run(1f);
+				App.InputMgr.ActionMgr.Dispatch(new IA_OnePointClick(new Vector2(640f, 360f)));
+				Assert.True(App.Game.GUIFrameMgr.IsActive((int)FrameType.HeroRecruit));
+			}
+			finally
+			{
+				App.Game.GUIFrameMgr.DeActive((int)FrameType.HeroRecruit, false);
+				((HomeOperationMgr)App.Game.LogicSceneMgr.OperationMgr).RotateCamera(yaw);
+				GameRunner.Run(1f);
+			}
+		}
 	}
 }

@@ -279,5 +279,25 @@ namespace LittleEmpire2.Tests
 			Click("UI Root/ShopCount/Close");
 			Click("UI Root/Shop/Close");
 		}
+
+		/// <summary>
+		/// Each button the main screen shows at home takes its click without a fault (the home camera turns
+		/// through HomeCamAI, so the screen offers no NormalCamAI view change).
+		/// </summary>
+		[Fact]
+		public void EveryMainScreenButtonTakesItsClick()
+		{
+			AtHome();
+			foreach (GUIMsgButton button in GameObject.Find("UI Root/MainUI").GetComponentsInChildren<GUIMsgButton>())
+			{
+				UICamera.Click(button.gameObject);
+				GameRunner.Step();
+				foreach (int id in GUIFrameID.Dict.Keys.Where(e => e != GUIFrameID.MainUIFrame && Mgr.IsActive(e)).ToList())
+				{
+					Mgr.DeActive(id, false);
+				}
+				MainUIFrame.Instance.NormalState();
+			}
+		}
 	}
 }

@@ -450,8 +450,6 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             ScenarioFrame frame = ScenarioFrame.Instance;
             frame.Config = Conf;
-            // The handler is added to the shared frame instance each time and never removed, so
-            // handlers from earlier scenarios stay attached.
             frame.OnFinish += () =>
                 {
                     OnMovieOver(Conf);

@@ -5,7 +5,7 @@ using LittleEmpire2.GameLogic.Conf;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Plays the dialogue lines of a scenario; OnFinish runs when the wrapper reports the end.
+    /// Plays the dialogue lines of a scenario; OnFinish runs once when the wrapper reports the end.
     /// </summary>
     public class ScenarioFrame : GUIFrame
     {
@@ -41,9 +41,11 @@ namespace LittleEmpire2.GameLogic.UI
         void HandleFinishMsg(GUIMsg msg)
         {
             App.Game.GUIFrameMgr.DeActive(ID, false);
-            if (OnFinish != null)
+            Action finish = OnFinish;
+            OnFinish = null;
+            if (finish != null)
             {
-                OnFinish();
+                finish();
             }
         }
     }
