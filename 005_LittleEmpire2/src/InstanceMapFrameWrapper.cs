@@ -4,10 +4,12 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
+using view;
 
 /// <summary>
 /// Wrapper of the level map: one button per level of the frame's mode ("Level" + its id) with its
-/// name and the stars won; a locked level takes no press, an open one opens its level screen.
+/// name and the stars won; a locked level takes no press, an open one opens its level screen. Then one button per star
+/// chest ("Chest" + instance id + "_" + tier) with the instance's stars against the chest's, which opens its board.
 /// </summary>
 public class InstanceMapFrameWrapper : MonoBehaviour
 {
@@ -35,6 +37,31 @@ public class InstanceMapFrameWrapper : MonoBehaviour
 				App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
 			};
 			items.Add(item);
+		}
+		foreach (InstanceChestConfig chest in App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict.Values)
+		{
+			int stars = 0;
+			levels.LevelConfigs.FindAll(e => e.InstanceID == chest.InstanceID).ForEach(e => stars += adventure.GetLevelRank(e.LevelID));
+			for (int i = 0; i < chest.Stars.Count; i++)
+			{
+				GameObject item = NGUITools.AddChild(Grid.gameObject, ItemTemplate);
+				item.name = "Chest" + chest.InstanceID + "_" + i;
+				item.SetActive(true);
+				item.GetComponentInChildren<UILabel>().text = stars + "/" + chest.Stars[i] + "*";
+				int instance = chest.InstanceID, index = i;
+				bool earned = stars >= chest.Stars[i];
+				UIEventListener.Get(item).onClick = go =>
+				{
+					PBViewStarChest starChest = App.Game.DataSysMgr.DataSysUser.ViewUser.starChest;
+					PBViewStarChest.PBChest taken = starChest == null ? null : starChest.chests.Find(e => e.instanceId == instance);
+					StarChestBoardFrame board = (StarChestBoardFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.StarChestBoardFrame);
+					board.InstanceID = instance;
+					board.Index = index;
+					board.BoardType = taken != null && taken.opened.Contains(index) ? StarChestBoardFrame.Type.WithDraw : earned ? StarChestBoardFrame.Type.Obtain : StarChestBoardFrame.Type.Locked;
+					App.Game.GUIFrameMgr.Active(GUIFrameID.StarChestBoardFrame);
+				};
+				items.Add(item);
+			}
 		}
 		Grid.Reposition();
 	}

@@ -17,10 +17,10 @@ namespace GameServer
 
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
-		/// instance level played yet, no crusade stage, no arena rank, the new-server event open for a week, and the
-		/// starting hero.
+		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
+		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
 		/// </summary>
-		public Account(long id, string email, string password)
+		public Account(long id, string email, string password, int artifactGid)
 		{
 			this.Id = id;
 			this.Email = string.IsNullOrEmpty(email) ? "player" + id + "@le2" : email;
@@ -46,7 +46,14 @@ namespace GameServer
 			this.City.userServerAttr = new PBViewUserOpenServerAttr();
 			this.City.userServerAttr.newerTaskActiveLeftTime = 7 * 24 * 3600;
 			this.City.userServerAttr.newerTaskGotRewardLeftTime = 7 * 24 * 3600;
+			this.City.destiny = new PBViewDestiny();
+			this.City.destiny.userId = (int)id;
+			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
+			this.City.hasNewerTask = true;
+			this.City.newerTasks.Add(new PBViewUserNewerTask { gid = 1, count = 1, status = 1 });
 			this.AddHero(PublicConst.InitHero);
+			this.City.hasArtifact = true;
+			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
 		}
 
 		public PBViewHero AddHero(int gid)

@@ -12,6 +12,7 @@ using LBE.Highlord;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf;
 using rpc;
+using userconfigs;
 using view;
 using A = rpc.PBBaseMessage.Action;
 
@@ -28,11 +29,28 @@ namespace GameServer
 		public const int ErrorNotEnough = 4;
 
 		/// <summary>
+		/// The equip position of a hero's artifact (ArtifactListItem); the game's only unequip is the artifact's.
+		/// </summary>
+		private const int ArtifactSlot = 6;
+
+		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight equipHero unEquipHero enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE GET_NEWER_TASK_REWARD REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM starChestOpen RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
+
+		/// <summary>
+		/// The lucky wheel (activity type 1100), open for a week: a rule for each turn, with its price in mojo (value1) and
+		/// the mojo of the wheel's six sections (value2).
+		/// </summary>
+		private static readonly PBActivityConf Wheel = new PBActivityConf
+		{
+			id = 1, type = 1100, endTime = DateTimeOffset.UtcNow.AddDays(7).ToUnixTimeMilliseconds(),
+			rules = { new PBActivityRuleConf { id = 1, value1 = "20", value2 = "10,20,30,40,50,100" }, new PBActivityRuleConf { id = 2, value1 = "50", value2 = "30,40,50,60,80,150" }, new PBActivityRuleConf { id = 3, value1 = "100", value2 = "60,80,100,120,160,300" } }
+		};
+
+		private static readonly Random random = new Random();
 
 		private readonly string url;
 
@@ -46,7 +64,7 @@ namespace GameServer
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
-				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; } },
+				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
 				{ A.recruitHero, (a, q, r) => Recruit(a, r, q.request.isTenRecruite ? 10 : 1, Cost(q.request.type, q.request.mojo, q.request.isTenRecruite), q.request.type == 0) },
 				{ A.mysterySummon, (a, q, r) => Recruit(a, r, 1, conf.Cfg.globalConf.mysterySummonMojo, false) },
@@ -56,7 +74,8 @@ namespace GameServer
 				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new List<int>(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
-				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.valueInt } },
+				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
+				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
 				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(Battle(a, this.Opponent(a, q.request.oppId)), r) },
@@ -69,6 +88,9 @@ namespace GameServer
 				{ A.FIND_USER, (a, q, r) => { Account found = this.accounts.Find(e => e.City.userInfo.name == q.request.name); r.response = found == null ? null : new PBFindUserMessage.PBResponse { user = found.City.userInfo }; } },
 				{ A.VISIT_USER, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
 				{ A.VisitArmyLayout, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
+				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
+				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
+				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -142,7 +164,7 @@ namespace GameServer
 
 		private Account Add(string email, string password)
 		{
-			Account account = new Account(this.accounts.Count + 1, email, password);
+			Account account = new Account(this.accounts.Count + 1, email, password, conf.Cfg.artifactConf[0].gid);
 			this.accounts.Add(account);
 			return account;
 		}
@@ -257,6 +279,105 @@ namespace GameServer
 			}
 			item.count -= count;
 			r.commonResponse.city = a.Part(false, true);
+		}
+
+		/// <summary>
+		/// Puts the artifact (none for 0) on the hero, taking it off its former wearer and the hero's former one off.
+		/// </summary>
+		private static void Wear(Account a, long heroId, long artifactId, dynamic r)
+		{
+			foreach (PBViewHero e in a.City.heroes)
+			{
+				if (e.id == heroId || e.artifactId == artifactId)
+				{
+					e.artifactId = e.id == heroId ? (int)artifactId : 0;
+				}
+			}
+			foreach (PBViewHeroArtifact e in a.City.artifacts)
+			{
+				if (e.id == artifactId || e.heroId == heroId)
+				{
+					e.heroId = e.id == artifactId ? heroId : 0;
+				}
+			}
+			r.commonResponse.city = a.Part(true, false);
+			r.commonResponse.city.hasArtifact = true;
+			r.commonResponse.city.artifacts.AddRange(a.City.artifacts);
+		}
+
+		/// <summary>
+		/// A done new-server party task gives the rewards of its config and is marked taken (status 2); a task not done
+		/// gives nothing.
+		/// </summary>
+		private static void TaskReward(Account a, int gid, dynamic r)
+		{
+			PBViewUserNewerTask task = a.City.newerTasks.Find(e => e.gid == gid && e.status == 1);
+			if (task == null)
+			{
+				r.commonResponse.error = ErrorNotEnough;
+				return;
+			}
+			task.status = 2;
+			foreach (PBConfReward e in conf.GetServerPartyTaskConf(gid).rewards)
+			{
+				a.AddItem(e.type, e.count);
+			}
+			r.commonResponse.city = a.Part(false, true);
+			r.commonResponse.city.hasNewerTask = true;
+			r.commonResponse.city.newerTasks.AddRange(a.City.newerTasks);
+		}
+
+		/// <summary>
+		/// A turn of the lucky wheel at the price of the account's next turn: the mojo of a section drawn at random,
+		/// the turns taken and the mojo won so far kept in the account's activity record (value1, value2). Gives the
+		/// section.
+		/// </summary>
+		private static int Turn(Account a, dynamic r)
+		{
+			PBViewUserActivity record = a.City.activity.Find(e => e.actitityType == Wheel.type);
+			if (record == null)
+			{
+				record = new PBViewUserActivity { actitityType = Wheel.type, activityId = Wheel.id };
+				a.City.activity.Add(record);
+			}
+			if (record.value1 >= Wheel.rules.Count || !Pay(a, int.Parse(Wheel.rules[record.value1].value1), false, r))
+			{
+				r.commonResponse.error = ErrorNotEnough;
+				return 0;
+			}
+			string[] sections = Wheel.rules[record.value1].value2.Split(',');
+			int section = random.Next(sections.Length);
+			int mojo = int.Parse(sections[section]);
+			a.City.mojo += mojo;
+			record.value1++;
+			record.value2 += mojo;
+			r.response.reward.Add(new PBViewReward { type = (int)GlobalType.Mojo, count = mojo });
+			r.commonResponse.city = a.Part(false, false);
+			r.commonResponse.city.hasActivity = true;
+			r.commonResponse.city.activity.AddRange(a.City.activity);
+			return section;
+		}
+
+		/// <summary>
+		/// Star chest tier of an instance, marked opened in the city; its config rewards go to the bag.
+		/// </summary>
+		private static void OpenChest(Account a, int instanceId, int tier, dynamic r)
+		{
+			a.City.starChest = a.City.starChest ?? new PBViewStarChest();
+			PBViewStarChest.PBChest chest = a.City.starChest.chests.Find(e => e.instanceId == instanceId);
+			if (chest == null)
+			{
+				chest = new PBViewStarChest.PBChest { instanceId = instanceId };
+				a.City.starChest.chests.Add(chest);
+			}
+			chest.opened.Add(tier);
+			foreach (PBConfReward e in conf.InstanceChestConfMgr.ChestConfigDict[instanceId].Rewards[tier])
+			{
+				a.AddItem(e.type, e.count);
+				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
+			}
+			r.commonResponse.city = a.Part(false, true);
+			r.commonResponse.city.starChest = a.City.starChest;
 		}
 
 		private static void Visit(Account target, dynamic r)

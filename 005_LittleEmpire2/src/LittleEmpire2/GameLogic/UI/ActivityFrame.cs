@@ -13,6 +13,12 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("InitActivityIcon", null);
+        }
+
         public void Refresh()
         {
             CallWapperFunction("Refresh", null);

@@ -17,5 +17,11 @@ namespace LittleEmpire2.GameLogic.UI
 
         public PBViewArtifactFragment ViewFragment;
         public int Gid;
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", null);
+        }
     }
 }

@@ -16,5 +16,11 @@ namespace LittleEmpire2.GameLogic.UI
         public bool IsEnhanceMode;
         public long TargetHeroID;
         public bool BlockTargetHeroWearEquip;
+
+        public override void DeActive()
+        {
+            base.DeActive();
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.ArtifactWearFrame);
+        }
     }
 }

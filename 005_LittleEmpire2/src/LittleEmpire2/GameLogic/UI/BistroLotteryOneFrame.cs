@@ -21,5 +21,15 @@ namespace LittleEmpire2.GameLogic.UI
         /// The tavern kind, 0 paid with gold.
         /// </summary>
         public int LotteryType;
+
+        /// <summary>
+        /// The view is made anew at each opening, as its wrapper plays the reveal from its Start.
+        /// </summary>
+        public override void DeActive()
+        {
+            base.DeActive();
+            UnityEngine.Object.Destroy(root);
+            root = null;
+        }
     }
 }

@@ -1,7 +1,8 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The crusade (expedition) entrance.
+    /// The crusade (expedition) map: its view holds ExpeditionMainFrameWrapper, which the crusade shop refreshes
+    /// through this frame (RefreshCrusadeCoin).
     /// </summary>
     public class CrusadeFrame : GUIFrame
     {
@@ -11,6 +12,12 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("InitUI", null);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace LittleEmpire2.GameLogic.UI
                     Object.DontDestroyOnLoad(uiRoot);
                 }
                 string name = Path.GetFileName(FrameConf.Prefabname);
-                if (isModal)
+                if (isModal && mask == null)
                 {
                     mask = new GameObject(name + "Mask");
                     mask.AddComponent<BoxCollider>();

@@ -1,0 +1,28 @@
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+
+/// <summary>
+/// Wrapper of the recruitment result: shows the rewards on the one-draw or the ten-draw screen of
+/// the tavern kind recruited from, which stays open above this one.
+/// </summary>
+public class BistroLotteryFrameWrapper : MonoBehaviour
+{
+	void InitUI()
+	{
+		if (BistroFrame.IsTenRecruit)
+		{
+			BistroLotteryTenFrame.Instance.LotteryType = BistroFrame.RecruitType;
+			BistroLotteryTenFrame.Instance.rewards.Clear();
+			BistroLotteryTenFrame.Instance.rewards.AddRange(BistroLotteryFrame.Instance.rewards);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryTenFrame);
+		}
+		else
+		{
+			BistroLotteryOneFrame.Instance.LotteryType = BistroFrame.RecruitType;
+			BistroLotteryOneFrame.Instance.rewards.Clear();
+			BistroLotteryOneFrame.Instance.rewards.AddRange(BistroLotteryFrame.Instance.rewards);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryOneFrame);
+		}
+	}
+}

@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgHandle;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+using view;
+using Xunit;
+
+namespace LittleEmpire2.Tests
+{
+	/// <summary>
+	/// Widgets reached by clicks from the home city: the task rows of the new-server party, the lucky wheel of the
+	/// activity screen, the tavern's recruit result and the fragment tiles of the loot screen.
+	/// </summary>
+	public class ReachTestsA
+	{
+		private const string Panel = "UI Root/MainUI/Camera/Panel/";
+
+		private static GUIFrameMgr Mgr
+		{
+			get { return App.Game.GUIFrameMgr; }
+		}
+
+		private static DataSysUser AtHome()
+		{
+			GameRunner.Boot();
+			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && Mgr.IsActive(GUIFrameID.MainUIFrame), 30f));
+			return App.Game.DataSysMgr.DataSysUser;
+		}
+
+		private static void Click(string path)
+		{
+			GameObject go = null;
+			Assert.True(GameRunner.RunUntil(() => (go = GameObject.Find(path)) != null, 2f), "no active object at " + path);
+			Assert.True(UICamera.Click(go), path + " takes no click");
+			GameRunner.Step();
+		}
+
+		private static string Text(string path)
+		{
+			return GameObject.Find(path).GetComponent<UILabel>().text;
+		}
+
+		private static void Reply(PBViewUser city)
+		{
+			CommonResponseHandle.Handle(new rpc.PBCommonResponse { city = city }, true);
+		}
+
+		[Fact]
+		public void ServerPartyRowClaimsItsRewardAndShowsItTaken()
+		{
+			DataSysUser user = AtHome();
+			// The server's city brings the event's time and tasks back, whatever other tests put in.
+			Reply(new PBViewUser { gold = -1 });
+			HttpGeneralSender.SendSyncRequest();
+			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
+			int beer = user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count;
+			Click(Panel + "TopLeft/ButtonServerParty");
+			Assert.Equal("Claim", Text("UI Root/ServerParty/Grid/Task1/Button/Text"));
+			Assert.Equal("Progress: 0 / 1", Text("UI Root/ServerParty/Grid/Task2/Progress"));
+			Click("UI Root/ServerParty/Grid/Task1/Button");
+			Assert.True(GameRunner.RunUntil(() => Mgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+			Assert.NotNull(GameObject.Find("UI Root/ServerParty/Grid/Task1/FinishMask"));
+			Assert.Null(GameObject.Find("UI Root/ServerParty/Grid/Task1/Button"));
+			Assert.Equal(beer + 2, user.GetItem(50000063).count);
+			Click("UI Root/ReceiveReward/Close");
+			Click("UI Root/ServerParty/Close");
+		}
+
+		[Fact]
+		public void LuckyWheelTurnPaysWinsAndCountsTheTurn()
+		{
+			DataSysUser user = AtHome();
+			string wheel = "UI Root/Activity/ShooterActivity/Shooter/";
+			Click(Panel + "TopLeft/ButtonActivity");
+			Assert.True(GameRunner.RunUntil(() => GameObject.Find(wheel + "Roll") != null, 2f));
+			int left = int.Parse(Text(wheel + "LeftCount")), won = int.Parse(Text(wheel + "TotalGain"));
+			int mojo = user.ViewUser.mojo - int.Parse(Text(wheel + "Cost"));
+			ReceiveRewardFrame.Instance.Rewards = null;
+			Click(wheel + "Roll");
+			Assert.True(GameRunner.RunUntil(() => ReceiveRewardFrame.Instance.Rewards != null && Mgr.IsActive(GUIFrameID.ReceiveRewardFrame), 15f));
+			int prize = Assert.Single(ReceiveRewardFrame.Instance.Rewards).count;
+			Assert.Equal(mojo + prize, user.ViewUser.mojo);
+			Click("UI Root/ReceiveReward/Close");
+			Assert.Equal((left - 1).ToString(), Text(wheel + "LeftCount"));
+			Assert.Equal((won + prize).ToString(), Text(wheel + "TotalGain"));
+			Click("UI Root/Activity/Close");
+		}
+
+		[Fact]
+		public void TavernFreeRecruitShowsTheOneDrawResult()
+		{
+			DataSysUser user = AtHome();
+			int heroes = user.ViewUser.heroes.Count, gold = user.ViewUser.gold;
+			Mgr.DeActive(GUIFrameID.BistroLotteryOneFrame);
+			Mgr.DeActive(GUIFrameID.BistroLotteryFrame);
+			Click("Root/Buildings/HeroTavern");
+			Click("UI Root/Bistro/GoldOne");
+			Assert.True(GameRunner.RunUntil(() => Mgr.IsActive(GUIFrameID.BistroLotteryOneFrame)));
+			Assert.False(Mgr.IsActive(GUIFrameID.BistroFrame));
+			Assert.Equal(BistroLotteryFrame.Instance.rewards, BistroLotteryOneFrame.Instance.rewards);
+			Assert.Equal(heroes + 1, user.ViewUser.heroes.Count);
+			Assert.Equal(gold, user.ViewUser.gold);
+			Click("UI Root/BistroLotteryOne/BtnClose");
+			Click("UI Root/BistroLottery/Close");
+			Assert.False(Mgr.IsActive(GUIFrameID.BistroLotteryFrame));
+		}
+
+		[Fact]
+		public void LootScreenShowsEachFragmentOwnedOrToLoot()
+		{
+			DataSysUser user = AtHome();
+			int level = user.ViewUser.level, gid = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0].gid;
+			List<PBViewArtifactFragment> owned = new List<PBViewArtifactFragment>(user.ViewUser.heroArtFragments);
+			string tile = "UI Root/Loot/Grid/Fragment" + gid;
+			try
+			{
+				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel, hasArtifactFragment = true });
+				Click(Panel + "BottomRight/ButtonLoot");
+				Assert.NotNull(GameObject.Find(tile + "/BlackMask"));
+				Click("UI Root/Loot/Close");
+				Reply(new PBViewUser { hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = gid, count = 2 } } });
+				Click(Panel + "BottomRight/ButtonLoot");
+				Assert.Null(GameObject.Find(tile + "/BlackMask"));
+				Assert.Equal("2", Text(tile + "/Num"));
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				PBViewUser city = new PBViewUser { hasArtifactFragment = true };
+				city.heroArtFragments.AddRange(owned);
+				Reply(city);
+				Mgr.DeActive(GUIFrameID.LootFrame);
+			}
+		}
+	}
+}

@@ -1,0 +1,265 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using config;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgHandle;
+using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
+using view;
+using Xunit;
+
+namespace LittleEmpire2.Tests
+{
+	/// <summary>
+	/// Screens reached by clicks from the main screen: the hero's artifacts, the star chests of the level map, fate, the
+	/// crusade map and the artifact fragments. A level gate is passed by a city reply, as the server's would; each test
+	/// puts back the level (no reply lowers it) and ends with a sync, which gives back the server's city.
+	/// </summary>
+	public class ReachTestsB
+	{
+		private const string Panel = "UI Root/MainUI/Camera/Panel/";
+
+		private static DataSysUser AtHome()
+		{
+			GameRunner.Boot();
+			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame), 30f));
+			return App.Game.DataSysMgr.DataSysUser;
+		}
+
+		private static void Click(string path)
+		{
+			GameObject go = null;
+			Assert.True(GameRunner.RunUntil(() => (go = GameObject.Find(path)) != null, 2f), "no active object at " + path);
+			Assert.True(UICamera.Click(go), path + " takes no click");
+			GameRunner.Step();
+		}
+
+		private static string Text(string path)
+		{
+			return GameObject.Find(path).GetComponent<UILabel>().text;
+		}
+
+		private static void Reply(PBViewUser city)
+		{
+			CommonResponseHandle.Handle(new rpc.PBCommonResponse { city = city }, true);
+		}
+
+		private static void Sync(DataSysUser user)
+		{
+			Reply(new PBViewUser { gold = -1 });
+			HttpGeneralSender.SendSyncRequest();
+			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
+		}
+
+		/// <summary>
+		/// The first hero at the level, as a reply that levels heroes up gives it.
+		/// </summary>
+		private static void Raise(DataSysUser user, int level)
+		{
+			PBViewHero hero = user.ViewUser.heroes[0];
+			PBViewUser city = new PBViewUser { hasHeroes = true };
+			city.heroes.Add(new PBViewHero { id = hero.id, gid = hero.gid, level = level, artifactId = hero.artifactId });
+			Reply(city);
+		}
+
+		/// <summary>
+		/// Closes every screen but the main one and gives back the server's city.
+		/// </summary>
+		private static void Done(DataSysUser user)
+		{
+			foreach (int id in new List<int>(GUIFrameID.Dict.Keys))
+			{
+				if (id != GUIFrameID.MainUIFrame && App.Game.GUIFrameMgr.IsActive(id))
+				{
+					App.Game.GUIFrameMgr.DeActive(id, false);
+				}
+			}
+			Sync(user);
+		}
+
+		[Fact]
+		public void HeroScreenListsTheArtifactsWearsOneAndUnloadsIt()
+		{
+			DataSysUser user = AtHome();
+			PBViewHero hero = user.ViewUser.heroes[0];
+			PBViewHeroArtifact artifact = user.ViewUser.artifacts[0];
+			try
+			{
+				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Click(Panel + "BottomRight/ButtonHero");
+				Click("UI Root/HeroList/Grid/Hero" + hero.id);
+				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFrame));
+				string item = "UI Root/Artifact/List/View/Table/Item(Clone)/";
+				Click(item + "IconView");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactInfoFrame));
+				GameRunner.Step();
+				Assert.Equal(MultilanguageMgr.GetMutiText(App.Game.ConfigureMgr.GetArtifactConf(artifact.gid).nameId), Text("UI Root/ArtifactInfo/Title"));
+				Click("UI Root/ArtifactInfo/Close");
+
+				Click(item + "RightButton");
+				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactWearFrame));
+				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == artifact.id));
+				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Click("UI Root/HeroInformation/Buttons/CloseHeroInformation");
+				Click("UI Root/HeroList/Grid/Hero" + hero.id);
+				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
+				GameRunner.Step();
+				Click("UI Root/ArtifactInfo/MiddleButton");
+				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == 0 && user.ViewUser.artifacts[0].heroId == 0));
+			}
+			finally
+			{
+				Done(user);
+			}
+		}
+
+		[Fact]
+		public void EnhanceScreenSelectsMaterialFromTheArtifactGrid()
+		{
+			DataSysUser user = AtHome();
+			try
+			{
+				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Click(Panel + "BottomRight/ButtonHero");
+				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
+				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
+				Click("UI Root/Artifact/List/View/Table/Item(Clone)/IconView");
+				GameRunner.Step();
+				Click("UI Root/ArtifactInfo/MiddleButton");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactEnhanceFrame));
+				string cell = "UI Root/ArtifactEnhance/List/View/Table/Row(Clone)/Cell(Clone)";
+				Click(cell);
+				Assert.NotNull(GameObject.Find(cell + "/Select"));
+				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("text_1668"), 1), Text("UI Root/ArtifactEnhance/Selection/Count"));
+				Click(cell);
+				Assert.Null(GameObject.Find(cell + "/Select"));
+			}
+			finally
+			{
+				Done(user);
+			}
+		}
+
+		[Fact]
+		public void LevelMapStarChestShowsItsBoardAndOpensOnlyWhenEarned()
+		{
+			DataSysUser user = AtHome();
+			InstanceChestConfig chest = App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict.Values.First();
+			PBConfReward reward = chest.Rewards[0][0];
+			Func<int> held = () => user.ViewUser.items.FindAll(e => e.gid == reward.type).Sum(e => e.count);
+			int before = held();
+			PBViewUser city = new PBViewUser { instance = new PBViewInstance() };
+			int level = App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.Find(e => e.InstanceID == chest.InstanceID).LevelID;
+			city.instance.levels.Add(new PBViewInstance.PBLevel { levelId = level, star = chest.Stars[0] });
+			Reply(city);
+			try
+			{
+				string board = "UI Root/StarChestBoard/";
+				Click(Panel + "BottomLeft/ButtonInstance");
+				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_1");
+				Assert.Equal(MultilanguageMgr.GetMutiText("text_1408"), Text(board + "TitleLabel"));
+				Click(board + "ConfirmBtn");
+				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.StarChestBoardFrame));
+				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_0");
+				Assert.Equal(MultilanguageMgr.GetMutiText("text_1673"), Text(board + "ConfirmBtn/Label"));
+				Click(board + "ConfirmBtn");
+				Assert.True(GameRunner.RunUntil(() => held() == before + reward.count && App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
+				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_0");
+				Assert.Null(GameObject.Find(board + "ConfirmBtn"));
+			}
+			finally
+			{
+				Done(user);
+			}
+		}
+
+		[Fact]
+		public void HeroScreenFateShowsTheDestinyOnceTheUserLevelIsReached()
+		{
+			DataSysUser user = AtHome();
+			int level = user.ViewUser.level;
+			try
+			{
+				Click(Panel + "BottomRight/ButtonHero");
+				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
+				Click("UI Root/HeroInformation/Buttons/OnFateClick");
+				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
+				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel });
+				Click("UI Root/HeroInformation/Buttons/OnFateClick");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
+				Assert.Equal(user.ViewUser.destiny.level.ToString(), Text("UI Root/Fate/ActivedFateCount"));
+				Assert.Equal("x" + user.ViewUser.destiny.battleStar, Text("UI Root/Fate/StarNum"));
+				Assert.Equal(App.Game.ConfigureMgr.Cfg.heroDestinyConf[user.ViewUser.destiny.level].needGold.ToString(), Text("UI Root/Fate/CostGold"));
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				Done(user);
+			}
+		}
+
+		[Fact]
+		public void ExpeditionCampOpensTheCrusadeMapOnceTheUserLevelIsReached()
+		{
+			DataSysUser user = AtHome();
+			int level = user.ViewUser.level;
+			try
+			{
+				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel });
+				Click("Root/Buildings/ExpeditionCamp");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrusadeFrame));
+				PBViewCrusade crusade = user.ViewUser.crusade;
+				int turns = App.Game.ConfigureMgr.GetVipConf(user.ViewUser.vip.vipLevel).airshipBattleCount + 1 - crusade.playedCount;
+				Assert.Equal(turns.ToString(), Text("UI Root/Crusade/ChallengeTimes"));
+				Assert.Equal(user.ViewUser.crusadeCoin.ToString(), Text("UI Root/Crusade/CoinCount"));
+				Click("UI Root/Crusade/WarShopButton");
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.MysteryShopFrame) && MysteryShopFrame.Instance.IsGemShop);
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				Done(user);
+			}
+		}
+
+		[Fact]
+		public void LootTileOpensTheFragmentInfoOwnedWithItsCountElseToLoot()
+		{
+			DataSysUser user = AtHome();
+			int level = user.ViewUser.level;
+			PBArtifactFragmentConf fragment = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0];
+			string tile = "UI Root/Loot/Grid/Fragment" + fragment.gid, info = "UI Root/ArtifactFragmentInfo/";
+			PBViewUser owned = new PBViewUser { hasArtifactFragment = true };
+			owned.heroArtFragments.AddRange(user.ViewUser.heroArtFragments);
+			try
+			{
+				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel, hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = fragment.gid, count = 2 } } });
+				Click(Panel + "BottomRight/ButtonLoot");
+				Click(tile);
+				Assert.Equal("2", Text(info + "NumDesc/Num"));
+				Assert.Null(GameObject.Find(info + "ConfirmButton"));
+				Click(info + "CloseButton");
+				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFragmentInfoFrame));
+				Click("UI Root/Loot/Close");
+				Reply(new PBViewUser { hasArtifactFragment = true });
+				Click(Panel + "BottomRight/ButtonLoot");
+				Click(tile);
+				Assert.Null(GameObject.Find(info + "NumDesc"));
+				Click(info + "ConfirmButton");
+				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactFragmentInfoFrame));
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.LootListFrame));
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				Reply(owned);
+				Done(user);
+			}
+		}
+	}
+}
