@@ -13,18 +13,9 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+            rebuildOnOpen = true;
         }
 
         public PBViewUserReward RewardHero;
-
-        /// <summary>
-        /// The view is made anew at each opening, as its wrapper plays the reveal from its Start.
-        /// </summary>
-        public override void DeActive()
-        {
-            base.DeActive();
-            UnityEngine.Object.Destroy(root);
-            root = null;
-        }
     }
 }

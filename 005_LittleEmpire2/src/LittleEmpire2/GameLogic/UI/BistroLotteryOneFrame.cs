@@ -14,6 +14,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+            rebuildOnOpen = true;
         }
 
         public List<PBViewUserReward> rewards = new List<PBViewUserReward>();
@@ -21,15 +22,5 @@ namespace LittleEmpire2.GameLogic.UI
         /// The tavern kind, 0 paid with gold.
         /// </summary>
         public int LotteryType;
-
-        /// <summary>
-        /// The view is made anew at each opening, as its wrapper plays the reveal from its Start.
-        /// </summary>
-        public override void DeActive()
-        {
-            base.DeActive();
-            UnityEngine.Object.Destroy(root);
-            root = null;
-        }
     }
 }

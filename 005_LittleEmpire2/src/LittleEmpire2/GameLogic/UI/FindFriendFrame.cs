@@ -21,7 +21,7 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
-            CallWapperFunction("RefreshUI", this);
+            Refresh();
         }
     }
 }

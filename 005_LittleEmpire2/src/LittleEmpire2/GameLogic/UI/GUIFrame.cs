@@ -21,6 +21,11 @@ namespace LittleEmpire2.GameLogic.UI
         /// Sits behind a modal frame and takes the clicks meant for the frames below.
         /// </summary>
         private GameObject mask;
+        /// <summary>
+        /// The view is made anew at each opening, as its wrapper does its work from Start: closing
+        /// destroys it.
+        /// </summary>
+        protected bool rebuildOnOpen;
 
         public GUIFrame(int id)
         {
@@ -79,6 +84,11 @@ namespace LittleEmpire2.GameLogic.UI
                 mask.SetActive(false);
             }
             IsActive = false;
+            if (rebuildOnOpen)
+            {
+                Object.Destroy(root);
+                root = null;
+            }
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.UI
         public void ShowBuyGoldTips()
         {
             CallWapperFunction("RefreshUI", this);
-            UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_820"));
+            ShowBuyResultTips();
         }
 
         public override void Active()

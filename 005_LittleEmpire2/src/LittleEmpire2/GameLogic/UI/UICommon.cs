@@ -84,9 +84,9 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser user = App.Game.DataSysMgr.DataSysUser;
             int cost = (App.Game.DataSysMgr.GetDataSys(DataSysGID.DATA_SHOP) as DataSysShop).CalSingleShopItemMojo(shopGid);
             PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(shopGid);
-            PBViewItem held = user.GetItem(shopGid);
+            int held = (App.Game.DataSysMgr.GetDataSys(DataSysGID.DATA_SUBSYITEM) as DataSysItem).GetItemCount(shopGid);
             ShowCommonDlg(MultilanguageMgr.GetMutiText("text_516").Replace("{0}", itemConf.power.ToString()), false,
-                "ui_common_icon_mojo", itemConf.icon, cost.ToString(), (held == null ? 0 : held.count).ToString(),
+                "ui_common_icon_mojo", itemConf.icon, cost.ToString(), held.ToString(),
                 MultilanguageMgr.GetMutiText("text_452"), MultilanguageMgr.GetMutiText("text_453"), string.Empty, null,
                 () =>
                 {
