@@ -1,3 +1,5 @@
+using LittleEmpire2.GameLogic.GameState;
+
 namespace LittleEmpire2
 {
     /// <summary>
@@ -5,7 +7,7 @@ namespace LittleEmpire2
     /// </summary>
     public enum GameStateType
     {
-        Login = 3,
-        Home = 13
+        Login = GameStateID.ST_LOGIN,
+        Home = GameStateID.ST_HOME
     }
 }

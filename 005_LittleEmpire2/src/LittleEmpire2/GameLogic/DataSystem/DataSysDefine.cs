@@ -1,3 +1,6 @@
+// One caller names this holder SysId.
+global using SysId = LittleEmpire2.GameLogic.DataSystem.DataSysDefine;
+
 namespace LittleEmpire2.GameLogic.DataSystem
 {
     public static class DataSysDefine

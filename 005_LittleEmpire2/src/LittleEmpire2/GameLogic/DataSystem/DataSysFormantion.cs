@@ -59,7 +59,7 @@ namespace LittleEmpire2.GameLogic.DataSystem
         public PBViewLayout SaveFormationToDisk(int index, bool forFight, Action onSaved, string name)
         {
             PBViewLayout layout = new PBViewLayout();
-            foreach (LogicObj obj in LittleEmpire2.App.Game.LogicSceneMgr.GetLogicObjsByType(302))
+            foreach (LogicObj obj in LittleEmpire2.App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER))
             {
                 CharacterDataComp comp = obj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
                 if (comp != null && comp.isMyArmy)
