@@ -62,11 +62,7 @@ namespace LittleEmpire2.Base.ResMgr
                 Logger.LogError("Download failed: " + www.url + " " + www.error);
                 return;
             }
-            bool valid;
-            using (MD5 md5 = MD5.Create())
-            {
-                valid = BitConverter.ToString(md5.ComputeHash(www.bytes)).Replace("-", string.Empty).Equals(data.checksum, StringComparison.OrdinalIgnoreCase);
-            }
+            bool valid = Convert.ToHexString(MD5.HashData(www.bytes)).Equals(data.checksum, StringComparison.OrdinalIgnoreCase);
             if (valid && recordLocally)
             {
                 App.BundleChecksumMgr.AddLocalBundles(www);

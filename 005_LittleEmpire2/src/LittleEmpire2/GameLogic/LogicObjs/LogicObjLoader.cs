@@ -1,3 +1,4 @@
+using LittleEmpire2.UnityEx;
 using UnityEngine;
 
 namespace LittleEmpire2.GameLogic.LogicObjs
@@ -35,11 +36,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
         /// </summary>
         protected BoxCollider AddBoxCollider(GameObject go, bool fitRenderers)
         {
-            BoxCollider col = go.GetComponent<BoxCollider>();
-            if (col == null)
-            {
-                col = go.AddComponent<BoxCollider>();
-            }
+            BoxCollider col = go.EnsureComponent<BoxCollider>();
             Renderer[] renderers = go.GetComponentsInChildren<Renderer>();
             if (fitRenderers && renderers.Length > 0)
             {
