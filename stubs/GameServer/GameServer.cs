@@ -71,15 +71,15 @@ namespace GameServer
 				{ A.convertSoulToHero, (a, q, r) => { a.AddHero(conf.GetSoulConf(q.request.soulGid).recruitHeroId); r.commonResponse.city = a.Part(true, false); } },
 				{ A.itemBuy, (a, q, r) => { if (q.request.levelId != 0) { Reset(a, q.request.gid, a.Level((int)q.request.levelId), r); } else { Buy(a, q.request.gid, q.request.count, r); } } },
 				{ A.itemUse, (a, q, r) => Use(a, a.City.items.Find(e => e.id == q.request.itemId), q.request.count, r) },
-				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new List<int>(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
+				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new ArmyInfo(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
 				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
-				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(Battle(a, this.Opponent(a, q.request.oppId)), r) },
-				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(Battle(a, this.Opponent(a, q.request.oppId)), r) },
+				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
+				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => { r.response.star = q.request.star; r.response.summary = Summary(q.request.type == PBResultType.success); if (r.response.summary.leftWin) Won(a, q.request.levelId, q.request.star, r); } },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
 				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
@@ -383,7 +383,7 @@ namespace GameServer
 		private static void Visit(Account target, dynamic r)
 		{
 			r.response.user = target.City.userInfo;
-			r.response.armyData = Army(target);
+			r.response.armyData = Ints(Army(target));
 			r.response.version = ArmyInfo.Data_Version;
 		}
 
@@ -400,30 +400,27 @@ namespace GameServer
 		/// </summary>
 		private static PlaybackData Battle(Account left, Account right)
 		{
-			return Battle(left == null ? new List<int>() : Army(left), Army(right));
+			return Battle(left == null ? new ArmyInfo() : Army(left), Army(right));
 		}
 
-		private static PlaybackData Battle(List<int> left, List<int> right)
+		private static PlaybackData Battle(ArmyInfo left, ArmyInfo right)
 		{
 			PlaybackData playback = new PlaybackData();
 			playback.mode = PlaybackMode.PM_PREPARE;
 			playback.versionId = ArmyInfo.Data_Version;
-			playback.leftArmyData = left;
-			playback.rightArmyData = right;
+			playback.leftArmyData = Ints(left);
+			playback.rightArmyData = Ints(right);
 			return playback;
 		}
 
 		/// <summary>
-		/// The fight fought out by the battle simulation: its record, which the game replays, and its summary.
+		/// The fight between the two accounts' heroes fought out by the battle simulation: its record, which the game
+		/// replays, and its summary.
 		/// </summary>
-		private static PlaybackData Fight(PlaybackData prepared, dynamic r)
+		private static PlaybackData Fight(Account left, Account right, dynamic r)
 		{
-			ArmyInfo left = new ArmyInfo();
-			left.Initiate(PlaybackElem.ToIntsInts(prepared.leftArmyData.ToArray()), prepared.versionId);
-			ArmyInfo right = new ArmyInfo();
-			right.Initiate(PlaybackElem.ToIntsInts(prepared.rightArmyData.ToArray()), prepared.versionId);
 			BattleManager battle = new BattleManager(BattleManager.Grid_Width, 6, 6, 0, 0, 0f, 0f);
-			battle.PrepareFight(left, right, BattleMode.PVP);
+			battle.PrepareFight(Army(left), Army(right), BattleMode.PVP);
 			battle.Fight();
 			battle.UpdateToEnd();
 			r.response.summary = Summary(battle.Result.IsLeftWin);
@@ -448,14 +445,14 @@ namespace GameServer
 			if (next != null)
 			{
 				r.response.nextLevelId = next.LevelID;
-				r.response.nextLevelplayback = Battle(new List<int>(), Monsters(next));
+				r.response.nextLevelplayback = Battle(new ArmyInfo(), Monsters(next));
 			}
 		}
 
 		/// <summary>
 		/// The level's opponents at level 1, side by side from the front.
 		/// </summary>
-		private static List<int> Monsters(InstanceLevelConfig level)
+		private static ArmyInfo Monsters(InstanceLevelConfig level)
 		{
 			ArmyInfo army = new ArmyInfo();
 			foreach (InstanceLevelConfig.Opponent e in level.Opponents)
@@ -463,19 +460,27 @@ namespace GameServer
 				int left = 2 * army.AllWarriors.Count;
 				army.AddWarrior(e.Gid.IsHero() ? new HeroInfo(e.Gid, 1, 0, 0, 0, left, 0) : new WarriorInfo(e.Gid, 1, left, 0));
 			}
-			return new List<int>(PlaybackElem.ToInts(army.ToIntsInts()));
+			return army;
 		}
 
 		/// <summary>
-		/// The account's heroes in the battle simulation's army form, one per row.
+		/// The account's heroes as an army of the battle simulation, one per row.
 		/// </summary>
-		private static List<int> Army(Account account)
+		private static ArmyInfo Army(Account account)
 		{
 			ArmyInfo army = new ArmyInfo();
 			foreach (PBViewHero hero in account.City.heroes)
 			{
 				army.AddWarrior(new HeroInfo(hero.gid, hero.level, 0, 0, 0, 0, army.AllWarriors.Count));
 			}
+			return army;
+		}
+
+		/// <summary>
+		/// The army in the flat int form that the messages carry.
+		/// </summary>
+		private static List<int> Ints(ArmyInfo army)
+		{
 			return new List<int>(PlaybackElem.ToInts(army.ToIntsInts()));
 		}
 	}

@@ -8,16 +8,13 @@ namespace LBE
 	{
 		public ArmyInfo ArmyInfo;
 
-		public bool IsLeft;
-
 		public List<Warrior> Warriors = new List<Warrior>();
 
 		public List<Hero> Heros = new List<Hero>();
 
-		public Army(ArmyInfo armyInfo, bool isLeft)
+		public Army(ArmyInfo armyInfo)
 		{
 			ArmyInfo = armyInfo;
-			IsLeft = isLeft;
 		}
 
 		public void Add(Warrior warrior)

@@ -7,10 +7,6 @@ namespace LBE
 	{
 		public List<BattleConstrain> Constrans = new List<BattleConstrain>();
 
-		public BattleConstrains()
-		{
-		}
-
 		public BattleConstrains(BattleConstrain[] constrains)
 		{
 			if (constrains != null)

@@ -36,14 +36,6 @@ namespace LBE
 
 		public event Action<Warrior> OnAddWarrior;
 
-		public float GridWidth;
-		public int Rows;
-		public int Columns;
-		public int CenterGap;
-		public int MaxColumns;
-		public float MarginTop;
-		public float MarginLeft;
-
 		public float WorldCenterX;
 
 		public float WorldCenterZ;
@@ -53,8 +45,6 @@ namespace LBE
 		public Army RightArmy;
 
 		public BattleResult Result = new BattleResult();
-
-		public BattleMode Mode;
 
 		public bool IsReady;
 
@@ -81,13 +71,6 @@ namespace LBE
 
 		public BattleManager(float gridWidth, int rows, int columns, int centerGap, int maxColumns, float marginTop, float marginLeft)
 		{
-			GridWidth = gridWidth;
-			Rows = rows;
-			Columns = columns;
-			CenterGap = centerGap;
-			MaxColumns = maxColumns;
-			MarginTop = marginTop;
-			MarginLeft = marginLeft;
 			WorldCenterX = marginLeft + (2 * columns + centerGap) * gridWidth * 0.5f;
 			WorldCenterZ = marginTop - rows * gridWidth * 0.5f;
 		}
@@ -95,7 +78,6 @@ namespace LBE
 		public void PrepareFight(ArmyInfo left, ArmyInfo right, BattleMode mode)
 		{
 			Clear();
-			Mode = mode;
 			playback = new Playback();
 			playback.LeftArmyData = left != null ? left.ToIntsInts() : new int[0][];
 			playback.RightArmyData = right != null ? right.ToIntsInts() : new int[0][];
@@ -125,7 +107,7 @@ namespace LBE
 		{
 			ArmyInfo info = new ArmyInfo();
 			info.Initiate(data, version);
-			Army army = new Army(shown ?? info, isLeft);
+			Army army = new Army(shown ?? info);
 			int id = isLeft ? 1 : 1001;
 			foreach (WarriorInfo warriorInfo in info.AllWarriors)
 			{

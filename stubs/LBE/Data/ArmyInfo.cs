@@ -19,8 +19,6 @@ namespace LBE.Data
 
 		public LBE.BattleConstrains ConstrainChecker;
 
-		public int Version = Data_Version;
-
 		public void AddWarrior(WarriorInfo info)
 		{
 			if (info != null)
@@ -36,7 +34,6 @@ namespace LBE.Data
 		{
 			AllWarriors.Clear();
 			TechSegments = null;
-			Version = version;
 			if (data == null)
 			{
 				return;
