@@ -11,6 +11,7 @@ using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.UI;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -20,8 +21,7 @@ namespace LittleEmpire2.Tests
 		// for the formation screen.
 		private static Battle3DState Enter(Battle3DState.EBattleType type, PlaybackData playback)
 		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
+			Home();
 			DataSysWarrior warriors = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
 			warriors.InitializingDefaultCarriedHeros();
 			warriors.SaveCarriedHerosToDisk();
@@ -47,12 +47,18 @@ namespace LittleEmpire2.Tests
 			return playback;
 		}
 
-		// Runs a level-1001 fight to its end: the hero placed by the formation beats the level's pikeman.
-		private static Battle3DState FightInstance()
+		// Enters a fight of level 1001 against the level's pikeman.
+		private static Battle3DState EnterInstance()
 		{
 			PlaybackData playback = Against(new WarriorInfo(10000001, 1, 0, 0));
 			Battle3DState.PrepareInstanceData(new InstanceLevelData(playback, 1001, false));
-			Battle3DState battle = Enter(Battle3DState.EBattleType.eInstance, playback);
+			return Enter(Battle3DState.EBattleType.eInstance, playback);
+		}
+
+		// Runs a level-1001 fight to its end: the hero placed by the formation beats the level's pikeman.
+		private static Battle3DState FightInstance()
+		{
+			Battle3DState battle = EnterInstance();
 			Assert.NotNull(App.Game.LogicSceneMgr.FindLogicObj(302, o => ((CharacterDataComp)o.GetComp(LogicObj.ComponentType.INFO)).isMyArmy));
 			battle.OnFightPress();
 			Assert.True(GameRunner.RunUntil(() => Battle3DState.eState == Battle3DState.EBattleState.eResult, 60f));
@@ -107,17 +113,13 @@ namespace LittleEmpire2.Tests
 		{
 			try
 			{
-				GameRunner.Boot();
-				Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
-				DataSysUser user = App.Game.DataSysMgr.DataSysUser;
+				DataSysUser user = Home();
 				if (user.ViewUser.heroes.Count < 2)
 				{
 					Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
 					Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes.Count >= 2));
 				}
-				PlaybackData playback = Against(new WarriorInfo(10000001, 1, 0, 0));
-				Battle3DState.PrepareInstanceData(new InstanceLevelData(playback, 1001, false));
-				Battle3DState battle = Enter(Battle3DState.EBattleType.eInstance, playback);
+				Battle3DState battle = EnterInstance();
 				battle.ClearFormation();
 				EmbattleOperation formation = (EmbattleOperation)App.Game.LogicSceneMgr.OperationMgr;
 				PBViewHero main = user.ViewUser.heroes.Find(h => h.gid == PublicConst.InitHero);

@@ -4,12 +4,11 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgHandle;
-using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -29,24 +28,6 @@ namespace LittleEmpire2.Tests
 			GameRunner.Boot();
 			Assert.True(GameRunner.RunUntil(() => DataSysUser.Token != null && App.Game.GameStateMgr.ActiveState is HomeState, 30f));
 			return App.Game.DataSysMgr.DataSysUser;
-		}
-
-		/// <summary>
-		/// Applies a city as every server reply does.
-		/// </summary>
-		private static void Reply(PBViewUser city)
-		{
-			CommonResponseHandle.Handle(new rpc.PBCommonResponse { city = city }, true);
-		}
-
-		/// <summary>
-		/// Asks the server for the whole city and waits until its reply is applied.
-		/// </summary>
-		private static void Sync(DataSysUser user)
-		{
-			Reply(new PBViewUser { gold = -1 });
-			HttpGeneralSender.SendSyncRequest();
-			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
 		}
 
 		private static PBViewUser Adventure(int vipLevel, int mojo, int resetCount, int count)

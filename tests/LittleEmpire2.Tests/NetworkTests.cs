@@ -1,12 +1,12 @@
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgHandler;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using rpc;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -16,17 +16,10 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class NetworkTests
 	{
-		private static DataSysUser LogIn()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
-			return App.Game.DataSysMgr.DataSysUser;
-		}
-
 		[Fact]
 		public void SyncFillsTheUserFromTheServer()
 		{
-			DataSysUser user = LogIn();
+			DataSysUser user = Home();
 			int gold = user.ViewUser.gold;
 			user.ViewUser.gold = -1;
 			HttpGeneralSender.SendSyncRequest();
@@ -37,7 +30,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ShopPurchaseTakesTheStorePriceAndFillsTheBag()
 		{
-			DataSysUser user = LogIn();
+			DataSysUser user = Home();
 			int gid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
 			int price = (App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysShop) as DataSysShop).CalSingleShopItemMojo(gid);
 			int mojo = user.ViewUser.mojo;
@@ -52,7 +45,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ItemUseTakesTheItemFromTheBag()
 		{
-			DataSysUser user = LogIn();
+			DataSysUser user = Home();
 			int gid = App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid;
 			if (user.GetItem(gid) == null || user.GetItem(gid).count == 0)
 			{
@@ -68,7 +61,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void HeroRecruitAddsTheHeroAndShowsIt()
 		{
-			DataSysUser user = LogIn();
+			DataSysUser user = Home();
 			int heroes = user.ViewUser.heroes.Count;
 			BistroFrame.IsRecruitByCost = false;
 			BistroFrame.RecruitType = 0;
@@ -88,7 +81,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ErrorRepliesReachTheCallbacksErrorBranch()
 		{
-			LogIn();
+			Home();
 			string token = DataSysUser.Token;
 			string url = App.HttpMgr.ServerURL;
 			try
@@ -123,7 +116,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ServerListReplyMovesTheServerUrl()
 		{
-			LogIn();
+			Home();
 			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
 			string url = App.HttpMgr.ServerURL;
 			App.HttpMgr.ServerURL = url + "old/";
@@ -142,7 +135,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void SweepReplyReachesTheCallbackLeftWithItsHandlerOnce()
 		{
-			LogIn();
+			Home();
 			PBInstanceSweepMessage reply = null;
 			HttpInstanceMsgSender.SendSweepRequest(App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs[0].LevelID, 0, 2, message => reply = message);
 			Assert.True(GameRunner.RunUntil(() => reply != null));
@@ -157,7 +150,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ReplyGoesToTheCallbackOrElseToTheTableHandler()
 		{
-			LogIn();
+			Home();
 			AllianceBattleMatchFrame.Instance.WarMap = null;
 			PBBaseMessage reply = null;
 			HttpAllianceSender.SendPBAllianceWarMapMessage(0L, (req, resp) => reply = resp);

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgHandle;
-using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -23,39 +21,12 @@ namespace LittleEmpire2.Tests
 			get { return App.Game.GUIFrameMgr; }
 		}
 
-		private static DataSysUser AtHome()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && Mgr.IsActive(GUIFrameID.MainUIFrame), 30f));
-			return App.Game.DataSysMgr.DataSysUser;
-		}
-
-		private static void Click(string path)
-		{
-			GameObject go = null;
-			Assert.True(GameRunner.RunUntil(() => (go = GameObject.Find(path)) != null, 2f), "no active object at " + path);
-			Assert.True(UICamera.Click(go), path + " takes no click");
-			GameRunner.Step();
-		}
-
-		private static string Text(string path)
-		{
-			return GameObject.Find(path).GetComponent<UILabel>().text;
-		}
-
-		private static void Reply(PBViewUser city)
-		{
-			CommonResponseHandle.Handle(new rpc.PBCommonResponse { city = city }, true);
-		}
-
 		[Fact]
 		public void ServerPartyRowClaimsItsRewardAndShowsItTaken()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			// The server's city brings the event's time and tasks back, whatever other tests put in.
-			Reply(new PBViewUser { gold = -1 });
-			HttpGeneralSender.SendSyncRequest();
-			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
+			Sync(user);
 			int beer = user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count;
 			Click(Panel + "TopLeft/ButtonServerParty");
 			Assert.Equal("Claim", Text("UI Root/ServerParty/Grid/Task1/Button/Text"));
@@ -72,7 +43,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void LuckyWheelTurnPaysWinsAndCountsTheTurn()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			string wheel = "UI Root/Activity/ShooterActivity/Shooter/";
 			Click(Panel + "TopLeft/ButtonActivity");
 			Assert.True(GameRunner.RunUntil(() => GameObject.Find(wheel + "Roll") != null, 2f));
@@ -92,7 +63,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void TavernFreeRecruitShowsTheOneDrawResult()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			int heroes = user.ViewUser.heroes.Count, gold = user.ViewUser.gold;
 			Mgr.DeActive(GUIFrameID.BistroLotteryOneFrame);
 			Mgr.DeActive(GUIFrameID.BistroLotteryFrame);
@@ -111,7 +82,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void LootScreenShowsEachFragmentOwnedOrToLoot()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			int level = user.ViewUser.level, gid = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0].gid;
 			List<PBViewArtifactFragment> owned = new List<PBViewArtifactFragment>(user.ViewUser.heroArtFragments);
 			string tile = "UI Root/Loot/Grid/Fragment" + gid;

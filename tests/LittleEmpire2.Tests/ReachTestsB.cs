@@ -1,16 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using config;
 using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
-using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgHandle;
-using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -22,38 +19,6 @@ namespace LittleEmpire2.Tests
 	public class ReachTestsB
 	{
 		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
-		private static DataSysUser AtHome()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame), 30f));
-			return App.Game.DataSysMgr.DataSysUser;
-		}
-
-		private static void Click(string path)
-		{
-			GameObject go = null;
-			Assert.True(GameRunner.RunUntil(() => (go = GameObject.Find(path)) != null, 2f), "no active object at " + path);
-			Assert.True(UICamera.Click(go), path + " takes no click");
-			GameRunner.Step();
-		}
-
-		private static string Text(string path)
-		{
-			return GameObject.Find(path).GetComponent<UILabel>().text;
-		}
-
-		private static void Reply(PBViewUser city)
-		{
-			CommonResponseHandle.Handle(new rpc.PBCommonResponse { city = city }, true);
-		}
-
-		private static void Sync(DataSysUser user)
-		{
-			Reply(new PBViewUser { gold = -1 });
-			HttpGeneralSender.SendSyncRequest();
-			Assert.True(GameRunner.RunUntil(() => user.ViewUser.gold != -1));
-		}
 
 		/// <summary>
 		/// The first hero at the level, as a reply that levels heroes up gives it.
@@ -71,20 +36,14 @@ namespace LittleEmpire2.Tests
 		/// </summary>
 		private static void Done(DataSysUser user)
 		{
-			foreach (int id in new List<int>(GUIFrameID.Dict.Keys))
-			{
-				if (id != GUIFrameID.MainUIFrame && App.Game.GUIFrameMgr.IsActive(id))
-				{
-					App.Game.GUIFrameMgr.DeActive(id, false);
-				}
-			}
+			CloseScreens();
 			Sync(user);
 		}
 
 		[Fact]
 		public void HeroScreenListsTheArtifactsWearsOneAndUnloadsIt()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			PBViewHero hero = user.ViewUser.heroes[0];
 			PBViewHeroArtifact artifact = user.ViewUser.artifacts[0];
 			try
@@ -121,7 +80,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void EnhanceScreenSelectsMaterialFromTheArtifactGrid()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			try
 			{
 				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
@@ -148,7 +107,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void LevelMapStarChestShowsItsBoardAndOpensOnlyWhenEarned()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			InstanceChestConfig chest = App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict.Values.First();
 			PBConfReward reward = chest.Rewards[0][0];
 			Func<int> held = () => user.ViewUser.items.FindAll(e => e.gid == reward.type).Sum(e => e.count);
@@ -181,7 +140,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void HeroScreenFateShowsTheDestinyOnceTheUserLevelIsReached()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			int level = user.ViewUser.level;
 			try
 			{
@@ -206,7 +165,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ExpeditionCampOpensTheCrusadeMapOnceTheUserLevelIsReached()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			int level = user.ViewUser.level;
 			try
 			{
@@ -230,7 +189,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void LootTileOpensTheFragmentInfoOwnedWithItsCountElseToLoot()
 		{
-			DataSysUser user = AtHome();
+			DataSysUser user = Home(mainScreen: true);
 			int level = user.ViewUser.level;
 			PBArtifactFragmentConf fragment = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0];
 			string tile = "UI Root/Loot/Grid/Fragment" + fragment.gid, info = "UI Root/ArtifactFragmentInfo/";

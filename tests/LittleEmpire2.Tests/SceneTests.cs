@@ -5,26 +5,19 @@ using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
-using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.UI;
-using rpc;
 using UnityEngine;
 using view;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
 	public class SceneTests
 	{
 		private const string MainButtons = "UI Root/MainUI/Camera/Panel/";
-
-		private static void Home()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
-		}
 
 		private static float Yaw()
 		{
@@ -188,11 +181,7 @@ namespace LittleEmpire2.Tests
 		{
 			Home();
 			GuideManager guide = GuideManager.Instance();
-			PBCommonResponse response = new PBCommonResponse();
-			response.city = new PBViewUser();
-			response.city.userGuide = new PBViewUserGuide();
-			response.city.userGuide.guideGid = 1;
-			CommonResponseHandle.Handle(response, true);
+			Reply(new PBViewUser { userGuide = new PBViewUserGuide { guideGid = 1 } });
 			try
 			{
 				// Guide 1: a story, then a click on the adventure button.

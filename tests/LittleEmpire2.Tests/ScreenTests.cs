@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -20,23 +20,13 @@ namespace LittleEmpire2.Tests
 			get { return App.Game.GUIFrameMgr; }
 		}
 
-		private static void AtHome()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && Mgr.IsActive(GUIFrameID.MainUIFrame), 30f));
-		}
-
+		// Clicks what is there at once, where GameRunner.Click waits for it.
 		private static void Click(string path)
 		{
 			GameObject go = GameObject.Find(path);
 			Assert.True(go != null, "no active object at " + path);
 			Assert.True(UICamera.Click(go), path + " takes no click");
 			GameRunner.Step();
-		}
-
-		private static string Text(string path)
-		{
-			return GameObject.Find(path).GetComponent<UILabel>().text;
 		}
 
 		private static void Handlers(GUIFrame frame, string method)
@@ -140,7 +130,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void CallWapperFunctionReachesTheWrapperWithAndWithoutValueWhileShown()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			GUIFrame main = Mgr.GetFrame(GUIFrameID.MainUIFrame);
 			GameObject.Find("UI Root/MainUI/Camera/Panel/TopLeft/ResBar/Gold").GetComponent<UILabel>().text = "";
 			main.CallWapperFunction("UpdateMainUIValue");
@@ -158,7 +148,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void MainUiButtonsOpenTheirScreensAndCloseButtonsCloseThem()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			string[,] buttons =
 			{
 				{ "BottomRight/ButtonHero", "HeroList" }, { "BottomRight/ButtonFriends", "Friends" }, { "BottomRight/ButtonInventroy", "Bag" },
@@ -180,7 +170,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void LevelGatedButtonToastsInsteadOfOpening()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			int pvpLevel = App.Game.ConfigureMgr.Cfg.globalConf.pvpLevel;
 			Assert.True(App.Game.DataSysMgr.DataSysUser.ViewUser.level < pvpLevel);
 			Mgr.DeActive(GUIFrameID.TipFrame);
@@ -192,7 +182,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void HeroListOpensTheHeroScreenAndItsTabs()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			view.PBViewHero hero = App.Game.DataSysMgr.DataSysUser.ViewUser.heroes[0];
 			Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonHero");
 			Click("UI Root/HeroList/Grid/Hero" + hero.id);
@@ -246,7 +236,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ResourceBarIsLiftedWhileAnOpenFrameNeedsIt()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			GUIFrame vip = Mgr.GetFrame(GUIFrameID.VipInfoFrame);
 			FieldInfo need = typeof(GUIFrame).GetField("needResBarType", BindingFlags.NonPublic | BindingFlags.Instance);
 			need.SetValue(vip, ENeedResBarType.eNeed);
@@ -267,7 +257,7 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void ShopBuysAnItemThroughThePurchaseScreen()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			int gid = App.Game.ConfigureMgr.Cfg.storeConf[0].gid;
 			Func<int> held = () => App.Game.DataSysMgr.DataSysUser.ViewUser.items.FindAll(e => e.gid == gid).ConvertAll(e => e.count).Sum();
 			int before = held();
@@ -287,15 +277,12 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void EveryMainScreenButtonTakesItsClick()
 		{
-			AtHome();
+			Home(mainScreen: true);
 			foreach (GUIMsgButton button in GameObject.Find("UI Root/MainUI").GetComponentsInChildren<GUIMsgButton>())
 			{
 				UICamera.Click(button.gameObject);
 				GameRunner.Step();
-				foreach (int id in GUIFrameID.Dict.Keys.Where(e => e != GUIFrameID.MainUIFrame && Mgr.IsActive(e)).ToList())
-				{
-					Mgr.DeActive(id, false);
-				}
+				CloseScreens();
 				MainUIFrame.Instance.NormalState();
 			}
 		}

@@ -4,6 +4,7 @@ using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.UnityEx;
 using UnityEngine;
 using Xunit;
+using static LittleEmpire2.Tests.GameRunner;
 
 namespace LittleEmpire2.Tests
 {
@@ -19,13 +20,6 @@ namespace LittleEmpire2.Tests
 			{
 				this.Scene = "home";
 			}
-		}
-
-		private static GameStateMgr Home()
-		{
-			GameRunner.Boot();
-			Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
-			return App.Game.GameStateMgr;
 		}
 
 		private static int UICameras(GameObject go)
@@ -46,7 +40,8 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void SwitchExitsOldStateBeforeEnteringAndReEnterKeepsScene()
 		{
-			GameStateMgr mgr = Home();
+			Home();
+			GameStateMgr mgr = App.Game.GameStateMgr;
 			GameObject cam = GameObject.Find("Root/Main Camera");
 			// HomeState.Exit closes every frame and removes the UICamera that Enter adds.
 			mgr.SwitchTo(13, new HomeParam(), false, false);
@@ -114,7 +109,8 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void TimingExtensionsRunOnStatesAndStopWithTheirBehaviour()
 		{
-			GameState state = Home().GetState(4);
+			Home();
+			GameState state = App.Game.GameStateMgr.GetState(4);
 			int next = 0;
 			int later = 0;
 			int stopped = 0;
