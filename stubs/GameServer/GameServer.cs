@@ -87,7 +87,7 @@ namespace GameServer
 				{ A.CREATE_PAYMENT_ORDER, (a, q, r) => r.response.orderId = a.Id + "-" + q.request.gid },
 				{ A.FIND_USER, (a, q, r) => { Account found = this.accounts.Find(e => e.City.userInfo.name == q.request.name); r.response = found == null ? null : new PBFindUserMessage.PBResponse { user = found.City.userInfo }; } },
 				{ A.VISIT_USER, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
-				{ A.VisitArmyLayout, (a, q, r) => Visit(this.Opponent(a, q.request.userId), r) },
+				{ A.VisitArmyLayout, (a, q, r) => ArmyLayout(this.Opponent(a, q.request.userId), r) },
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
 				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
@@ -385,6 +385,16 @@ namespace GameServer
 			r.response.user = target.City.userInfo;
 			r.response.armyData = Ints(Army(target));
 			r.response.version = ArmyInfo.Data_Version;
+		}
+
+		/// <summary>
+		/// The army layout reply carries no user, only the army and the owner's sex.
+		/// </summary>
+		private static void ArmyLayout(Account target, dynamic r)
+		{
+			r.response.armyData = Ints(Army(target));
+			r.response.version = ArmyInfo.Data_Version;
+			r.response.sex = target.City.userInfo.sex;
 		}
 
 		private static PBBattleSummaryMessage Summary(bool leftWin)

@@ -28,6 +28,16 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
+		public void ArmyLayoutOfAPlayerReachesTheHeroToBattleScreen()
+		{
+			DataSysUser user = Home();
+			HeroToBattleFrame.Instance.ArmyData = null;
+			Http_HeroManagemnet_Sender.VisitArmyLayout(user.ViewUser.userInfo.id);
+			Assert.True(GameRunner.RunUntil(() => HeroToBattleFrame.Instance.ArmyData != null));
+			Assert.NotEmpty(HeroToBattleFrame.Instance.ArmyData);
+		}
+
+		[Fact]
 		public void ShopPurchaseTakesTheStorePriceAndFillsTheBag()
 		{
 			DataSysUser user = Home();

@@ -5,7 +5,7 @@ namespace LittleEmpire2.GameLogic.GameState
     /// </summary>
     public class EGameState
     {
-        public const int Battle3D = 8;
-        public const int GameHome = 13;
+        public const int Battle3D = GameStateID.ST_BATTLE3D;
+        public const int GameHome = GameStateID.ST_HOME;
     }
 }
