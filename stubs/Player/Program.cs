@@ -2,6 +2,8 @@
 // stand-in, and reads commands from standard input, one a line:
 //   wait <seconds>        runs frames of 1/30 s for that long
 //   click <object path>   clicks the active object at that path (as GameObject.Find takes it), then runs one frame
+//   type <object path> = <text>
+//                         types the text into the input label at that path, as NGUI's input writes into its label
 //   show                  prints every active object, indented under its parent, with its label text, sprite and
 //                         button state
 //   quit                  ends the run (so does the end of the input)
@@ -50,9 +52,21 @@ internal static class Program
                 Console.WriteLine(go == null ? "no active object at " + arg : UICamera.Click(go) ? "clicked " + arg : arg + " takes no click (its button or collider is disabled)");
                 Engine.Step(FrameTime);
             }
+            else if (command == "type" && arg != null && arg.Contains(" = "))
+            {
+                string path = arg.Substring(0, arg.IndexOf(" = "));
+                GameObject go = GameObject.Find(path);
+                UILabel label = go == null ? null : go.GetComponent<UILabel>();
+                if (label != null)
+                {
+                    label.text = arg.Substring(arg.IndexOf(" = ") + 3);
+                }
+                Console.WriteLine(label == null ? "no active input label at " + path : "typed into " + path);
+                Engine.Step(FrameTime);
+            }
             else
             {
-                Console.WriteLine("not understood: '" + line.Trim() + "' (commands: wait <seconds>, click <object path>, show, quit)");
+                Console.WriteLine("not understood: '" + line.Trim() + "' (commands: wait <seconds>, click <object path>, type <object path> = <text>, show, quit)");
             }
         }
     }
