@@ -147,14 +147,6 @@ namespace LBE
 			FrameCount = 0;
 			elapsed = 0f;
 			IsFighting = true;
-			foreach (Warrior warrior in LeftArmy.Warriors)
-			{
-				Raise(warrior);
-			}
-			foreach (Warrior warrior in RightArmy.Warriors)
-			{
-				Raise(warrior);
-			}
 			Raise(OnStart);
 		}
 
@@ -255,6 +247,12 @@ namespace LBE
 
 		private void Step()
 		{
+			// the units enter the field at the first frame, once the game has shown the fight
+			if (FrameCount == 0)
+			{
+				LeftArmy.Warriors.ForEach(Raise);
+				RightArmy.Warriors.ForEach(Raise);
+			}
 			ApplyOrders();
 			if (!IsFighting)
 			{

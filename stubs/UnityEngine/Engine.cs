@@ -11,7 +11,7 @@
 //   Engine.GetRootObjects()    the live top-level objects, in creation order.
 //   Engine.QuitRequested       set by Application.Quit.
 //   Engine.ThrowExceptions     when true, an exception thrown by game code inside the step is rethrown instead of logged.
-// A click is UICamera.Click(GameObject) in the NGUI stand-in; view files are described in ViewFile.cs.
+// A click is UICamera.Click(GameObject), a touch UICamera.Press/Drag/Release, in the NGUI stand-in; view files are described in ViewFile.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;

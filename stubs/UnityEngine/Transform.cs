@@ -59,7 +59,7 @@ namespace UnityEngine
             get { return mParent == null ? mLocalScale : Vector3.Scale(mParent.lossyScale, mLocalScale); }
         }
 
-        internal Transform root
+        public Transform root
         {
             get { return mParent == null ? this : mParent.root; }
         }

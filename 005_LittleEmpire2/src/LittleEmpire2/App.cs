@@ -16,7 +16,7 @@ namespace LittleEmpire2
     /// <summary>
     /// The start object of the boot scene. Awake builds the services and the game managers, Start
     /// asks for the server list and then enters the bundle download state; every frame is handed
-    /// on to the state machine and the camera.
+    /// on to the input, the state machine and the camera.
     /// </summary>
     public class App : MonoBehaviour
     {
@@ -88,6 +88,7 @@ namespace LittleEmpire2
 
         private void Update()
         {
+            InputMgr.Update();
             Game.EventMgr.Update();
             Game.GameStateMgr.Update();
         }

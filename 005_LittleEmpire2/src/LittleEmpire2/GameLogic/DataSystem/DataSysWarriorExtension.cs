@@ -8,12 +8,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Carries every hero the player owns.
+        /// Carries the player's first heroes, as many as the player's level lets into a battle.
         /// </summary>
         public static void InitializingDefaultCarriedHeros(this DataSysWarrior dataSys)
         {
+            view.PBViewUser user = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser;
+            int count = LittleEmpire2.App.Game.ConfigureMgr.GetUserLevelConf(user.level).battleCount;
             dataSys.CarryedHeros.Clear();
-            foreach (view.PBViewHero hero in LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser.heroes)
+            foreach (view.PBViewHero hero in user.heroes.GetRange(0, System.Math.Min(count, user.heroes.Count)))
             {
                 dataSys.CarryedHeros.Add(hero.id);
             }

@@ -188,6 +188,9 @@ namespace LittleEmpire2.GameLogic.GameState
 
         private void UpdateTimeScale()
         {
+            // A running fight plays at 1.2 times its chosen speed (as OnStart sets it); a big spell's
+            // freeze, and everything outside a fight, at normal speed.
+            Time.timeScale = IsBattleEngineRunning && !isFreezing ? 1.2f * currentBattleSpeed : 1f;
         }
 
         /// <summary>

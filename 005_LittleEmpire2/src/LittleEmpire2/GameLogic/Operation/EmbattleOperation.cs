@@ -850,7 +850,7 @@ namespace LittleEmpire2.GameLogic.Operation
         }
 
         /// <summary>
-        /// Places every carried hero automatically. Melee heroes (attack range 1 or less) are
+        /// Places every carried hero not yet on the board automatically. Melee heroes (attack range 1 or less) are
         /// queued and placed first, so they take the earlier cells returned by GetFirstEmptyCell.
         /// </summary>
         public void AutoFormation()
@@ -863,7 +863,7 @@ namespace LittleEmpire2.GameLogic.Operation
 
             List<PBViewHero> lhsHeroData = new List<PBViewHero>();
 
-            foreach (long heroGID in BattleMainFrame.CarryedHeros.Keys)
+            foreach (long heroGID in BattleMainFrame.CarryedHeros.Keys.Where(id => BattleMainFrame.CarryedHeros[id] > 0))
             {
                 lhsHeroData.Add(warriorSysData.GetHero(heroGID));
             }

@@ -282,6 +282,7 @@ namespace LittleEmpire2.GameLogic.UI{
             mgr.RegisterHandler(SysUtil.StringToHash("GoChallenge"), new GUIMsgMgr.GUIMsgHandler(HandleGoChallenge));
             mgr.RegisterHandler(SysUtil.StringToHash("GoNextPvE"), new GUIMsgMgr.GUIMsgHandler(HandelGoNextPvE));
             mgr.RegisterHandler(SysUtil.StringToHash("GoRune"), new GUIMsgMgr.GUIMsgHandler(HandleGoRune));  
+            mgr.RegisterHandler(SysUtil.StringToHash("BattleReplay"), new GUIMsgMgr.GUIMsgHandler(HandleBattleReplay));
         }
 
         /// <summary>
@@ -306,6 +307,7 @@ namespace LittleEmpire2.GameLogic.UI{
             mgr.UnRegisterHandler(SysUtil.StringToHash("GoChallenge"), new GUIMsgMgr.GUIMsgHandler(HandleGoChallenge));
             mgr.UnRegisterHandler(SysUtil.StringToHash("GoNextPvE"), new GUIMsgMgr.GUIMsgHandler(HandelGoNextPvE));
             mgr.UnRegisterHandler(SysUtil.StringToHash("GoRune"), new GUIMsgMgr.GUIMsgHandler(HandleGoRune));
+            mgr.UnRegisterHandler(SysUtil.StringToHash("BattleReplay"), new GUIMsgMgr.GUIMsgHandler(HandleBattleReplay));
         }
 
 
@@ -560,6 +562,10 @@ namespace LittleEmpire2.GameLogic.UI{
 
         private void HandleGoRune(GUIMsg msg) {
             App.Game.GUIFrameMgr.Active((int)GUIFrmIntance.BATTLE_RUNE);
+        }
+
+        private void HandleBattleReplay(GUIMsg msg) {
+            BattleState.Replay();
         }
         #endregion
 
