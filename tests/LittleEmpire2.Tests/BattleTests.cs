@@ -1,3 +1,4 @@
+using System.Linq;
 using LBE;
 using LBE.Data;
 using LittleEmpire2.Base.Math;
@@ -9,6 +10,7 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.LogicObjs;
 using LittleEmpire2.GameLogic.Operation;
 using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
 using view;
 using Xunit;
 using static LittleEmpire2.Tests.GameRunner;
@@ -17,6 +19,8 @@ namespace LittleEmpire2.Tests
 {
 	public class BattleTests
 	{
+		private const string Main = "UI Root/BattleMain/";
+
 		// Carries every hero of the player (as the level screen does before a fight), enters the battle and waits
 		// for the formation screen.
 		private static Battle3DState Enter(Battle3DState.EBattleType type, PlaybackData playback)
@@ -65,6 +69,156 @@ namespace LittleEmpire2.Tests
 			return battle;
 		}
 
+		// Enters a fight of the level against the given units and waits for its formation screen, past the level's
+		// opening lines.
+		private static Battle3DState Prepare(int level, params WarriorInfo[] right)
+		{
+			PlaybackData playback = Against(right);
+			Battle3DState.PrepareInstanceData(new InstanceLevelData(playback, level, false));
+			Battle3DState battle = Enter(Battle3DState.EBattleType.eInstance, playback);
+			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ScenarioFrame))
+			{
+				Click("UI Root/Scenario/Skip");
+			}
+			Assert.True(GameRunner.RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleMainFrame)));
+			GameRunner.Run(0.2f);
+			return battle;
+		}
+
+		// Starts the fight from the formation screen and waits for the fight's controls.
+		private static void Fight()
+		{
+			Click(Main + "ConfirmButton");
+			Assert.True(GameRunner.RunUntil(() => GameObject.Find(Main + "UserHeadInfoObject/SpeedUp") != null));
+		}
+
+		private static int OnBoard(long heroId, int col, int row)
+		{
+			return App.Game.LogicSceneMgr.GetLogicObjsByType(302).Count(o =>
+			{
+				CharacterDataComp c = (CharacterDataComp)o.GetComp(LogicObj.ComponentType.INFO);
+				return c.isMyArmy && c.ServerId == heroId && (col < 0 || (c.LeftGrid == col && c.TopGrid == row));
+			});
+		}
+
+		[Fact]
+		public void FormationTakesAHeroDraggedFromItsCardAndSavesAndLoadsIt()
+		{
+			try
+			{
+				DataSysUser user = Home();
+				Prepare(1001, new WarriorInfo(10000001, 1, 0, 0));
+				PBViewHero main = user.ViewUser.heroes.Find(h => h.gid == PublicConst.InitHero);
+				Click("UI Root/FightHeroPrepare/Board/ClearFormation");
+				// A drag straight up picks the card's hero; the hero is drawn above the finger, which stays below the cell.
+				Assert.True(UICamera.Press(GameObject.Find(Main + "SoldierPanel/Warrior0"), new Vector2(440f, 60f)));
+				Step();
+				UICamera.Drag(new Vector2(440f, 160f));
+				Step();
+				Vector3 cell = Camera.main.WorldToScreenPoint(GameObject.Find("GameBoard/1,2").transform.position);
+				float above = (DataSysBattleGrid.UserScreenInputYBaseoffset + DataSysBattleGrid.UserScreenInputYWarrioroffset * main.GetConf().height) * Screen.height;
+				UICamera.Drag(new Vector2(cell.x, cell.y - above));
+				Step();
+				UICamera.Release();
+				Step();
+				Assert.Equal(1, OnBoard(main.id, 1, 2));
+				Click("UI Root/FightHeroPrepare/Board/SaveFormation");
+				Click("UI Root/Formation/Slot1");
+				Click("UI Root/FightHeroPrepare/Board/ClearFormation");
+				Assert.Equal(0, OnBoard(main.id, -1, -1));
+				Click("UI Root/FightHeroPrepare/Board/LoadFormation");
+				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("formation_slot"), 1, 1), Text("UI Root/Formation/Slot1/Label"));
+				Click("UI Root/Formation/Slot1");
+				Assert.Equal(1, OnBoard(main.id, 1, 2));
+				// auto formation places only the heroes still on the bar
+				Click("UI Root/FightHeroPrepare/Board/AutoFormation");
+				Assert.Equal(1, OnBoard(main.id, -1, -1));
+				GameRunner.Run(0.2f);
+			}
+			finally
+			{
+				Leave();
+			}
+		}
+
+		[Fact]
+		public void SpeedUpPlaysTheFightFasterAndSkipEndsIt()
+		{
+			try
+			{
+				Home();
+				// a pikeman strong enough to last until the skip is offered, and to win
+				Prepare(1001, new WarriorInfo(10000001, 100, 0, 0));
+				Fight();
+				Assert.Equal(1.2f, Time.timeScale, 3);
+				Click(Main + "UserHeadInfoObject/SpeedUp");
+				Assert.Equal(2.4f, Time.timeScale, 3);
+				Assert.Equal(MultilanguageMgr.GetMutiText("text_70") + "x1", Text(Main + "UserHeadInfoObject/SpeedUp/SpeedUpLabel"));
+				Click(Main + "SkipBattleButton");
+				Assert.Equal(Battle3DState.EBattleState.eResult, Battle3DState.eState);
+				Assert.True(GameRunner.RunUntil(() => Battle3DState.eState == Battle3DState.EBattleState.eIdle, 10f));
+				Assert.Equal(1f, Time.timeScale);
+			}
+			finally
+			{
+				Leave();
+			}
+		}
+
+		[Fact]
+		public void BossLevelShowsTheBossHealthAndSurrenderAsksFirstThenLeavesForTheMap()
+		{
+			DataSysUser user = Home();
+			int level = user.ViewUser.level;
+			try
+			{
+				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.retreatOpenLevel });
+				Battle3DState battle = Prepare(1002, new WarriorInfo(10000001, 1, 0, 0), new HeroInfo(20000001, 1, 0, 0, 0, 2, 0));
+				Fight();
+				Assert.True(GameRunner.RunUntil(() => GameObject.Find(Main + "BossRoot") != null, 1f));
+				Assert.Equal(MultilanguageMgr.GetMutiText("hero_20000001"), Text(Main + "BossRoot/BossName"));
+				Assert.Matches(@"^\d+/\d+$", Text(Main + "BossRoot/BossHPLabel"));
+				Click(Main + "Surrender");
+				Assert.Equal(MultilanguageMgr.GetMutiText("text_1302"), Text("UI Root/CommonDialog/Text"));
+				Assert.True(battle.PauseBattle);
+				Click("UI Root/CommonDialog/Normal/Confirm");
+				Assert.True(GameRunner.RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame)));
+				Assert.False(battle.GetBattleManager().Result.IsLeftWin);
+				// the map opened over the battle goes home when closed
+				GameRunner.Run(1f);
+				Click("UI Root/InstanceMap/Close");
+				Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				Leave();
+			}
+		}
+
+		[Fact]
+		public void PlayerOfMoreThanFiveHeroesCarriesAsManyAsTheLevelLetsFight()
+		{
+			try
+			{
+				DataSysUser user = Home();
+				if (user.ViewUser.heroes.Count <= 5)
+				{
+					Http_HeroManagemnet_Sender.SendHeroRecuitRequest(1, true, true, null);
+					Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes.Count > 5));
+				}
+				Prepare(1002, new WarriorInfo(10000001, 1, 0, 0));
+				int count = App.Game.ConfigureMgr.GetUserLevelConf(user.ViewUser.level).battleCount;
+				Assert.Equal(count, BattleMainFrame.CarryedHeros.Count);
+				Assert.NotNull(GameObject.Find(Main + "SoldierPanel/Warrior" + (count - 1)));
+				Assert.Null(GameObject.Find(Main + "SoldierPanel/Warrior" + count));
+			}
+			finally
+			{
+				Leave();
+			}
+		}
+
 		[Fact]
 		public void InstanceBattleResultReachesTheResultScreen()
 		{
@@ -97,7 +251,7 @@ namespace LittleEmpire2.Tests
 				Assert.True(GameRunner.RunUntil(() => Battle3DState.eState == Battle3DState.EBattleState.eIdle, 10f));
 				Battle3DState.FlyToReport(report, 0);
 				Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is Battle3DState && Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eBattleReport && Battle3DState.AllResReady, 30f));
-				battle.Replay();
+				Click("UI Root/BattleMain/PlayPlaybackButton");
 				Assert.True(GameRunner.RunUntil(() => battle.GetBattleManager().IsFinished, 60f));
 				Assert.Equal(leftWin, battle.GetBattleManager().Result.IsLeftWin);
 				Assert.Equal(frames, battle.GetBattleManager().FrameCount);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Guide;
-using LittleEmpire2.Base.InputManager;
 using LittleEmpire2.Base.ResMgr;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.GameState;
@@ -95,21 +94,31 @@ namespace LittleEmpire2.Tests
 			List<bool> drags = new List<bool>();
 			op.OnDrag += drags.Add;
 			float yaw = Yaw();
-			ActionMgr input = App.InputMgr.ActionMgr;
 			// A quarter of the screen to the left asks for a quarter turn to the right: 45 degrees.
-			input.Dispatch(new IA_OnePointPress(new Vector2(640f, 300f)));
-			input.Dispatch(new IA_OnePointDrag(new Vector2(320f, 300f)));
+			Assert.True(UICamera.Press(null, new Vector2(640f, 300f)));
+			GameRunner.Step();
+			UICamera.Drag(new Vector2(320f, 300f));
 			GameRunner.Step();
 			Assert.True(Turn(yaw, Yaw()) > 0f && Turn(yaw, Yaw()) < 45f);
 			GameRunner.Run(1f);
 			AssertYaw(yaw + 45f);
-			input.Dispatch(new IA_OnePointDragExit(new Vector2(320f, 300f)));
+			UICamera.Release();
+			GameRunner.Step();
 			Assert.Equal(new List<bool> { true, false }, drags);
 
-			op.AcceptInput = false;
-			input.Dispatch(new IA_OnePointPress(new Vector2(640f, 300f)));
-			input.Dispatch(new IA_OnePointDrag(new Vector2(0f, 300f)));
+			// A touch that begins on a widget stays with the UI; so does any while input is off.
+			Assert.True(UICamera.Press(GameObject.Find(MainButtons + "BottomLeft/ButtonInstance"), new Vector2(640f, 300f)));
+			GameRunner.Step();
+			UICamera.Drag(new Vector2(0f, 300f));
 			GameRunner.Run(1f);
+			UICamera.Release();
+			op.AcceptInput = false;
+			UICamera.Press(null, new Vector2(640f, 300f));
+			GameRunner.Step();
+			UICamera.Drag(new Vector2(0f, 300f));
+			GameRunner.Run(1f);
+			UICamera.Release();
+			GameRunner.Step();
 			AssertYaw(yaw + 45f);
 			op.AcceptInput = true;
 
@@ -218,7 +227,10 @@ namespace LittleEmpire2.Tests
 			{
 				((HomeState)App.Game.GameStateMgr.ActiveState).MoveCameraToBuilding(GameObject.Find("Root/Buildings/HeroTavern"));
 				GameRunner.Run(1f);
-				App.InputMgr.ActionMgr.Dispatch(new IA_OnePointClick(new Vector2(640f, 360f)));
+				UICamera.Press(null, new Vector2(640f, 360f));
+				GameRunner.Step();
+				UICamera.Release();
+				GameRunner.Step();
 				Assert.True(App.Game.GUIFrameMgr.IsActive((int)FrameType.HeroRecruit));
 			}
 			finally
