@@ -1,10 +1,18 @@
 // Stand-in for the game server: one player account kept in memory, with the player's city (PBViewUser).
+using LittleEmpire2.GameLogic;
 using view;
 
 namespace GameServer
 {
 	public class Account
 	{
+		/// <summary>
+		/// The exp that raises a user by one level, and the stamina each level gained gives.
+		/// </summary>
+		public const int ExpPerLevel = 60;
+
+		public const int StaminaPerLevel = 30;
+
 		public long Id;
 
 		public string Email;
@@ -83,6 +91,50 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// Adds a reward: gold or mojo by their global types, an artifact fragment to the fragments, any other gid to
+		/// the bag.
+		/// </summary>
+		public void Give(int type, int count)
+		{
+			if (type == (int)GlobalType.Gold)
+			{
+				this.City.gold += count;
+			}
+			else if (type == (int)GlobalType.Mojo)
+			{
+				this.City.mojo += count;
+			}
+			else if (GameServer.conf.GetArtifactFragmentConf(type) != null)
+			{
+				PBViewArtifactFragment fragment = this.City.heroArtFragments.Find(e => e.gid == type);
+				if (fragment == null)
+				{
+					fragment = new PBViewArtifactFragment { gid = type };
+					this.City.heroArtFragments.Add(fragment);
+				}
+				fragment.count += count;
+			}
+			else
+			{
+				this.AddItem(type, count);
+			}
+		}
+
+		/// <summary>
+		/// Exp gained: each ExpPerLevel of it raises the level by one, up to maxLevel, and gives StaminaPerLevel.
+		/// </summary>
+		public void AddExp(int exp, int maxLevel)
+		{
+			this.City.xp += exp;
+			while (this.City.xp >= ExpPerLevel && this.City.level < maxLevel)
+			{
+				this.City.xp -= ExpPerLevel;
+				this.City.level++;
+				this.City.stamina += StaminaPerLevel;
+			}
+		}
+
+		/// <summary>
 		/// The player's record of an instance level, made on first use.
 		/// </summary>
 		public PBViewInstance.PBLevel Level(int levelId)
@@ -98,14 +150,18 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The part of the city a reply carries: gold, mojo, the buy record, and only the lists named, flagged as
-		/// present.
+		/// The part of the city a reply carries: level, xp, gold, mojo, stamina, power, the buy record, and only the
+		/// lists named (the bag with the artifact fragments), flagged as present.
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
 			PBViewUser part = new PBViewUser();
+			part.level = this.City.level;
+			part.xp = this.City.xp;
 			part.gold = this.City.gold;
 			part.mojo = this.City.mojo;
+			part.stamina = this.City.stamina;
+			part.power = this.City.power;
 			part.buyRecord.AddRange(this.City.buyRecord);
 			if (heroes)
 			{
@@ -116,6 +172,8 @@ namespace GameServer
 			{
 				part.hasItems = true;
 				part.items.AddRange(this.City.items);
+				part.hasArtifactFragment = true;
+				part.heroArtFragments.AddRange(this.City.heroArtFragments);
 			}
 			return part;
 		}

@@ -38,7 +38,7 @@ namespace GameServer
 		/// </summary>
 		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
-		private static readonly ConfigureMgr conf = new ConfigureMgr();
+		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
 		/// <summary>
 		/// The lucky wheel (activity type 1100), open for a week: a rule for each turn, with its price in mojo (value1) and
@@ -71,7 +71,7 @@ namespace GameServer
 				{ A.convertSoulToHero, (a, q, r) => { a.AddHero(conf.GetSoulConf(q.request.soulGid).recruitHeroId); r.commonResponse.city = a.Part(true, false); } },
 				{ A.itemBuy, (a, q, r) => { if (q.request.levelId != 0) { Reset(a, q.request.gid, a.Level((int)q.request.levelId), r); } else { Buy(a, q.request.gid, q.request.count, r); } } },
 				{ A.itemUse, (a, q, r) => Use(a, a.City.items.Find(e => e.id == q.request.itemId), q.request.count, r) },
-				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new ArmyInfo(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
+				{ A.instance_prepare, (a, q, r) => { InstanceLevelConfig level = conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId); if (Playable(a, level, r)) r.response.playback = Battle(new ArmyInfo(), Monsters(level)); } },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
 				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
@@ -80,7 +80,7 @@ namespace GameServer
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
 				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
-				{ A.instance_fight, (a, q, r) => { r.response.star = q.request.star; r.response.summary = Summary(q.request.type == PBResultType.success); if (r.response.summary.leftWin) Won(a, q.request.levelId, q.request.star, r); } },
+				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
 				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
 				{ A.CHARGE_GET_SELF_INVITE_CODE, (a, q, r) => r.response.inviteCode = "LE2-" + a.Id },
@@ -270,6 +270,9 @@ namespace GameServer
 			}
 		}
 
+		/// <summary>
+		/// Uses items from the bag: each adds what its config gives (power, stamina, gold, mojo, exp).
+		/// </summary>
 		private static void Use(Account a, PBViewItem item, int count, dynamic r)
 		{
 			if (item == null || item.count < count)
@@ -278,6 +281,12 @@ namespace GameServer
 				return;
 			}
 			item.count -= count;
+			PBItemConf effect = conf.GetItemConf(item.gid);
+			a.City.power += effect.power * count;
+			a.City.stamina += effect.sp * count;
+			a.City.gold += effect.gold * count;
+			a.City.mojo += effect.mojo * count;
+			a.AddExp(effect.exp * count, MaxLevel);
 			r.commonResponse.city = a.Part(false, true);
 		}
 
@@ -320,7 +329,7 @@ namespace GameServer
 			task.status = 2;
 			foreach (PBConfReward e in conf.GetServerPartyTaskConf(gid).rewards)
 			{
-				a.AddItem(e.type, e.count);
+				a.Give(e.type, e.count);
 			}
 			r.commonResponse.city = a.Part(false, true);
 			r.commonResponse.city.hasNewerTask = true;
@@ -373,7 +382,7 @@ namespace GameServer
 			chest.opened.Add(tier);
 			foreach (PBConfReward e in conf.InstanceChestConfMgr.ChestConfigDict[instanceId].Rewards[tier])
 			{
-				a.AddItem(e.type, e.count);
+				a.Give(e.type, e.count);
 				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
 			}
 			r.commonResponse.city = a.Part(false, true);
@@ -438,20 +447,70 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A won level keeps its best stars, gives the rewards of its config, and opens the level that follows it, if
-		/// any.
+		/// The highest level of the level config; a user goes no higher.
 		/// </summary>
-		private static void Won(Account a, int levelId, int star, dynamic r)
+		private static int MaxLevel
 		{
-			PBViewInstance.PBLevel level = a.Level(levelId);
-			level.star = Math.Max(level.star, star);
-			r.commonResponse.city = a.Part(false, false);
-			r.commonResponse.city.instance = a.City.instance;
-			foreach (PBConfReward e in conf.InstanceConfMgr.GetInstanceLevelConfig(levelId).Rewards)
+			get { return conf.Cfg.levelConf.ConvertAll(e => e.userLevel).FindLast(e => true); }
+		}
+
+		/// <summary>
+		/// Whether the account has the level's stamina and a play left today (and, for an elite level, an elite play
+		/// left today); refused with ErrorNotEnough otherwise.
+		/// </summary>
+		private static bool Playable(Account a, InstanceLevelConfig level, dynamic r)
+		{
+			if (a.City.stamina < level.StaminaCost || a.Level(level.LevelID).count >= level.MaxPlayCount || (!level.IsNormalLevel && a.City.dailyElitInstanceCount >= conf.Cfg.globalConf.eliteInstanceDayCount))
 			{
+				r.commonResponse.error = ErrorNotEnough;
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// A fought level, won or lost, takes its stamina and counts as a play today; a won one gives its rewards. The
+		/// reply's city carries the level, xp, gold, stamina, bag and instance record.
+		/// </summary>
+		private static void Play(Account a, InstanceLevelConfig level, dynamic q, dynamic r)
+		{
+			if (!Playable(a, level, r))
+			{
+				return;
+			}
+			a.City.stamina -= level.StaminaCost;
+			a.Level(level.LevelID).count++;
+			if (!level.IsNormalLevel)
+			{
+				a.City.dailyElitInstanceCount++;
+			}
+			r.response.star = q.star;
+			r.response.summary = Summary(q.type == PBResultType.success);
+			if (r.response.summary.leftWin)
+			{
+				Won(a, level, q.star, r);
+			}
+			r.commonResponse.city = a.Part(false, true);
+			r.commonResponse.city.instance = a.City.instance;
+			r.commonResponse.city.dailyElitInstanceCount = a.City.dailyElitInstanceCount;
+		}
+
+		/// <summary>
+		/// A won level keeps its best stars, gives its gold, exp and rewards, and offers the level of the same mode that
+		/// follows it, if any.
+		/// </summary>
+		private static void Won(Account a, InstanceLevelConfig config, int star, dynamic r)
+		{
+			PBViewInstance.PBLevel level = a.Level(config.LevelID);
+			level.star = Math.Max(level.star, star);
+			a.City.gold += config.Gold;
+			a.AddExp(config.PlayerExp, MaxLevel);
+			foreach (PBConfReward e in config.Rewards)
+			{
+				a.Give(e.type, e.count);
 				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
 			}
-			InstanceLevelConfig next = conf.InstanceConfMgr.LevelConfigs.Find(e => e.PreLevelID == levelId);
+			InstanceLevelConfig next = conf.InstanceConfMgr.LevelConfigs.Find(e => e.PreLevelID == config.LevelID && e.IsNormalLevel == config.IsNormalLevel);
 			if (next != null)
 			{
 				r.response.nextLevelId = next.LevelID;
