@@ -136,6 +136,8 @@ namespace LittleEmpire2.Tests
 			finally
 			{
 				DataSysCharacter.CurrentActiveCharacterGID.Clear();
+				// the fight power is counted 0.1 s after a placement, in the battle
+				Run(0.2f);
 				Leave();
 			}
 		}

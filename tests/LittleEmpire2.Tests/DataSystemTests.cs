@@ -173,14 +173,16 @@ namespace LittleEmpire2.Tests
 		{
 			DataSysUser user = Home();
 			int level = user.ViewUser.level;
-			GameObject go = new GameObject("Building");
-			HomeBuildingData building = go.AddComponent<HomeBuildingData>();
-			building.Indicator = new GameObject("Indicator");
 			Func<HomeBuildingType, bool> dot = type =>
 			{
+				HomeBuildingData building = new GameObject("Building").AddComponent<HomeBuildingData>();
+				building.Indicator = new GameObject("Indicator");
 				building.Type = type;
 				building.ShowIndicator();
-				return building.Indicator.activeSelf;
+				bool on = building.Indicator.activeSelf;
+				UnityEngine.Object.Destroy(building.gameObject);
+				UnityEngine.Object.Destroy(building.Indicator);
+				return on;
 			};
 			try
 			{
@@ -191,24 +193,20 @@ namespace LittleEmpire2.Tests
 				Assert.False(dot(HomeBuildingType.HeroTavern));
 				Reply(new PBViewUser { tavern = new PBViewUserTavern { smallCDLeftTime = 600, middleCDLeftTime = 0, dailyElitCount = 0 } });
 				Assert.True(dot(HomeBuildingType.HeroTavern));
-				// Raids with plays left and tower sweeps left count from their open levels (12 and 14) on; replies
-				// only ever raise the level.
+				// Raids with plays left and tower sweeps left count from their open levels on.
 				PBViewUser raids = new PBViewUser { raidInstance = new PBViewRaidInstance(), userRaidTower = new PBViewUserRaidTower { remainSweepCount = 2 } };
 				raids.raidInstance.instances.Add(new PBViewSingleRaidInstance { leftCount = 1 });
 				Reply(raids);
-				user.ViewUser.level = 1;
-				Assert.False(dot(HomeBuildingType.AncientBattleG));
-				Assert.False(dot(HomeBuildingType.ExpeditionCamp));
-				Reply(new PBViewUser { level = 14 });
+				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel, dot(HomeBuildingType.AncientBattleG));
+				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel, dot(HomeBuildingType.ExpeditionCamp));
+				PlayTo(Math.Max(App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel, App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel));
+				Reply(raids);
 				Assert.True(dot(HomeBuildingType.AncientBattleG));
 				Assert.True(dot(HomeBuildingType.ExpeditionCamp));
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Reply(new PBViewUser { tavern = new PBViewUserTavern(), raidInstance = new PBViewRaidInstance(), userRaidTower = new PBViewUserRaidTower() });
-				UnityEngine.Object.Destroy(go);
-				UnityEngine.Object.Destroy(building.Indicator);
 			}
 		}
 

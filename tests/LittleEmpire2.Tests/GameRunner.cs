@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic.Conf;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.HttpMsgSender;
@@ -105,6 +107,63 @@ namespace LittleEmpire2.Tests
 			Reply(new PBViewUser { gold = -1 });
 			HttpGeneralSender.SendSyncRequest();
 			Assert.True(RunUntil(() => user.ViewUser.gold != -1));
+		}
+
+		/// <summary>
+		/// Fights the level from its level screen, as the level map opens it, and confirms the result; gives whether
+		/// the fight was won.
+		/// </summary>
+		public static bool Fight(InstanceLevelConfig level)
+		{
+			Home(mainScreen: true);
+			CloseScreens();
+			AdventureLevelInfoFrame.Instance.Config = level;
+			App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
+			Click("UI Root/AdventureLevelInfo/FightButton");
+			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f), string.Join(",", new List<int>(GUIFrameID.Dict.Keys).FindAll(App.Game.GUIFrameMgr.IsActive)) + " " + level.LevelID + " " + App.Game.DataSysMgr.DataSysUser.ViewUser.stamina + (GameObject.Find("UI Root/CommonDialog/Text") == null ? "" : Text("UI Root/CommonDialog/Text")));
+			if (GameObject.Find("UI Root/Scenario/Skip") != null)
+			{
+				Click("UI Root/Scenario/Skip");
+			}
+			Click("UI Root/BattleMain/ConfirmButton");
+			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
+			bool won = BattleResultFrame.Summary.leftWin;
+			Click("UI Root/BattleResult/Confirm");
+			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame), 30f));
+			Run(1f);
+			Click("UI Root/InstanceMap/Close");
+			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
+			{
+				Click("UI Root/BigMap/Close");
+			}
+			Home(mainScreen: true);
+			return won;
+		}
+
+		/// <summary>
+		/// Plays as a user does until the user's level reaches level: the first open level not won yet, else the open
+		/// level giving the most exp.
+		/// </summary>
+		public static DataSysUser PlayTo(int level)
+		{
+			DataSysUser user = Home(mainScreen: true);
+			// a second hero from the tavern, carried with the first, as the level screen carries them
+			if (user.ViewUser.heroes.Count < 2)
+			{
+				Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+				Assert.True(RunUntil(() => user.ViewUser.heroes.Count >= 2));
+			}
+			DataSysWarrior warriors = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+			warriors.InitializingDefaultCarriedHeros();
+			warriors.SaveCarriedHerosToDisk();
+			DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
+			while (user.ViewUser.level < level)
+			{
+				List<InstanceLevelConfig> open = App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.FindAll(e => e.IsNormalLevel && !adventure.IsLevelLocked(e.LevelID));
+				open.Sort((x, y) => (adventure.GetLevelRank(x.LevelID) == 0 ? -1000 : -x.PlayerExp).CompareTo(adventure.GetLevelRank(y.LevelID) == 0 ? -1000 : -y.PlayerExp));
+				Fight(open[0]);
+			}
+			return user;
 		}
 
 		/// <summary>

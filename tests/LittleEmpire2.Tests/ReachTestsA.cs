@@ -83,12 +83,13 @@ namespace LittleEmpire2.Tests
 		public void LootScreenShowsEachFragmentOwnedOrToLoot()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int level = user.ViewUser.level, gid = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0].gid;
+			int gid = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0].gid;
 			List<PBViewArtifactFragment> owned = new List<PBViewArtifactFragment>(user.ViewUser.heroArtFragments);
 			string tile = "UI Root/Loot/Grid/Fragment" + gid;
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel, hasArtifactFragment = true });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Reply(new PBViewUser { hasArtifactFragment = true });
 				Click(Panel + "BottomRight/ButtonLoot");
 				Assert.NotNull(GameObject.Find(tile + "/BlackMask"));
 				Click("UI Root/Loot/Close");
@@ -99,7 +100,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				PBViewUser city = new PBViewUser { hasArtifactFragment = true };
 				city.heroArtFragments.AddRange(owned);
 				Reply(city);

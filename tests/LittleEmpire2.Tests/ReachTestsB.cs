@@ -147,8 +147,11 @@ namespace LittleEmpire2.Tests
 				Click(Panel + "BottomRight/ButtonHero");
 				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
 				Click("UI Root/HeroInformation/Buttons/OnFateClick");
-				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel });
+				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel, App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
+				CloseScreens();
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel);
+				Click(Panel + "BottomRight/ButtonHero");
+				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
 				Click("UI Root/HeroInformation/Buttons/OnFateClick");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
 				Assert.Equal(user.ViewUser.destiny.level.ToString(), Text("UI Root/Fate/ActivedFateCount"));
@@ -157,7 +160,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Done(user);
 			}
 		}
@@ -166,10 +168,9 @@ namespace LittleEmpire2.Tests
 		public void ExpeditionCampOpensTheCrusadeMapOnceTheUserLevelIsReached()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int level = user.ViewUser.level;
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel);
 				Click("Root/Buildings/ExpeditionCamp");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrusadeFrame));
 				PBViewCrusade crusade = user.ViewUser.crusade;
@@ -181,7 +182,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Done(user);
 			}
 		}
@@ -190,14 +190,14 @@ namespace LittleEmpire2.Tests
 		public void LootTileOpensTheFragmentInfoOwnedWithItsCountElseToLoot()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int level = user.ViewUser.level;
 			PBArtifactFragmentConf fragment = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0];
 			string tile = "UI Root/Loot/Grid/Fragment" + fragment.gid, info = "UI Root/ArtifactFragmentInfo/";
 			PBViewUser owned = new PBViewUser { hasArtifactFragment = true };
 			owned.heroArtFragments.AddRange(user.ViewUser.heroArtFragments);
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel, hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = fragment.gid, count = 2 } } });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Reply(new PBViewUser { hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = fragment.gid, count = 2 } } });
 				Click(Panel + "BottomRight/ButtonLoot");
 				Click(tile);
 				Assert.Equal("2", Text(info + "NumDesc/Num"));
@@ -215,7 +215,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Reply(owned);
 				Done(user);
 			}

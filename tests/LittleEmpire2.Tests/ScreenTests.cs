@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using LittleEmpire2.GameLogic.Conf;
+using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using Xunit;
@@ -154,7 +156,7 @@ namespace LittleEmpire2.Tests
 				{ "BottomRight/ButtonHero", "HeroList" }, { "BottomRight/ButtonFriends", "Friends" }, { "BottomRight/ButtonInventroy", "Bag" },
 				{ "BottomRight/ButtonMail", "MailUI" }, { "BottomRight/ButtonShop", "Shop" }, { "BottomRight/ButtonChat", "Talk" },
 				{ "BottomRight/ButtonTask", "TaskList" }, { "BottomRight/ButtonCastle", "Castle" }, { "BottomRight/ButtonAlliance", "AllianceMain" },
-				{ "BottomRight/buydiamond", "BuyDiamond" }, { "BottomLeft/ButtonInstance", "InstanceMap" }, { "TopLeft/ButtonActivity", "Activity" },
+				{ "BottomRight/buydiamond", "BuyDiamond" }, { "BottomLeft/ButtonInstance", App.Game.DataSysMgr.DataSysUser.SkipBigMap() ? "InstanceMap" : "BigMap" }, { "TopLeft/ButtonActivity", "Activity" },
 				{ "TopLeft/ButtonVip", "VipInfo" }, { "TopLeft/ButtonAddGold", "ShopCount" }, { "TopLeft/firstlogin", "ActivityReward" },
 			};
 			for (int i = 0; i < buttons.GetLength(0); i++)
@@ -168,15 +170,33 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
-		public void LevelGatedButtonToastsInsteadOfOpening()
+		public void WonLevelsReachTheResourceBarAndOpenTheGatedButtons()
 		{
-			Home(mainScreen: true);
+			DataSysUser user = Home(mainScreen: true);
+			string bar = "UI Root/MainUI/Camera/Panel/TopLeft/ResBar/";
 			int pvpLevel = App.Game.ConfigureMgr.Cfg.globalConf.pvpLevel;
-			Assert.True(App.Game.DataSysMgr.DataSysUser.ViewUser.level < pvpLevel);
-			Mgr.DeActive(GUIFrameID.TipFrame);
+			if (user.ViewUser.level < pvpLevel)
+			{
+				Mgr.DeActive(GUIFrameID.TipFrame);
+				Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonBattle");
+				Assert.False(Mgr.IsActive(GUIFrameID.BattleListFrame));
+				Assert.True(Mgr.IsActive(GUIFrameID.TipFrame));
+			}
+			InstanceLevelConfig level = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(1001);
+			int gold = user.ViewUser.gold, stamina = user.ViewUser.stamina, from = user.ViewUser.level, xp = user.ViewUser.xp;
+			int beer = user.GetItem(level.Rewards[0].type) == null ? 0 : user.GetItem(level.Rewards[0].type).count;
+			Assert.True(Fight(level));
+			// 60 exp a level, each level gained giving 30 stamina (the server's rule)
+			int gained = user.ViewUser.level - from;
+			Assert.Equal(xp + level.PlayerExp, gained * 60 + user.ViewUser.xp);
+			Assert.Equal((gold + level.Gold).ToString(), Text(bar + "Gold"));
+			Assert.Equal((stamina - level.StaminaCost + 30 * gained).ToString(), Text(bar + "Stamina"));
+			Assert.Equal((user.ViewUser.level + 1).ToString(), Text(bar + "Level"));
+			Assert.Equal(beer + level.Rewards[0].count, user.GetItem(level.Rewards[0].type).count);
+			PlayTo(pvpLevel);
 			Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonBattle");
-			Assert.False(Mgr.IsActive(GUIFrameID.BattleListFrame));
-			Assert.True(Mgr.IsActive(GUIFrameID.TipFrame));
+			Assert.True(Mgr.IsActive(GUIFrameID.BattleListFrame));
+			Mgr.DeActive(GUIFrameID.BattleListFrame);
 		}
 
 		[Fact]

@@ -48,13 +48,25 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Goes on to the next level of the instance, when the fight reply named one.
+        /// Goes on to the next level of the instance, when the fight reply named one, with the level screen's answers
+        /// to too little stamina or no plays left.
         /// </summary>
         public void HandleStartNextInstance(GUIMsg msg)
         {
             InstanceLevelData next = DataSysPlayBackData.NextLevelData;
             if (next == null)
             {
+                return;
+            }
+            DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysGID.DATA_SYSADVENTURE);
+            if (App.Game.DataSysMgr.DataSysUser.ViewUser.stamina < next.config.StaminaCost)
+            {
+                GameResourceUtil.OnInsufficientStanima();
+                return;
+            }
+            if (adventure.GetLevelCount(next.config.LevelID) >= next.config.MaxPlayCount)
+            {
+                GameResourceUtil.OnInsufficientChallengeCount(next.config, Battle3DState.InstanceDifficulty);
                 return;
             }
             App.Game.GUIFrameMgr.DeActive(ID, false);
