@@ -469,8 +469,9 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A fought level, won or lost, takes its stamina and counts as a play today; a won one gives its rewards. The
-		/// reply's city carries the level, xp, gold, stamina, bag and instance record.
+		/// A fought level, won or lost, takes its stamina and counts as a play today; a won one gives its rewards and
+		/// raises the heroes that fought. The reply's city carries the level, xp, gold, stamina, heroes, bag and
+		/// instance record.
 		/// </summary>
 		private static void Play(Account a, InstanceLevelConfig level, dynamic q, dynamic r)
 		{
@@ -489,8 +490,18 @@ namespace GameServer
 			if (r.response.summary.leftWin)
 			{
 				Won(a, level, q.star, r);
+				// each hero that fought gains a level, up to the user's shown level (heroLayoutData: four a hero)
+				for (int i = 0; i + 3 < q.heroLayoutData.Count; i += 4)
+				{
+					PBViewHero hero = a.City.heroes.Find(e => e.id == q.heroLayoutData[i]);
+					if (hero != null && hero.level <= a.City.level)
+					{
+						hero.level++;
+						r.response.heroLevelUp.Add(hero);
+					}
+				}
 			}
-			r.commonResponse.city = a.Part(false, true);
+			r.commonResponse.city = a.Part(true, true);
 			r.commonResponse.city.instance = a.City.instance;
 			r.commonResponse.city.dailyElitInstanceCount = a.City.dailyElitInstanceCount;
 		}

@@ -198,7 +198,7 @@ namespace LittleEmpire2.Tests
 				raids.raidInstance.instances.Add(new PBViewSingleRaidInstance { leftCount = 1 });
 				Reply(raids);
 				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel, dot(HomeBuildingType.AncientBattleG));
-				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel, dot(HomeBuildingType.ExpeditionCamp));
+				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel || user.HaveCrusadeIndicator(), dot(HomeBuildingType.ExpeditionCamp));
 				PlayTo(Math.Max(App.Game.ConfigureMgr.Cfg.globalConf.raidInstanceLevel, App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel));
 				Reply(raids);
 				Assert.True(dot(HomeBuildingType.AncientBattleG));

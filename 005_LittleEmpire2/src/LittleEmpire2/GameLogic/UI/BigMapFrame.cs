@@ -18,6 +18,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         public bool SwitchSceneOnClose;
 
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("InitUI", this);
+        }
+
         internal override void RegisterHandlers(GUIMsgMgr mgr)
         {
             base.RegisterHandlers(mgr);
