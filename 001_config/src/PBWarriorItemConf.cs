@@ -63,5 +63,21 @@ namespace config
 
 		[ProtoMember(19, Name="upgradeGold")]
 		public int upgradeGold { get; set; }
+
+		/// <summary>
+		/// A hero's skills by slot, its equipment by slot (weapon, cloth, armet, left and right decoration), the
+		/// soldier type it leads, and the gold of each evolution from its current star.
+		/// </summary>
+		[ProtoMember(20, Name="skills")]
+		public List<int> skills { get; set; } = new List<int>();
+
+		[ProtoMember(21, Name="equips")]
+		public List<int> equips { get; set; } = new List<int>();
+
+		[ProtoMember(22, Name="soldier")]
+		public int soldier { get; set; }
+
+		[ProtoMember(23, Name="evolveGold")]
+		public List<int> evolveGold { get; set; } = new List<int>();
 	}
 }

@@ -1,4 +1,3 @@
-using config;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
@@ -12,6 +11,29 @@ using LittleEmpire2.GameLogic.UI;
 /// </summary>
 public class BistroFrameWrapper : MonoBehaviour
 {
+	public UILabel GoldOneCost;
+	public UILabel GoldTenCost;
+	public UILabel MojoOneCost;
+	public UILabel MojoTenCost;
+
+	/// <summary>
+	/// Each button's price, or the free text while its single draw is free.
+	/// </summary>
+	void RefreshUI()
+	{
+		GoldOneCost.text = IsFree(0) ? MultilanguageMgr.GetMutiText("tavern_free") : App.Game.ConfigureMgr.GetTavernConf(0).cost.count.ToString();
+		GoldTenCost.text = App.Game.ConfigureMgr.GetTavernConf(0).tenCost.count.ToString();
+		MojoOneCost.text = IsFree(1) ? MultilanguageMgr.GetMutiText("tavern_free") : App.Game.ConfigureMgr.GetTavernConf(1).cost.count.ToString();
+		MojoTenCost.text = App.Game.ConfigureMgr.GetTavernConf(1).tenCost.count.ToString();
+	}
+
+	private static bool IsFree(int type)
+	{
+		long cd = type == 0 ? DataSysHeroRecruit.smallRecruitCDLeftSeconds : DataSysHeroRecruit.middleRecruitCDLeftSeconds;
+		int count = type == 0 ? DataSysHeroRecruit.DailyCustomRecuritNum : DataSysHeroRecruit.DailyElitRecuritNum;
+		return cd <= 0 && count < App.Game.ConfigureMgr.GetTavernConf(type).maxDailyCount;
+	}
+
 	void RecruitGoldOne()
 	{
 		Recruit(0, false);
@@ -34,12 +56,9 @@ public class BistroFrameWrapper : MonoBehaviour
 
 	private void Recruit(int type, bool ten)
 	{
-		PBTavernConf conf = App.Game.ConfigureMgr.GetTavernConf(type);
-		long cd = type == 0 ? DataSysHeroRecruit.smallRecruitCDLeftSeconds : DataSysHeroRecruit.middleRecruitCDLeftSeconds;
-		int count = type == 0 ? DataSysHeroRecruit.DailyCustomRecuritNum : DataSysHeroRecruit.DailyElitRecuritNum;
 		BistroFrame.RecruitType = type;
 		BistroFrame.IsTenRecruit = ten;
-		BistroFrame.IsRecruitByCost = ten || cd > 0 || count >= conf.maxDailyCount;
+		BistroFrame.IsRecruitByCost = ten || !IsFree(type);
 		Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
 	}
 }

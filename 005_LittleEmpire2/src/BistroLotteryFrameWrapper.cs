@@ -4,10 +4,22 @@ using UnityEngine;
 
 /// <summary>
 /// Wrapper of the recruitment result: shows the rewards on the one-draw or the ten-draw screen of
-/// the tavern kind recruited from, which stays open above this one.
+/// the tavern kind recruited from, which stays open above this one, and the gold and mojo left.
 /// </summary>
 public class BistroLotteryFrameWrapper : MonoBehaviour
 {
+	public UILabel Gold;
+	public UILabel Mojo;
+
+	/// <summary>
+	/// The gold and mojo left after the recruitment.
+	/// </summary>
+	void UpdateResourceUIValue()
+	{
+		Gold.text = App.Game.DataSysMgr.DataSysUser.ViewUser.gold.ToString();
+		Mojo.text = App.Game.DataSysMgr.DataSysUser.ViewUser.mojo.ToString();
+	}
+
 	void InitUI()
 	{
 		if (BistroFrame.IsTenRecruit)

@@ -23,6 +23,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	public UILabel LevelLabel;
 	public UILabel SkillLabel;
 	public UILabel SoldierLabel;
+	public UILabel SoldierCostLabel;
 
 	/// <summary>
 	/// The slot's tween plays while its equipment is below the player's level, that is, while it
@@ -81,7 +82,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	void SetHeroAttr(PBViewHero hero)
 	{
 		SetActiveTab(0);
-		LevelLabel.text = "Lv." + hero.level;
+		LevelLabel.text = "Lv." + hero.level + " *" + hero.upgrade;
 	}
 
 	void SetHeroSkill(PBViewHero hero)
@@ -112,21 +113,23 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The troops the heroes lead: each soldier type of the army with its level.
+	/// The troops the hero leads: its soldier type with its level and the gold of the next level.
 	/// </summary>
 	void RefreshSoldierUI(PBViewHero hero)
 	{
-		StringBuilder text = new StringBuilder();
-		PBViewArmy army = App.Game.DataSysMgr.DataSysUser.ViewUser.army;
-		if (army != null)
-		{
-			foreach (PBViewSoldierLevel soldier in army.soldierLevel)
-			{
-				config.PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(soldier.type);
-				text.AppendLine((conf == null ? soldier.type.ToString() : MultilanguageMgr.GetMutiText(conf.nameId)) + " Lv." + soldier.level);
-			}
-		}
-		SoldierLabel.text = text.ToString();
+		config.PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(hero.GetConf().soldier);
+		int level = conf == null ? 0 : DataSysSoldierRecruitment.GetSoldierLevel(App.Game.DataSysMgr.DataSysUser.ViewUser, conf.gid);
+		SoldierLabel.text = conf == null ? string.Empty : MultilanguageMgr.GetMutiText(conf.nameId) + " Lv." + level;
+		SoldierCostLabel.text = conf == null ? string.Empty : SoldierUpgradeGold(hero).ToString();
+	}
+
+	/// <summary>
+	/// The next level of the hero's soldiers costs their upgrade gold times that level.
+	/// </summary>
+	static int SoldierUpgradeGold(PBViewHero hero)
+	{
+		config.PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(hero.GetConf().soldier);
+		return conf.upgradeGold * (DataSysSoldierRecruitment.GetSoldierLevel(App.Game.DataSysMgr.DataSysUser.ViewUser, conf.gid) + 1);
 	}
 
 	/// <summary>
@@ -144,12 +147,12 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Asks for the next star; the reply opens the evolution result for this hero.
+	/// The evolution of this hero opens for confirmation.
 	/// </summary>
 	void HeroAdv(PBViewHero hero)
 	{
 		HeroEvolveConformFrame.HeroID = hero.id;
-		Http_HeroManagemnet_Sender.SendHeroEvolveRequest(hero.gid, hero.upgrade + 1);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.HeroEvolveConformFrame);
 	}
 
 	void HeroImprove(PBViewHero hero)
@@ -162,9 +165,15 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		Http_HeroManagemnet_Sender.SendHeroMasterRequest(HeroInformationFrame.Hero.id, (req, resp) => HeroInformationFrame.Instance.Refresh());
 	}
 
+	/// <summary>
+	/// One level more for the hero's soldiers, once the gold is there.
+	/// </summary>
 	void OnSoldierUpgrade()
 	{
-		Http_HeroManagemnet_Sender.SendPBHeroSoldierUpgradeMessage(HeroInformationFrame.Hero.id, 1, (req, resp) => HeroInformationFrame.Instance.Refresh());
+		if (ShopFrame.Instance.HasEnoughGold(SoldierUpgradeGold(HeroInformationFrame.Hero), ShopFrame.Instance.DealInsufficientGold))
+		{
+			Http_HeroManagemnet_Sender.SendPBHeroSoldierUpgradeMessage(HeroInformationFrame.Hero.id, 1, (req, resp) => HeroInformationFrame.Instance.Refresh());
+		}
 	}
 
 	public void ShowMasterPanel()

@@ -1,4 +1,8 @@
 // Stand-in for the game server: one player account kept in memory, with the player's city (PBViewUser).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using config;
 using view;
 
 namespace GameServer
@@ -51,19 +55,69 @@ namespace GameServer
 			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
 			this.City.hasNewerTask = true;
 			this.City.newerTasks.Add(new PBViewUserNewerTask { gid = 1, count = 1, status = 1 });
+			this.City.tavern = new PBViewUserTavern();
+			this.City.army = new PBViewArmy { hasSoldierLevel = true };
 			this.AddHero(PublicConst.InitHero);
 			this.City.hasArtifact = true;
 			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
 		}
 
+		/// <summary>
+		/// When each tavern's single draw (gold, mojo) is free again, the day its draw counts are of, and the fate stars
+		/// spent.
+		/// </summary>
+		public DateTime[] FreeRecruitAt = { DateTime.MinValue, DateTime.MinValue };
+
+		private DateTime tavernDay = DateTime.UtcNow.Date;
+
+		public int StarsSpent;
+
+		/// <summary>
+		/// A hero at level 1 with the skills (level 1) and the equipment (level 0) its config names by slot; the
+		/// soldier type it leads joins the army at level 1.
+		/// </summary>
 		public PBViewHero AddHero(int gid)
 		{
+			PBWarriorItemConf conf = GameServer.conf.GetWarriorConf(gid);
 			PBViewHero hero = new PBViewHero();
 			hero.id = this.City.heroes.Count + 1;
 			hero.gid = gid;
 			hero.level = 1;
+			List<int> skills = conf.skills;
+			hero.skill1Gid = skills.Count > 0 ? skills[0] : 0;
+			hero.skill2Gid = skills.Count > 1 ? skills[1] : 0;
+			hero.skill3Gid = skills.Count > 2 ? skills[2] : 0;
+			hero.skill4Gid = skills.Count > 3 ? skills[3] : 0;
+			hero.skill1Level = hero.skill2Level = hero.skill3Level = hero.skill4Level = 1;
+			Action<long>[] slots = { e => hero.weaponId = e, e => hero.clothId = e, e => hero.armetId = e, e => hero.decorationLeftId = e, e => hero.decorationRightId = e };
+			for (int i = 0; i < conf.equips.Count && i < slots.Length; i++)
+			{
+				PBViewEquip equip = new PBViewEquip { id = this.City.equips.Count + 1, gid = conf.equips[i], heroId = hero.id };
+				this.City.equips.Add(equip);
+				slots[i](equip.id);
+			}
+			this.City.hasEquips = true;
+			if (conf.soldier != 0 && !this.City.army.soldierLevel.Exists(e => e.type == conf.soldier))
+			{
+				this.City.army.soldierLevel.Add(new PBViewSoldierLevel { type = conf.soldier, level = 1 });
+			}
 			this.City.heroes.Add(hero);
 			return hero;
+		}
+
+		/// <summary>
+		/// The tavern now: the seconds until each free draw, and today's draw counts (a new day starts them anew).
+		/// </summary>
+		public PBViewUserTavern Tavern()
+		{
+			if (this.tavernDay != DateTime.UtcNow.Date)
+			{
+				this.tavernDay = DateTime.UtcNow.Date;
+				this.City.tavern.dailyCustomCount = this.City.tavern.dailyElitCount = 0;
+			}
+			this.City.tavern.smallCDLeftTime = (int)Math.Max(0, (this.FreeRecruitAt[0] - DateTime.UtcNow).TotalSeconds);
+			this.City.tavern.middleCDLeftTime = (int)Math.Max(0, (this.FreeRecruitAt[1] - DateTime.UtcNow).TotalSeconds);
+			return this.City.tavern;
 		}
 
 		/// <summary>
@@ -98,8 +152,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The part of the city a reply carries: gold, mojo, the buy record, and only the lists named, flagged as
-		/// present.
+		/// The part of the city a reply carries: gold, mojo, the buy record, the tavern, the fate (its stars: those of
+		/// the won levels less those spent), and only the lists named, flagged as present.
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
@@ -107,6 +161,9 @@ namespace GameServer
 			part.gold = this.City.gold;
 			part.mojo = this.City.mojo;
 			part.buyRecord.AddRange(this.City.buyRecord);
+			part.tavern = this.Tavern();
+			this.City.destiny.battleStar = this.City.instance.levels.Sum(e => e.star) - this.StarsSpent;
+			part.destiny = this.City.destiny;
 			if (heroes)
 			{
 				part.hasHeroes = true;

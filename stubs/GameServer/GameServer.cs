@@ -36,9 +36,9 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
-		private static readonly ConfigureMgr conf = new ConfigureMgr();
+		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
 		/// <summary>
 		/// The lucky wheel (activity type 1100), open for a week: a rule for each turn, with its price in mojo (value1) and
@@ -50,7 +50,7 @@ namespace GameServer
 			rules = { new PBActivityRuleConf { id = 1, value1 = "20", value2 = "10,20,30,40,50,100" }, new PBActivityRuleConf { id = 2, value1 = "50", value2 = "30,40,50,60,80,150" }, new PBActivityRuleConf { id = 3, value1 = "100", value2 = "60,80,100,120,160,300" } }
 		};
 
-		private static readonly Random random = new Random();
+		internal static readonly Random random = new Random();
 
 		private readonly string url;
 
@@ -66,8 +66,8 @@ namespace GameServer
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
 				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
-				{ A.recruitHero, (a, q, r) => Recruit(a, r, q.request.isTenRecruite ? 10 : 1, Cost(q.request.type, q.request.mojo, q.request.isTenRecruite), q.request.type == 0) },
-				{ A.mysterySummon, (a, q, r) => Recruit(a, r, 1, conf.Cfg.globalConf.mysterySummonMojo, false) },
+				{ A.recruitHero, (a, q, r) => Heroes.Recruit(a, q.request.type, q.request.isTenRecruite, r) },
+				{ A.mysterySummon, (a, q, r) => { if (Pay(a, conf.Cfg.globalConf.mysterySummonMojo, false, r)) Heroes.Draw(a, 1, r); } },
 				{ A.convertSoulToHero, (a, q, r) => { a.AddHero(conf.GetSoulConf(q.request.soulGid).recruitHeroId); r.commonResponse.city = a.Part(true, false); } },
 				{ A.itemBuy, (a, q, r) => { if (q.request.levelId != 0) { Reset(a, q.request.gid, a.Level((int)q.request.levelId), r); } else { Buy(a, q.request.gid, q.request.count, r); } } },
 				{ A.itemUse, (a, q, r) => Use(a, a.City.items.Find(e => e.id == q.request.itemId), q.request.count, r) },
@@ -91,6 +91,11 @@ namespace GameServer
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
 				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
+				{ A.evolveHero, (a, q, r) => Heroes.Evolve(a, q.request.heroGid, q.request.nextStar, r) },
+				{ A.heroSoldierUpgrade, (a, q, r) => Heroes.UpgradeSoldiers(a, q.request.hero, q.request.addLevel, r) },
+				{ A.heroBreakOut, (a, q, r) => Heroes.BreakOut(a, q.request.heroId, r) },
+				{ A.enhanceHeroAllEquip, (a, q, r) => Heroes.EnhanceAllEquip(a, q.request.heroId, r) },
+				{ A.destinyUpgrade, (a, q, r) => Heroes.UpgradeDestiny(a, q.request.nextLevel, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -178,19 +183,9 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A paid recruit's price from the tavern config; a free one costs nothing.
-		/// </summary>
-		private static int Cost(int type, bool paid, bool ten)
-		{
-			PBTavernConf tavern = conf.GetTavernConf(type);
-			PBConfReward cost = !paid || tavern == null ? null : ten ? tavern.tenCost : tavern.cost;
-			return cost == null ? 0 : cost.count;
-		}
-
-		/// <summary>
 		/// Takes the price in gold or mojo; false, with the error set, when the account has too little.
 		/// </summary>
-		private static bool Pay(Account a, int price, bool gold, dynamic r)
+		internal static bool Pay(Account a, int price, bool gold, dynamic r)
 		{
 			if ((gold ? a.City.gold : a.City.mojo) < price)
 			{
@@ -206,26 +201,6 @@ namespace GameServer
 				a.City.mojo -= price;
 			}
 			return true;
-		}
-
-		/// <summary>
-		/// Gives, in turn, the heroes of the config other than the main hero.
-		/// </summary>
-		private static void Recruit(Account a, dynamic r, int count, int price, bool gold)
-		{
-			if (!Pay(a, price, gold, r))
-			{
-				return;
-			}
-			List<int> heroes = conf.Cfg.warriorConf.ConvertAll(e => e.gid).FindAll(e => e.IsHero() && e != PublicConst.InitHero);
-			for (int i = 0; i < count; i++)
-			{
-				PBViewUserReward reward = new PBViewUserReward();
-				reward.type = a.AddHero(heroes[a.City.heroes.Count % heroes.Count]).gid;
-				reward.count = 1;
-				r.response.rewards.Add(reward);
-			}
-			r.commonResponse.city = a.Part(true, false);
 		}
 
 		/// <summary>

@@ -16,6 +16,12 @@ namespace LittleEmpire2.GameLogic.UI
         /// <summary>
         /// The tavern kind, 0 paid with gold, else with mojo.
         /// </summary>
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", null);
+        }
+
         public static int RecruitType;
         public static bool IsRecruitByCost;
         public static bool IsTenRecruit;

@@ -14,5 +14,11 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         public static int HeroPos;
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("InitUI", null);
+        }
     }
 }

@@ -14,5 +14,11 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         public static long HeroID;
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", null);
+        }
     }
 }

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using UnityEngine;
+using view;
+using LittleEmpire2;
+using LittleEmpire2.GameLogic.DataSystem.Extension;
+using LittleEmpire2.GameLogic.UI;
+
+/// <summary>
+/// Wrapper of the hero choice: one button per hero at home other than the one on the hero screen, named
+/// "Hero" + its id, with its name and level; pressing it puts that hero on the hero screen.
+/// </summary>
+public class HeroChooseFrameWrapper : MonoBehaviour
+{
+	public UIGrid Grid;
+	public GameObject ItemTemplate;
+	private readonly List<GameObject> items = new List<GameObject>();
+
+	void InitUI()
+	{
+		items.ForEach(Destroy);
+		items.Clear();
+		foreach (PBViewHero hero in App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.FindAll(e => e.pos == 0 && e.id != HeroInformationFrame.Hero.id))
+		{
+			GameObject item = NGUITools.AddChild(Grid.gameObject, ItemTemplate);
+			item.name = "Hero" + hero.id;
+			item.SetActive(true);
+			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + hero.level;
+			PBViewHero chosen = hero;
+			UIEventListener.Get(item).onClick = go => Choose(chosen);
+			items.Add(item);
+		}
+		Grid.Reposition();
+	}
+
+	void Choose(PBViewHero hero)
+	{
+		HeroInformationFrame.HeroID = hero.id;
+		HeroInformationFrame.Hero = hero;
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.HeroChooseFrame, false);
+		HeroInformationFrame.Instance.Refresh();
+	}
+}
