@@ -33,5 +33,11 @@ namespace config
 
 		[ProtoMember(9, Name="infoId")]
 		public string infoId { get; set; }
+
+		/// <summary>
+		/// The xp the artifact gives as enhancement material, besides its own.
+		/// </summary>
+		[ProtoMember(10, Name="absorbXp")]
+		public int absorbXp { get; set; }
 	}
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using view;
 using LittleEmpire2;
-using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
@@ -19,17 +18,7 @@ public class HeroChooseFrameWrapper : MonoBehaviour
 	{
 		items.ForEach(Destroy);
 		items.Clear();
-		foreach (PBViewHero hero in App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.FindAll(e => e.pos == 0 && e.id != HeroInformationFrame.Hero.id))
-		{
-			GameObject item = NGUITools.AddChild(Grid.gameObject, ItemTemplate);
-			item.name = "Hero" + hero.id;
-			item.SetActive(true);
-			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + hero.level;
-			PBViewHero chosen = hero;
-			UIEventListener.Get(item).onClick = go => Choose(chosen);
-			items.Add(item);
-		}
-		Grid.Reposition();
+		HeroListFrameWrapper.Fill(Grid, ItemTemplate, items, App.Game.DataSysMgr.DataSysUser.ViewUser.heroes.FindAll(e => e.pos == 0 && e.id != HeroInformationFrame.Hero.id), Choose);
 	}
 
 	void Choose(PBViewHero hero)

@@ -34,17 +34,26 @@ public class HeroListFrameWrapper : MonoBehaviour
 		{
 			heroes.Sort((a, b) => a.level != b.level ? b.level - a.level : b.upgrade - a.upgrade);
 		}
+		Fill(Grid, ItemTemplate, items, heroes, OpenHero);
+	}
+
+	/// <summary>
+	/// One button per hero under the grid, named "Hero" + its id, with its name and level; pressing it gives the hero
+	/// to onClick.
+	/// </summary>
+	public static void Fill(UIGrid grid, GameObject template, List<GameObject> items, List<PBViewHero> heroes, System.Action<PBViewHero> onClick)
+	{
 		foreach (PBViewHero hero in heroes)
 		{
-			GameObject item = NGUITools.AddChild(Grid.gameObject, ItemTemplate);
+			GameObject item = NGUITools.AddChild(grid.gameObject, template);
 			item.name = "Hero" + hero.id;
 			item.SetActive(true);
 			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + hero.level;
 			PBViewHero shown = hero;
-			UIEventListener.Get(item).onClick = go => OpenHero(shown);
+			UIEventListener.Get(item).onClick = go => onClick(shown);
 			items.Add(item);
 		}
-		Grid.Reposition();
+		grid.Reposition();
 	}
 
 	void OpenHero(PBViewHero hero)

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using config;
+using LittleEmpire2.GameLogic;
 using view;
 
 namespace GameServer
@@ -121,10 +122,18 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Adds count (which may be negative) of the item gid to the bag.
+		/// Adds count (which may be negative) of the item gid to the bag; an artifact gid adds that many artifacts.
 		/// </summary>
 		public void AddItem(int gid, int count)
 		{
+			if (((GlobalType)gid).IsArtifact())
+			{
+				for (int i = 0; i < count; i++)
+				{
+					this.City.artifacts.Add(new PBViewHeroArtifact { id = this.City.artifacts.Max(e => e.id) + 1, gid = gid });
+				}
+				return;
+			}
 			PBViewItem item = this.City.items.Find(e => e.gid == gid);
 			if (item == null)
 			{
@@ -153,7 +162,7 @@ namespace GameServer
 
 		/// <summary>
 		/// The part of the city a reply carries: gold, mojo, the buy record, the tavern, the fate (its stars: those of
-		/// the won levels less those spent), and only the lists named, flagged as present.
+		/// the won levels less those spent), and only the lists named, flagged as present (the artifacts go with the items).
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
@@ -173,6 +182,8 @@ namespace GameServer
 			{
 				part.hasItems = true;
 				part.items.AddRange(this.City.items);
+				part.hasArtifact = true;
+				part.artifacts.AddRange(this.City.artifacts);
 			}
 			return part;
 		}

@@ -96,6 +96,7 @@ namespace GameServer
 				{ A.heroBreakOut, (a, q, r) => Heroes.BreakOut(a, q.request.heroId, r) },
 				{ A.enhanceHeroAllEquip, (a, q, r) => Heroes.EnhanceAllEquip(a, q.request.heroId, r) },
 				{ A.destinyUpgrade, (a, q, r) => Heroes.UpgradeDestiny(a, q.request.nextLevel, r) },
+				{ A.artifactEnhance, (a, q, r) => Artifacts.Enhance(a, q.request.artifactId, q.request.materials, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{

@@ -108,6 +108,24 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
+		/// Clicks the paid button and checks the gold taken, or the gold shop opened when short; gives whether it was paid.
+		/// </summary>
+		public static bool Pay(DataSysUser user, string button, int price, Func<bool> done)
+		{
+			int gold = user.ViewUser.gold;
+			Click(button);
+			if (gold < price)
+			{
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ShopCountFrame));
+				Assert.Equal(gold, user.ViewUser.gold);
+				return false;
+			}
+			Assert.True(RunUntil(done));
+			Assert.Equal(gold - price, user.ViewUser.gold);
+			return true;
+		}
+
+		/// <summary>
 		/// Closes every screen but the main one.
 		/// </summary>
 		public static void CloseScreens()

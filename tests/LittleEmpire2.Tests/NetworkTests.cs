@@ -78,9 +78,10 @@ namespace LittleEmpire2.Tests
 			BistroFrame.IsTenRecruit = false;
 			Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
 			Assert.True(GameRunner.RunUntil(() => !Http_HeroManagemnet_Sender.IsSendingRecruitMessage));
-			Assert.Equal(heroes + 1, user.ViewUser.heroes.Count);
 			PBViewUserReward reward = Assert.Single(BistroLotteryFrame.Instance.rewards);
-			Assert.NotNull((App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(reward.type));
+			// A hero the player has comes as its soul fragments.
+			Assert.Equal(heroes + (reward.fromHero ? 0 : 1), user.ViewUser.heroes.Count);
+			Assert.NotNull((App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(reward.fromHero ? App.Game.ConfigureMgr.GetSoulConf(reward.type).recruitHeroId : reward.type));
 			Assert.True(App.Game.GUIFrameMgr.IsActive(155));
 		}
 

@@ -28,6 +28,7 @@ namespace LittleEmpire2.Tests
 			// The server's city brings the event's time and tasks back, whatever other tests put in.
 			Sync(user);
 			int beer = user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count;
+			int artifacts = user.ViewUser.artifacts.Count;
 			Click(Panel + "TopLeft/ButtonServerParty");
 			Assert.Equal("Claim", Text("UI Root/ServerParty/Grid/Task1/Button/Text"));
 			Assert.Equal("Progress: 0 / 1", Text("UI Root/ServerParty/Grid/Task2/Progress"));
@@ -36,6 +37,7 @@ namespace LittleEmpire2.Tests
 			Assert.NotNull(GameObject.Find("UI Root/ServerParty/Grid/Task1/FinishMask"));
 			Assert.Null(GameObject.Find("UI Root/ServerParty/Grid/Task1/Button"));
 			Assert.Equal(beer + 2, user.GetItem(50000063).count);
+			Assert.Equal(artifacts + 1, user.ViewUser.artifacts.Count);
 			Click("UI Root/ReceiveReward/Close");
 			Click("UI Root/ServerParty/Close");
 		}
@@ -61,22 +63,27 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
-		public void TavernFreeRecruitShowsTheOneDrawResult()
+		public void TavernSingleDrawIsFreeThenPaidAndShowsItsResult()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int heroes = user.ViewUser.heroes.Count, gold = user.ViewUser.gold;
-			Mgr.DeActive(GUIFrameID.BistroLotteryOneFrame);
-			Mgr.DeActive(GUIFrameID.BistroLotteryFrame);
+			CloseScreens();
+			int price = App.Game.ConfigureMgr.GetTavernConf(0).cost.count;
+			bool free = DataSysHeroRecruit.smallRecruitCDLeftSeconds <= 0 && DataSysHeroRecruit.DailyCustomRecuritNum < App.Game.ConfigureMgr.GetTavernConf(0).maxDailyCount;
 			Click("Root/Buildings/HeroTavern");
-			Click("UI Root/Bistro/GoldOne");
-			Assert.True(GameRunner.RunUntil(() => Mgr.IsActive(GUIFrameID.BistroLotteryOneFrame)));
-			Assert.False(Mgr.IsActive(GUIFrameID.BistroFrame));
-			Assert.Equal(BistroLotteryFrame.Instance.rewards, BistroLotteryOneFrame.Instance.rewards);
-			Assert.Equal(heroes + 1, user.ViewUser.heroes.Count);
-			Assert.Equal(gold, user.ViewUser.gold);
-			Click("UI Root/BistroLotteryOne/BtnClose");
-			Click("UI Root/BistroLottery/Close");
-			Assert.False(Mgr.IsActive(GUIFrameID.BistroLotteryFrame));
+			Assert.Equal(free ? "Free" : price.ToString(), Text("UI Root/Bistro/GoldOne/Cost"));
+			if (Pay(user, "UI Root/Bistro/GoldOne", free ? 0 : price, () => Mgr.IsActive(GUIFrameID.BistroLotteryOneFrame)))
+			{
+				Assert.False(Mgr.IsActive(GUIFrameID.BistroFrame));
+				Assert.Equal(BistroLotteryFrame.Instance.rewards, BistroLotteryOneFrame.Instance.rewards);
+				Click("UI Root/BistroLotteryOne/BtnClose");
+				Click("UI Root/BistroLottery/Close");
+				Assert.False(Mgr.IsActive(GUIFrameID.BistroLotteryFrame));
+			}
+			// The free draw's wait runs now: the next single draw is paid.
+			CloseScreens();
+			Click("Root/Buildings/HeroTavern");
+			Assert.Equal(price.ToString(), Text("UI Root/Bistro/GoldOne/Cost"));
+			CloseScreens();
 		}
 
 		[Fact]

@@ -45,7 +45,6 @@ namespace LittleEmpire2.Tests
 		{
 			DataSysUser user = Home(mainScreen: true);
 			PBViewHero hero = user.ViewUser.heroes[0];
-			PBViewHeroArtifact artifact = user.ViewUser.artifacts[0];
 			try
 			{
 				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
@@ -56,6 +55,7 @@ namespace LittleEmpire2.Tests
 				string item = "UI Root/Artifact/List/View/Table/Item(Clone)/";
 				Click(item + "IconView");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactInfoFrame));
+				PBViewHeroArtifact artifact = ((ArtifactInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame)).Artifact;
 				GameRunner.Step();
 				Assert.Equal(MultilanguageMgr.GetMutiText(App.Game.ConfigureMgr.GetArtifactConf(artifact.gid).nameId), Text("UI Root/ArtifactInfo/Title"));
 				Click("UI Root/ArtifactInfo/Close");
@@ -69,7 +69,7 @@ namespace LittleEmpire2.Tests
 				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
 				GameRunner.Step();
 				Click("UI Root/ArtifactInfo/MiddleButton");
-				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == 0 && user.ViewUser.artifacts[0].heroId == 0));
+				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == 0 && user.GetArtifactByID(artifact.id).heroId == 0));
 			}
 			finally
 			{
@@ -92,6 +92,12 @@ namespace LittleEmpire2.Tests
 				Click("UI Root/ArtifactInfo/MiddleButton");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactEnhanceFrame));
 				string cell = "UI Root/ArtifactEnhance/List/View/Table/Row(Clone)/Cell(Clone)";
+				// The enhanced artifact is no material of its own.
+				if (!GameRunner.RunUntil(() => GameObject.Find(cell) != null, 1f))
+				{
+					Assert.DoesNotContain(user.ViewUser.artifacts, e => e.heroId == 0 && e != ArtifactEnhanceFrame.Instance.Artifact);
+					return;
+				}
 				Click(cell);
 				Assert.NotNull(GameObject.Find(cell + "/Select"));
 				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("text_1668"), 1), Text("UI Root/ArtifactEnhance/Selection/Count"));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -21,6 +22,11 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBRequest")]
 		public class PBRequest
 		{
+			[ProtoMember(1, Name="artifactId")]
+			public long artifactId { get; set; }
+
+			[ProtoMember(2, Name="materials")]
+			public List<long> materials { get; set; } = new List<long>();
 		}
 
 		[Serializable, ProtoContract(Name="PBResponse")]

@@ -474,7 +474,8 @@ namespace rpc
 			getServerList2 = 84,
 			itemBuy = 85,
 			itemUse = 86,
-			login = 87
+			login = 87,
+			artifactEnhance = 88
 		}
 	}
 }

@@ -64,6 +64,7 @@ namespace LittleEmpire2.GameLogic.NetWork
 			mgr[PBBaseMessage.Action.mysterySummon] = Http_HeroManagemnet_Handle.HandleMysteryRecuritResponse;
 			mgr[PBBaseMessage.Action.promoteHero] = Http_HeroManagemnet_Handle.HandleHeroPromoteResponse;
 			mgr[PBBaseMessage.Action.evolveHero] = Http_HeroManagemnet_Handle.HandleHeroEvolveResponse;
+			mgr[PBBaseMessage.Action.artifactEnhance] = HttpArtifactHandler.HandleArtifactEnhanceResponse;
 			mgr[PBBaseMessage.Action.heroCanFight] = Http_HeroManagemnet_Handle.HandlePBHeroCanFightMessage;
 			mgr[PBBaseMessage.Action.convertSoulToHero] = Http_HeroManagemnet_Handle.HandlePBConvertSoulToHeroMessage;
 			mgr[PBBaseMessage.Action.equipHero] = Http_HeroManagemnet_Handle.HandlePBEquipHeroMessage;

@@ -106,12 +106,12 @@ namespace LittleEmpire2.GameLogic.DataSystem.Extension
         }
 
         /// <summary>
-        /// Experience another artifact gains by absorbing this one: what it took to reach its
-        /// level plus what it has gained since.
+        /// Experience another artifact gains by absorbing this one: the base its config gives, what
+        /// it took to reach its level, and what it has gained since.
         /// </summary>
         public static int GetAbsorbTotalXP(this PBViewHeroArtifact artifact)
         {
-            int xp = artifact.xp;
+            int xp = artifact.GetConf().absorbXp + artifact.xp;
             foreach (PBArtifactLevelConf level in artifact.GetConf().levels)
             {
                 if (level.level < artifact.level)
