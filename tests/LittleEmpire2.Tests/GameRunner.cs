@@ -120,7 +120,7 @@ namespace LittleEmpire2.Tests
 			AdventureLevelInfoFrame.Instance.Config = level;
 			App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
 			Click("UI Root/AdventureLevelInfo/FightButton");
-			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f), string.Join(",", new List<int>(GUIFrameID.Dict.Keys).FindAll(App.Game.GUIFrameMgr.IsActive)) + " " + level.LevelID + " " + App.Game.DataSysMgr.DataSysUser.ViewUser.stamina + (GameObject.Find("UI Root/CommonDialog/Text") == null ? "" : Text("UI Root/CommonDialog/Text")));
+			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
 			if (GameObject.Find("UI Root/Scenario/Skip") != null)
 			{
 				Click("UI Root/Scenario/Skip");
@@ -164,6 +164,24 @@ namespace LittleEmpire2.Tests
 				Fight(open[0]);
 			}
 			return user;
+		}
+
+		/// <summary>
+		/// Clicks the paid button and checks the gold taken, or the gold shop opened when short; gives whether it was paid.
+		/// </summary>
+		public static bool Pay(DataSysUser user, string button, int price, Func<bool> done)
+		{
+			int gold = user.ViewUser.gold;
+			Click(button);
+			if (gold < price)
+			{
+				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ShopCountFrame));
+				Assert.Equal(gold, user.ViewUser.gold);
+				return false;
+			}
+			Assert.True(RunUntil(done));
+			Assert.Equal(gold - price, user.ViewUser.gold);
+			return true;
 		}
 
 		/// <summary>
