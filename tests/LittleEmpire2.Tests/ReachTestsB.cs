@@ -45,7 +45,6 @@ namespace LittleEmpire2.Tests
 		{
 			DataSysUser user = Home(mainScreen: true);
 			PBViewHero hero = user.ViewUser.heroes[0];
-			PBViewHeroArtifact artifact = user.ViewUser.artifacts[0];
 			try
 			{
 				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
@@ -56,6 +55,7 @@ namespace LittleEmpire2.Tests
 				string item = "UI Root/Artifact/List/View/Table/Item(Clone)/";
 				Click(item + "IconView");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactInfoFrame));
+				PBViewHeroArtifact artifact = ((ArtifactInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame)).Artifact;
 				GameRunner.Step();
 				Assert.Equal(MultilanguageMgr.GetMutiText(App.Game.ConfigureMgr.GetArtifactConf(artifact.gid).nameId), Text("UI Root/ArtifactInfo/Title"));
 				Click("UI Root/ArtifactInfo/Close");
@@ -69,7 +69,7 @@ namespace LittleEmpire2.Tests
 				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
 				GameRunner.Step();
 				Click("UI Root/ArtifactInfo/MiddleButton");
-				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == 0 && user.ViewUser.artifacts[0].heroId == 0));
+				Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes[0].artifactId == 0 && user.GetArtifactByID(artifact.id).heroId == 0));
 			}
 			finally
 			{
@@ -92,6 +92,12 @@ namespace LittleEmpire2.Tests
 				Click("UI Root/ArtifactInfo/MiddleButton");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactEnhanceFrame));
 				string cell = "UI Root/ArtifactEnhance/List/View/Table/Row(Clone)/Cell(Clone)";
+				// The enhanced artifact is no material of its own.
+				if (!GameRunner.RunUntil(() => GameObject.Find(cell) != null, 1f))
+				{
+					Assert.DoesNotContain(user.ViewUser.artifacts, e => e.heroId == 0 && e != ArtifactEnhanceFrame.Instance.Artifact);
+					return;
+				}
 				Click(cell);
 				Assert.NotNull(GameObject.Find(cell + "/Select"));
 				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("text_1668"), 1), Text("UI Root/ArtifactEnhance/Selection/Count"));
@@ -147,8 +153,11 @@ namespace LittleEmpire2.Tests
 				Click(Panel + "BottomRight/ButtonHero");
 				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
 				Click("UI Root/HeroInformation/Buttons/OnFateClick");
-				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel });
+				Assert.Equal(level >= App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel, App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
+				CloseScreens();
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel);
+				Click(Panel + "BottomRight/ButtonHero");
+				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
 				Click("UI Root/HeroInformation/Buttons/OnFateClick");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.FateFrame));
 				Assert.Equal(user.ViewUser.destiny.level.ToString(), Text("UI Root/Fate/ActivedFateCount"));
@@ -157,7 +166,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Done(user);
 			}
 		}
@@ -166,10 +174,9 @@ namespace LittleEmpire2.Tests
 		public void ExpeditionCampOpensTheCrusadeMapOnceTheUserLevelIsReached()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int level = user.ViewUser.level;
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel);
 				Click("Root/Buildings/ExpeditionCamp");
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.CrusadeFrame));
 				PBViewCrusade crusade = user.ViewUser.crusade;
@@ -181,7 +188,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Done(user);
 			}
 		}
@@ -190,14 +196,14 @@ namespace LittleEmpire2.Tests
 		public void LootTileOpensTheFragmentInfoOwnedWithItsCountElseToLoot()
 		{
 			DataSysUser user = Home(mainScreen: true);
-			int level = user.ViewUser.level;
 			PBArtifactFragmentConf fragment = App.Game.ConfigureMgr.Cfg.artifactFragmentConf[0];
 			string tile = "UI Root/Loot/Grid/Fragment" + fragment.gid, info = "UI Root/ArtifactFragmentInfo/";
 			PBViewUser owned = new PBViewUser { hasArtifactFragment = true };
 			owned.heroArtFragments.AddRange(user.ViewUser.heroArtFragments);
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel, hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = fragment.gid, count = 2 } } });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
+				Reply(new PBViewUser { hasArtifactFragment = true, heroArtFragments = { new PBViewArtifactFragment { gid = fragment.gid, count = 2 } } });
 				Click(Panel + "BottomRight/ButtonLoot");
 				Click(tile);
 				Assert.Equal("2", Text(info + "NumDesc/Num"));
@@ -215,7 +221,6 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
 				Reply(owned);
 				Done(user);
 			}
