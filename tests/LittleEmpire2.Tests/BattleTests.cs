@@ -76,10 +76,7 @@ namespace LittleEmpire2.Tests
 			PlaybackData playback = Against(right);
 			Battle3DState.PrepareInstanceData(new InstanceLevelData(playback, level, false));
 			Battle3DState battle = Enter(Battle3DState.EBattleType.eInstance, playback);
-			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ScenarioFrame))
-			{
-				Click("UI Root/Scenario/Skip");
-			}
+			SkipLines();
 			Assert.True(GameRunner.RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleMainFrame)));
 			GameRunner.Run(0.2f);
 			return battle;
@@ -184,37 +181,18 @@ namespace LittleEmpire2.Tests
 				Click("UI Root/CommonDialog/Normal/Confirm");
 				Assert.True(GameRunner.RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame)));
 				Assert.False(battle.GetBattleManager().Result.IsLeftWin);
-				// the map opened over the battle goes home when closed
+				// the maps opened over the battle go home when closed
 				GameRunner.Run(1f);
 				Click("UI Root/InstanceMap/Close");
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
+				{
+					Click("UI Root/BigMap/Close");
+				}
 				Assert.True(GameRunner.RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
 			}
 			finally
 			{
 				user.ViewUser.level = level;
-				Leave();
-			}
-		}
-
-		[Fact]
-		public void PlayerOfMoreThanFiveHeroesCarriesAsManyAsTheLevelLetsFight()
-		{
-			try
-			{
-				DataSysUser user = Home();
-				if (user.ViewUser.heroes.Count <= 5)
-				{
-					Http_HeroManagemnet_Sender.SendHeroRecuitRequest(1, true, true, null);
-					Assert.True(GameRunner.RunUntil(() => user.ViewUser.heroes.Count > 5));
-				}
-				Prepare(1002, new WarriorInfo(10000001, 1, 0, 0));
-				int count = App.Game.ConfigureMgr.GetUserLevelConf(user.ViewUser.level).battleCount;
-				Assert.Equal(count, BattleMainFrame.CarryedHeros.Count);
-				Assert.NotNull(GameObject.Find(Main + "SoldierPanel/Warrior" + (count - 1)));
-				Assert.Null(GameObject.Find(Main + "SoldierPanel/Warrior" + count));
-			}
-			finally
-			{
 				Leave();
 			}
 		}

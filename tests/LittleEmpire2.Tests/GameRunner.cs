@@ -110,6 +110,17 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
+		/// Skips a level's lines when they are shown (before its first fight, after its first win).
+		/// </summary>
+		public static void SkipLines()
+		{
+			if (GameObject.Find("UI Root/Scenario/Skip") != null)
+			{
+				Click("UI Root/Scenario/Skip");
+			}
+		}
+
+		/// <summary>
 		/// Fights the level from its level screen, as the level map opens it, and confirms the result; gives whether
 		/// the fight was won.
 		/// </summary>
@@ -121,12 +132,11 @@ namespace LittleEmpire2.Tests
 			App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
 			Click("UI Root/AdventureLevelInfo/FightButton");
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
-			if (GameObject.Find("UI Root/Scenario/Skip") != null)
-			{
-				Click("UI Root/Scenario/Skip");
-			}
+			SkipLines();
 			Click("UI Root/BattleMain/ConfirmButton");
-			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
+			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame) || GameObject.Find("UI Root/Scenario/Skip") != null, 90f));
+			SkipLines();
+			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));
 			bool won = BattleResultFrame.Summary.leftWin;
 			Click("UI Root/BattleResult/Confirm");
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame), 30f));
