@@ -1,10 +1,12 @@
+using System.Linq;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
 using view;
 
 /// <summary>
-/// Wrapper of the home screen: the player's level and resources, the bag's new-item mark, the gift
+/// Wrapper of the home screen: the player's level and resources, the bag's new-item mark (on when
+/// items come in, off when the bag opens), the gift
 /// menu and the cycle-activity mark.
 /// </summary>
 public class MainUIFrameWapper : MonoBehaviour
@@ -22,6 +24,10 @@ public class MainUIFrameWapper : MonoBehaviour
 	public Transform ResBar;
 	public Transform TopPanel;
 	private Transform resBarParent;
+	/// <summary>
+	/// The items held when last shown; more than that lights the bag's mark (-1: not shown yet).
+	/// </summary>
+	private int itemCount = -1;
 
 	void UpdateMainUIValue()
 	{
@@ -31,6 +37,10 @@ public class MainUIFrameWapper : MonoBehaviour
 		MojoLabel.text = user.mojo.ToString();
 		StaminaLabel.text = user.stamina.ToString();
 		UpdateGoldValue();
+		int count = user.items.Sum(e => e.count);
+		MainUIFrame.haveNewItemInBag |= itemCount >= 0 && count > itemCount;
+		itemCount = count;
+		RefreshBagItem();
 	}
 
 	void UpdateGoldValue()

@@ -7,7 +7,8 @@ using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
 /// Wrapper of the purchase screen: the item to buy with its mojo price and the mojo held, or, in
-/// the gold view, the gold held. Buy asks the server for one of the item.
+/// the gold view, the gold held and the gold one purchase gives for its mojo. Buy asks the server
+/// for one of the item.
 /// </summary>
 public class ShopCountFrameWrapper : MonoBehaviour
 {
@@ -16,6 +17,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
 	public UILabel ItemLabel;
 	public UILabel MojoLabel;
 	public UILabel GoldLabel;
+	public UILabel GoldPriceLabel;
 
 	static int Price(int gid)
 	{
@@ -31,6 +33,7 @@ public class ShopCountFrameWrapper : MonoBehaviour
 		ItemLabel.text = conf == null ? string.Empty : MultilanguageMgr.GetMutiText(conf.nameId) + " " + Price(frame.ShopItemGid);
 		MojoLabel.text = App.Game.DataSysMgr.DataSysUser.ViewUser.mojo.ToString();
 		GoldLabel.text = App.Game.DataSysMgr.DataSysUser.ViewUser.gold.ToString();
+		GoldPriceLabel.text = conf == null ? string.Empty : string.Format(MultilanguageMgr.GetMutiText("shop_gold_price"), conf.gold, Price(frame.ShopItemGid));
 	}
 
 	/// <summary>

@@ -1,4 +1,5 @@
 // Stand-in for the game server: one player account kept in memory, with the player's city (PBViewUser).
+using LittleEmpire2.GameLogic;
 using view;
 
 namespace GameServer
@@ -18,7 +19,7 @@ namespace GameServer
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
 		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
-		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
+		/// tasks of the config, the starting hero and one artifact of the kind artifactGid.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
 		{
@@ -49,8 +50,8 @@ namespace GameServer
 			this.City.destiny = new PBViewDestiny();
 			this.City.destiny.userId = (int)id;
 			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
-			this.City.hasNewerTask = true;
-			this.City.newerTasks.Add(new PBViewUserNewerTask { gid = 1, count = 1, status = 1 });
+			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 2, taskGids = { 3 } });
+			Tasks.Start(this.City);
 			this.AddHero(PublicConst.InitHero);
 			this.City.hasArtifact = true;
 			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
@@ -64,6 +65,29 @@ namespace GameServer
 			hero.level = 1;
 			this.City.heroes.Add(hero);
 			return hero;
+		}
+
+		/// <summary>
+		/// A reward: gold, mojo and stamina go to the city, anything else to the bag.
+		/// </summary>
+		public void Give(int type, int count)
+		{
+			if (type == (int)GlobalType.Gold)
+			{
+				this.City.gold += count;
+			}
+			else if (type == (int)GlobalType.Mojo)
+			{
+				this.City.mojo += count;
+			}
+			else if (type == (int)GlobalType.Stamina)
+			{
+				this.City.stamina += count;
+			}
+			else
+			{
+				this.AddItem(type, count);
+			}
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -64,7 +64,7 @@ namespace GameServer
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
-				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); } },
+				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; Tasks.Progress(a, Tasks.Login, 1, r); r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); Home.Login(a, r); } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
 				{ A.recruitHero, (a, q, r) => Recruit(a, r, q.request.isTenRecruite ? 10 : 1, Cost(q.request.type, q.request.mojo, q.request.isTenRecruite), q.request.type == 0) },
 				{ A.mysterySummon, (a, q, r) => Recruit(a, r, 1, conf.Cfg.globalConf.mysterySummonMojo, false) },
@@ -75,7 +75,7 @@ namespace GameServer
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
 				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
-				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
+				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => Tasks.Claim(a, a.City.newerTasks, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
 				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
@@ -91,6 +91,8 @@ namespace GameServer
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
 				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
+				{ A.get_task_reward, (a, q, r) => Tasks.Claim(a, a.City.tasks, (int)q.request.taskId, r) },
+				{ A.get_daily_task_reward, (a, q, r) => Tasks.Claim(a, a.City.dailytasks, q.request.taskGId, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -226,6 +228,7 @@ namespace GameServer
 				r.response.rewards.Add(reward);
 			}
 			r.commonResponse.city = a.Part(true, false);
+			Tasks.Progress(a, Tasks.Recruit, count, r);
 		}
 
 		/// <summary>
@@ -249,8 +252,9 @@ namespace GameServer
 			if (Pay(a, price, false, r))
 			{
 				record.dailyCount += count;
-				a.AddItem(gid, count);
+				Home.Deliver(a, gid, count);
 				r.commonResponse.city = a.Part(false, true);
+				Tasks.Progress(a, Tasks.Buy, count, r);
 			}
 		}
 
@@ -279,6 +283,7 @@ namespace GameServer
 			}
 			item.count -= count;
 			r.commonResponse.city = a.Part(false, true);
+			Home.Open(a, item, count, r);
 		}
 
 		/// <summary>
@@ -303,28 +308,6 @@ namespace GameServer
 			r.commonResponse.city = a.Part(true, false);
 			r.commonResponse.city.hasArtifact = true;
 			r.commonResponse.city.artifacts.AddRange(a.City.artifacts);
-		}
-
-		/// <summary>
-		/// A done new-server party task gives the rewards of its config and is marked taken (status 2); a task not done
-		/// gives nothing.
-		/// </summary>
-		private static void TaskReward(Account a, int gid, dynamic r)
-		{
-			PBViewUserNewerTask task = a.City.newerTasks.Find(e => e.gid == gid && e.status == 1);
-			if (task == null)
-			{
-				r.commonResponse.error = ErrorNotEnough;
-				return;
-			}
-			task.status = 2;
-			foreach (PBConfReward e in conf.GetServerPartyTaskConf(gid).rewards)
-			{
-				a.AddItem(e.type, e.count);
-			}
-			r.commonResponse.city = a.Part(false, true);
-			r.commonResponse.city.hasNewerTask = true;
-			r.commonResponse.city.newerTasks.AddRange(a.City.newerTasks);
 		}
 
 		/// <summary>
@@ -457,6 +440,7 @@ namespace GameServer
 				r.response.nextLevelId = next.LevelID;
 				r.response.nextLevelplayback = Battle(new ArmyInfo(), Monsters(next));
 			}
+			Tasks.Progress(a, Tasks.Won, 1, r);
 		}
 
 		/// <summary>

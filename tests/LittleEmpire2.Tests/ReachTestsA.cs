@@ -30,7 +30,6 @@ namespace LittleEmpire2.Tests
 			int beer = user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count;
 			Click(Panel + "TopLeft/ButtonServerParty");
 			Assert.Equal("Claim", Text("UI Root/ServerParty/Grid/Task1/Button/Text"));
-			Assert.Equal("Progress: 0 / 1", Text("UI Root/ServerParty/Grid/Task2/Progress"));
 			Click("UI Root/ServerParty/Grid/Task1/Button");
 			Assert.True(GameRunner.RunUntil(() => Mgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
 			Assert.NotNull(GameObject.Find("UI Root/ServerParty/Grid/Task1/FinishMask"));

@@ -8,5 +8,11 @@ namespace view
 	{
 		[ProtoMember(1, Name="taskGid")]
 		public int taskGid { get; set; }
+
+		[ProtoMember(2, Name="count")]
+		public int count { get; set; }
+
+		[ProtoMember(3, Name="status")]
+		public int status { get; set; }
 	}
 }

@@ -48,9 +48,13 @@ namespace LittleEmpire2.GameLogic
 
 			public userconfigs.PBMojoPriceConf CurrentItemConf;
 
+			/// <summary>
+			/// The store answers unpaid, which the game tells the player.
+			/// </summary>
 			public void Purchase()
 			{
 				Logger.Log("Purchase of order " + this.CurrentOrderId + " not paid");
+				UI.UICommon.ShowToast(MultilanguageMgr.GetMutiText("purchase_unpaid"));
 			}
 		}
 	}

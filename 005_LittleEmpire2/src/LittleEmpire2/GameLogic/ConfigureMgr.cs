@@ -45,6 +45,11 @@ namespace LittleEmpire2.GameLogic
             public List<PBSoulFragmentConf> soulConf = new List<PBSoulFragmentConf>();
             public List<PBGuideConf> guideConf = new List<PBGuideConf>();
             public List<PBNewerTaskConf> newerTaskConf = new List<PBNewerTaskConf>();
+            /// <summary>
+            /// The task list and the daily tasks, in the form of the party tasks.
+            /// </summary>
+            public List<PBNewerTaskConf> taskConf = new List<PBNewerTaskConf>();
+            public List<PBNewerTaskConf> dailyTaskConf = new List<PBNewerTaskConf>();
             public List<PBTechConf> techConf = new List<PBTechConf>();
             public List<InstanceLevelConfig> instanceLevelConf = new List<InstanceLevelConfig>();
             public List<InstanceChestConfig> instanceChestConf = new List<InstanceChestConfig>();

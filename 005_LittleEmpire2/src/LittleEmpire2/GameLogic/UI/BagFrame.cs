@@ -1,7 +1,10 @@
+using LittleEmpire2.GameLogic.DataSystem;
+
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The bag; UseItemSuccessText is what to tell when the next item use succeeds.
+    /// The bag, listed from the data systems when it opens; UseItemSuccessText is what to tell
+    /// when the next item use succeeds.
     /// </summary>
     public class BagFrame : GUIFrame
     {
@@ -14,5 +17,12 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         public static string UseItemSuccessText = string.Empty;
+
+        public override void Active()
+        {
+            base.Active();
+            (App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem).ReBuildBagList();
+            CallWapperFunction("RefreshBag");
+        }
     }
 }

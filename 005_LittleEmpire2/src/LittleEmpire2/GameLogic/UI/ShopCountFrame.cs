@@ -17,14 +17,17 @@ namespace LittleEmpire2.GameLogic.UI
         public int ViewType;
         public int ShopItemGid;
 
+        /// <summary>
+        /// After a purchase: the held amounts and the next price are shown again.
+        /// </summary>
         public void ShowBuyResultTips()
         {
+            CallWapperFunction("RefreshUI", this);
             UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_820"));
         }
 
         public void ShowBuyGoldTips()
         {
-            CallWapperFunction("RefreshUI", this);
             ShowBuyResultTips();
         }
 

@@ -12,6 +12,11 @@ namespace LittleEmpire2.GameLogic.UI
     {
         public static ShopFrame Instance = null;
 
+        /// <summary>
+        /// The shop item that is bought for gold: its config gives the gold of one.
+        /// </summary>
+        public const int GoldItemGid = 50000007;
+
         public ShopFrame(int id) : base(id)
         {
             Instance = this;
@@ -22,11 +27,12 @@ namespace LittleEmpire2.GameLogic.UI
         public int chooseShopItemIndex;
 
         /// <summary>
-        /// Short of gold: the purchase screen opens on gold.
+        /// Short of gold: the purchase screen opens on gold, to buy it with mojo.
         /// </summary>
         public void DealInsufficientGold()
         {
             ShopCountFrame.Instance.ViewType = ShopCountFrame.ViewTypeForOnlyGold;
+            ShopCountFrame.Instance.ShopItemGid = GoldItemGid;
             App.Game.GUIFrameMgr.Active(GUIFrameID.ShopCountFrame);
         }
 

@@ -1,7 +1,10 @@
+using LittleEmpire2.GameLogic.DataSystem;
+
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The task list, or the daily tasks (Category).
+    /// The task list, or the daily tasks (Category); it redraws whenever a reply changes the
+    /// player's data while it is open.
     /// </summary>
     public class TaskListFrame : GUIFrame
     {
@@ -30,6 +33,18 @@ namespace LittleEmpire2.GameLogic.UI
         public override void Active()
         {
             base.Active();
+            CallWapperFunction("RefreshUI", this);
+            App.Game.DataSysMgr.DataSysUser.Change += OnUserChange;
+        }
+
+        public override void DeActive()
+        {
+            base.DeActive();
+            App.Game.DataSysMgr.DataSysUser.Change -= OnUserChange;
+        }
+
+        private void OnUserChange(DataSysUser user)
+        {
             CallWapperFunction("RefreshUI", this);
         }
     }
