@@ -5,7 +5,7 @@ using LittleEmpire2.GameLogic.UI;
 using view;
 
 /// <summary>
-/// Wrapper of the home screen: the player's level and resources, the bag's new-item mark (on when
+/// Wrapper of the home screen: the player's name, level and resources, the bag's new-item mark (on when
 /// items come in, off when the bag opens), the gift
 /// menu and the cycle-activity mark.
 /// </summary>
@@ -14,6 +14,7 @@ public class MainUIFrameWapper : MonoBehaviour
 	public GameObject GiftMenu;
 	public GameObject IndicatorCycleAct;
 	public GameObject BagIndicator;
+	public UILabel NameLabel;
 	public UILabel LevelLabel;
 	public UILabel GoldLabel;
 	public UILabel MojoLabel;
@@ -32,6 +33,7 @@ public class MainUIFrameWapper : MonoBehaviour
 	void UpdateMainUIValue()
 	{
 		PBViewUser user = App.Game.DataSysMgr.DataSysUser.ViewUser;
+		NameLabel.text = user.userInfo.name;
 		// Levels are held from 0 and shown from 1.
 		LevelLabel.text = (user.level + 1).ToString();
 		MojoLabel.text = user.mojo.ToString();

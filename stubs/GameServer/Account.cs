@@ -17,7 +17,7 @@ namespace GameServer
 		public PBViewUser City = new PBViewUser();
 
 		/// <summary>
-		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
+		/// A new player: a made-up email and password unless given, a name the player has not set yet, level 1, some gold and mojo, VIP level 0, no
 		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
 		/// tasks of the config, the starting hero and one artifact of the kind artifactGid.
 		/// </summary>
@@ -29,6 +29,7 @@ namespace GameServer
 			PBViewUserSimple info = new PBViewUserSimple();
 			info.id = (int)id;
 			info.name = "Player" + id;
+			info.isSetName = false;
 			info.email = this.Email;
 			this.City.userInfo = info;
 			this.City.level = 1;

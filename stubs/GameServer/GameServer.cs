@@ -93,6 +93,7 @@ namespace GameServer
 				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
 				{ A.get_task_reward, (a, q, r) => Tasks.Claim(a, a.City.tasks, (int)q.request.taskId, r) },
 				{ A.get_daily_task_reward, (a, q, r) => Tasks.Claim(a, a.City.dailytasks, q.request.taskGId, r) },
+				{ A.setName, (a, q, r) => Home.SetName(a, q.request.name, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{

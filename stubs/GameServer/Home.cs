@@ -9,6 +9,8 @@ namespace GameServer
 {
 	public static class Home
 	{
+		public const int ErrorNoName = 5;
+
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
 		/// <summary>
@@ -20,12 +22,18 @@ namespace GameServer
 		};
 
 		/// <summary>
-		/// What a login reply adds for the home screen: the store's mojo offers.
+		/// What a login reply adds for the home screen: the store's mojo offers, and, while the account has won no
+		/// level, the first guide (in the reply only, so it is not kept in the account).
 		/// </summary>
 		public static void Login(Account a, dynamic r)
 		{
 			r.commonResponse.hasMojoConf = true;
 			r.commonResponse.mojoConfs.Add(Offers);
+			if (!a.City.instance.levels.Exists(e => e.star > 0))
+			{
+				r.commonResponse.city = ProtoBuf.Serializer.DeepClone(a.City);
+				r.commonResponse.city.userGuide = new PBViewUserGuide { guideGid = conf.Cfg.guideConf[0].gid, status = PBViewUserGuide.PBGuideStatus.START };
+			}
 		}
 
 		/// <summary>
@@ -55,6 +63,22 @@ namespace GameServer
 				r.response.generateRewards.Add(new PBViewReward { type = e.type, count = e.count * count, level = e.level });
 			}
 			r.commonResponse.city = a.Part(false, true);
+		}
+
+		/// <summary>
+		/// Names the account; an empty name is refused.
+		/// </summary>
+		public static void SetName(Account a, string name, dynamic r)
+		{
+			if (string.IsNullOrWhiteSpace(name))
+			{
+				r.commonResponse.error = ErrorNoName;
+				return;
+			}
+			a.City.userInfo.name = name.Trim();
+			a.City.userInfo.isSetName = true;
+			r.commonResponse.city = a.Part(false, false);
+			r.commonResponse.city.userInfo = a.City.userInfo;
 		}
 	}
 }

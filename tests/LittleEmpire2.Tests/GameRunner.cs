@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Guide;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -64,13 +65,39 @@ namespace LittleEmpire2.Tests
 
 		/// <summary>
 		/// Starts the game if needed and runs until the home city's state is on (with its main screen open, when
-		/// mainScreen is set); gives the player's data.
+		/// mainScreen is set), a new account named and its guide followed; gives the player's data.
 		/// </summary>
 		public static DataSysUser Home(bool mainScreen = false)
 		{
 			Boot();
-			Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && (!mainScreen || App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)), 30f));
+			Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && (App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame) || App.Game.GUIFrameMgr.IsActive(GUIFrameID.UserCreateFrame)), 30f));
+			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.UserCreateFrame))
+			{
+				GameObject.Find("UI Root/UserCreate/Name").GetComponent<UILabel>().text = "Tester";
+				Click("UI Root/UserCreate/Confirm");
+				Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame)));
+			}
+			if (GuideManager.Instance().InGuide)
+			{
+				FollowGuide();
+			}
 			return App.Game.DataSysMgr.DataSysUser;
+		}
+
+		/// <summary>
+		/// Clicks what each step of the running guide waits for, the hint of a story or the target of a click, to
+		/// its end, then closes the screens it opened.
+		/// </summary>
+		public static void FollowGuide()
+		{
+			while (GuideManager.Instance().InGuide)
+			{
+				GuideEventListener[] waiting = null;
+				Assert.True(RunUntil(() => (waiting = GameObject.FindObjectsOfType<GuideEventListener>()).Length > 0));
+				Assert.True(UICamera.Click(waiting[0].gameObject));
+				Step();
+			}
+			CloseScreens();
 		}
 
 		/// <summary>

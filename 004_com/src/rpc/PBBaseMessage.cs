@@ -384,6 +384,9 @@ namespace rpc
 		[ProtoMember(126, Name="login")]
 		public PBLoginMessage login { get; set; }
 
+		[ProtoMember(127, Name="setName")]
+		public PBSetNameMessage setName { get; set; }
+
 		[ProtoContract(Name="Action")]
 		public enum Action
 		{
@@ -474,7 +477,8 @@ namespace rpc
 			getServerList2 = 84,
 			itemBuy = 85,
 			itemUse = 86,
-			login = 87
+			login = 87,
+			setName = 88
 		}
 	}
 }

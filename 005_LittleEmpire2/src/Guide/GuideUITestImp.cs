@@ -5,7 +5,8 @@ namespace Guide
 {
 	/// <summary>
 	/// The plain hint: an arrow with the step's tip, put on the step's target. A step with no target
-	/// (a story) shows the hint alone and goes on when the hint is clicked.
+	/// (a story) shows the hint alone, with the story's text ("guide_story_" + its id), and goes on
+	/// when the hint is clicked.
 	/// </summary>
 	public class GuideUITestImp:GuideUI
 	{
@@ -15,8 +16,10 @@ namespace Guide
 		{
 			this.item = item;
 			GameObject arrowObj = GameObject.Instantiate (Resources.Load ("GuideUI_Arrow")) as GameObject;
-			if (item.TipString != null) {
-				arrowObj.GetComponentInChildren<UILabel> ().text = MultilanguageMgr.GetMutiText (item.TipString);
+			ScenarioGuideItem story = item as ScenarioGuideItem;
+			string tip = story != null ? "guide_story_" + story.StoryGid : item.TipString;
+			if (tip != null) {
+				arrowObj.GetComponentInChildren<UILabel> ().text = MultilanguageMgr.GetMutiText (tip);
 			}
 			DragGuideItem drag = item as DragGuideItem;
 			GameObject target = drag != null ? drag.FromObj : item.TargetObject;
