@@ -85,8 +85,9 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
-		/// A reply refused by the server (a session that is no longer logged in) and a request that gets no reply
-		/// both reach the callback's error branch, after the error code is shown.
+		/// A reply refused by the server (a session that is no longer logged in) reaches the callback's error branch,
+		/// after the error code is shown; a request that gets no reply opens the net error dialog, where a retry
+		/// sends it again and giving up answers it with the net error.
 		/// </summary>
 		[Fact]
 		public void ErrorRepliesReachTheCallbacksErrorBranch()
@@ -100,7 +101,15 @@ namespace LittleEmpire2.Tests
 				Recruit();
 				DataSysUser.Token = token;
 				App.HttpMgr.ServerURL = "http://127.0.0.1:1/";
-				Assert.Equal(LittleEmpire2.Base.NetWork.HttpMgr.NetErrorCode, Recruit());
+				PBBaseMessage reply = null;
+				Http_HeroManagemnet_Sender.SendHeroRecuitRequest(0, false, false, (req, resp) => reply = resp);
+				Assert.True(GameRunner.RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.NetErrorDialogFrame)));
+				App.HttpMgr.ServerURL = url;
+				Click("UI Root/NetErrorDialog/Normal/Confirm");
+				Assert.True(GameRunner.RunUntil(() => reply != null));
+				Assert.True(reply.recruitHero.commonResponse.success);
+				App.HttpMgr.ServerURL = "http://127.0.0.1:1/";
+				Assert.Equal(LittleEmpire2.Base.NetWork.HttpMgr.NetErrorCode, Recruit(giveUp: true));
 			}
 			finally
 			{
@@ -110,12 +119,17 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
-		/// Sends a recruit with a callback and gives the error code of its reply, checking that the tip showed it.
+		/// Sends a recruit with a callback (giving up in the net error dialog, if asked) and gives the error code of
+		/// its reply, checking that the tip showed it.
 		/// </summary>
-		private static int Recruit()
+		private static int Recruit(bool giveUp = false)
 		{
 			PBBaseMessage reply = null;
 			Http_HeroManagemnet_Sender.SendHeroRecuitRequest(0, false, false, (req, resp) => reply = resp);
+			if (giveUp)
+			{
+				Click("UI Root/NetErrorDialog/Normal/Cancel");
+			}
 			Assert.True(GameRunner.RunUntil(() => reply != null));
 			Assert.False(reply.recruitHero.commonResponse.success);
 			Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.TipFrame));

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using com.zenmera.highlord;
 using LittleEmpire2.GameLogic.HttpMsgHandle;
 using LittleEmpire2.GameLogic.HttpMsgSender;
+using LittleEmpire2.GameLogic.UI;
 using rpc;
 
 namespace LittleEmpire2.Base.NetWork
@@ -15,8 +16,9 @@ namespace LittleEmpire2.Base.NetWork
 	/// <summary>
 	/// Posts each request envelope to the game server and hands the reply over on the main thread, in the frame
 	/// after the request (which waits for it): its commonResponse is applied first, then it goes to the request's callback or, without one, to
-	/// the handler that MsgMgr names for the reply's action. A request that gets no reply is answered with the
-	/// same sub-message carrying success = false and error NetErrorCode.
+	/// the handler that MsgMgr names for the reply's action. A request that gets no reply opens the net error
+	/// dialog: retried, it is sent again; given up, it is answered with the same sub-message carrying
+	/// success = false and error NetErrorCode.
 	/// </summary>
 	public class HttpMgr
 	{
@@ -57,22 +59,17 @@ namespace LittleEmpire2.Base.NetWork
 			Task<byte[]> task = Post(this.ServerURL, stream.ToArray());
 			// The reply is handled in the next frame, never inside the sender's own call; that frame waits for it.
 			yield return null;
-			PBBaseMessage reply;
-			if (task.Result != null)
+			if (task.Result == null)
 			{
-				reply = (PBBaseMessage)serializer.Deserialize(new MemoryStream(task.Result), null, typeof(PBBaseMessage));
+				// No reply: the player may send it again, or give up, which answers it as failed.
+				((NetErrorDialogFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.NetErrorDialogFrame)).Show(() => this.Request(msg), () => Deliver(msg, Failed(msg.message)));
+				yield break;
 			}
-			else
-			{
-				reply = new PBBaseMessage();
-				reply.action = msg.message.action;
-				PropertyInfo field = BodyField(msg.message);
-				object body = Activator.CreateInstance(field.PropertyType);
-				PBCommonResponse failed = new PBCommonResponse();
-				failed.error = NetErrorCode;
-				field.PropertyType.GetProperty("commonResponse").SetValue(body, failed);
-				field.SetValue(reply, body);
-			}
+			Deliver(msg, (PBBaseMessage)serializer.Deserialize(new MemoryStream(task.Result), null, typeof(PBBaseMessage)));
+		}
+
+		private void Deliver(HttpMsg msg, PBBaseMessage reply)
+		{
 			CommonResponseHandle.Handle(CommonResponse(reply), true);
 			Action<PBBaseMessage> handler;
 			if (msg.callback != null)
@@ -83,6 +80,22 @@ namespace LittleEmpire2.Base.NetWork
 			{
 				handler(reply);
 			}
+		}
+
+		/// <summary>
+		/// The same sub-message as the request, carrying success = false and error NetErrorCode.
+		/// </summary>
+		private static PBBaseMessage Failed(PBBaseMessage request)
+		{
+			PBBaseMessage reply = new PBBaseMessage();
+			reply.action = request.action;
+			PropertyInfo field = BodyField(request);
+			object body = Activator.CreateInstance(field.PropertyType);
+			PBCommonResponse failed = new PBCommonResponse();
+			failed.error = NetErrorCode;
+			field.PropertyType.GetProperty("commonResponse").SetValue(body, failed);
+			field.SetValue(reply, body);
+			return reply;
 		}
 
 		/// <summary>
