@@ -29,8 +29,8 @@ namespace LittleEmpire2.GameLogic
 
 		/// <summary>
 		/// Asks for the server list with the account that last logged in on this device, or as a new user when
-		/// there is none; keeps the reply (and a new account's password), then calls onDone. A failed reply is
-		/// logged and onDone is not called.
+		/// there is none; keeps the reply (and a new account's password), then calls onDone. With no reply the net
+		/// error dialog offers to try again; a failed reply (or one given up) is logged and onDone is not called.
 		/// </summary>
 		public static void RequestServerList(Action onDone)
 		{
