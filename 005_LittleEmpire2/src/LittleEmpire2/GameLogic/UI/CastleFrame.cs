@@ -1,7 +1,7 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The castle (the player's main building).
+    /// The castle (the player's main building): whose it is and its level.
     /// </summary>
     public class CastleFrame : GUIFrame
     {
@@ -11,6 +11,12 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", this);
         }
     }
 }

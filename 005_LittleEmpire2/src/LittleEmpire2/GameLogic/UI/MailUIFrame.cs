@@ -1,7 +1,7 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The mail box.
+    /// The mail box: the mails the server reported (MailController).
     /// </summary>
     public class MailUIFrame : GUIFrame
     {
@@ -11,6 +11,12 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", this);
         }
     }
 }

@@ -4,8 +4,8 @@ using LittleEmpire2.GameLogic.GameState;
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Logs the last account in again from the login state; LoginOutShow marks an opening after a
-    /// logout.
+    /// Logs the last account in again from the login state, or a new account in its place;
+    /// LoginOutShow marks an opening after a logout.
     /// </summary>
     public class QuickLoginFrame : GUIFrame
     {
@@ -22,12 +22,14 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.RegisterHandlers(mgr);
             mgr.RegisterHandler(SysUtil.StringToHash("QuickLoginMsg"), HandleQuickLoginMsg);
+            mgr.RegisterHandler(SysUtil.StringToHash("QuickLoginNewAccountMsg"), HandleNewAccountMsg);
         }
 
         internal override void UnRegisterHandlers(GUIMsgMgr mgr)
         {
             base.UnRegisterHandlers(mgr);
             mgr.UnRegisterHandler(SysUtil.StringToHash("QuickLoginMsg"), HandleQuickLoginMsg);
+            mgr.UnRegisterHandler(SysUtil.StringToHash("QuickLoginNewAccountMsg"), HandleNewAccountMsg);
         }
 
         public void OpenQuickLogin()
@@ -49,6 +51,15 @@ namespace LittleEmpire2.GameLogic.UI
             {
                 state.CheckLoaclAccountAndAskServerList();
             }
+        }
+
+        /// <summary>
+        /// The accounts recorded on this device are forgotten, so the server makes a new one.
+        /// </summary>
+        void HandleNewAccountMsg(GUIMsg msg)
+        {
+            LoginState.RemoveAllLocalAccountInfo();
+            HandleQuickLoginMsg(msg);
         }
     }
 }

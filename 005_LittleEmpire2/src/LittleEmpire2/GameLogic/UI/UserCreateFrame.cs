@@ -25,6 +25,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             root.transform.Find("Title").GetComponent<UILabel>().text = MultilanguageMgr.GetMutiText("user_create_title");
+            root.transform.Find("Name").GetComponent<UILabel>().text = string.Empty;
         }
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)
