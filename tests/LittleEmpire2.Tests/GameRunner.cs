@@ -23,6 +23,16 @@ namespace LittleEmpire2.Tests
 	{
 		public const float Frame = 1f / 30f;
 
+		/// <summary>
+		/// The main screen's buttons are under this path.
+		/// </summary>
+		public const string Panel = "UI Root/MainUI/Camera/Panel/";
+
+		public static GUIFrameMgr Mgr
+		{
+			get { return App.Game.GUIFrameMgr; }
+		}
+
 		public static void Boot()
 		{
 			if (App.Instance != null)

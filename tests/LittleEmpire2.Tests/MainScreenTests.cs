@@ -15,13 +15,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class MainScreenTests
 	{
-		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		/// <summary>
 		/// Back at the login screen, QuickLogin swaps the account for a new one, which is asked for its name
 		/// first.
