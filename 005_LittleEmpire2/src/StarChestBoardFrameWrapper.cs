@@ -33,8 +33,8 @@ public class StarChestBoardFrameWrapper : MonoBehaviour {
         List<config.PBConfReward> rewardList = chestConfig.Rewards[rewardIndex];
         foreach (var reward in rewardList)
         {
-            // New items are added under RewardGrid each call. Nothing here removes the earlier
-            // ones.
+            // New items are added under RewardGrid each call; the frame builds its view anew at
+            // each opening.
             GameObject itemObj = NGUITools.AddChild(RewardGrid, ItemObj);
             itemObj.SetActive(true);
             LotteryItem TempItem = itemObj.GetComponent<LotteryItem>();

@@ -82,7 +82,7 @@ namespace GameServer
 				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
-				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
+				{ A.instanceSweep, (a, q, r) => Levels.Sweep(a, q.request.levelId, q.request.count, r) },
 				{ A.CHARGE_GET_SELF_INVITE_CODE, (a, q, r) => r.response.inviteCode = "LE2-" + a.Id },
 				{ A.CREATE_PAYMENT_ORDER, (a, q, r) => r.response.orderId = a.Id + "-" + q.request.gid },
 				{ A.FIND_USER, (a, q, r) => { Account found = this.accounts.Find(e => e.City.userInfo.name == q.request.name); r.response = found == null ? null : new PBFindUserMessage.PBResponse { user = found.City.userInfo }; } },
@@ -90,7 +90,7 @@ namespace GameServer
 				{ A.VisitArmyLayout, (a, q, r) => ArmyLayout(this.Opponent(a, q.request.userId), r) },
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
-				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
+				{ A.starChestOpen, (a, q, r) => Levels.OpenChest(a, q.request.instanceId, q.request.level, r) },
 				{ A.evolveHero, (a, q, r) => Heroes.Evolve(a, q.request.heroGid, q.request.nextStar, r) },
 				{ A.heroSoldierUpgrade, (a, q, r) => Heroes.UpgradeSoldiers(a, q.request.hero, q.request.addLevel, r) },
 				{ A.heroBreakOut, (a, q, r) => Heroes.BreakOut(a, q.request.heroId, r) },
@@ -343,28 +343,6 @@ namespace GameServer
 			return section;
 		}
 
-		/// <summary>
-		/// Star chest tier of an instance, marked opened in the city; its config rewards go to the bag.
-		/// </summary>
-		private static void OpenChest(Account a, int instanceId, int tier, dynamic r)
-		{
-			a.City.starChest = a.City.starChest ?? new PBViewStarChest();
-			PBViewStarChest.PBChest chest = a.City.starChest.chests.Find(e => e.instanceId == instanceId);
-			if (chest == null)
-			{
-				chest = new PBViewStarChest.PBChest { instanceId = instanceId };
-				a.City.starChest.chests.Add(chest);
-			}
-			chest.opened.Add(tier);
-			foreach (PBConfReward e in conf.InstanceChestConfMgr.ChestConfigDict[instanceId].Rewards[tier])
-			{
-				a.Give(e.type, e.count);
-				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-			}
-			r.commonResponse.city = a.Part(false, true);
-			r.commonResponse.city.starChest = a.City.starChest;
-		}
-
 		private static void Visit(Account target, dynamic r)
 		{
 			r.response.user = target.City.userInfo;
@@ -425,7 +403,7 @@ namespace GameServer
 		/// <summary>
 		/// The highest level of the level config; a user goes no higher.
 		/// </summary>
-		private static int MaxLevel
+		internal static int MaxLevel
 		{
 			get { return conf.Cfg.levelConf.ConvertAll(e => e.userLevel).FindLast(e => true); }
 		}

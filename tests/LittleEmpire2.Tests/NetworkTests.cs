@@ -141,16 +141,15 @@ namespace LittleEmpire2.Tests
 
 		/// <summary>
 		/// A reply to a request sent without a callback goes through the message table to the game's handler, which
-		/// hands it once to the callback the sender left with it: a sweep of two runs gives two results.
+		/// hands it once to the callback the sender left with it: a refused sweep (two runs need a VIP) gives null.
 		/// </summary>
 		[Fact]
 		public void SweepReplyReachesTheCallbackLeftWithItsHandlerOnce()
 		{
 			Home();
-			PBInstanceSweepMessage reply = null;
+			PBInstanceSweepMessage reply = new PBInstanceSweepMessage();
 			HttpInstanceMsgSender.SendSweepRequest(App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs[0].LevelID, 0, 2, message => reply = message);
-			Assert.True(GameRunner.RunUntil(() => reply != null));
-			Assert.Equal(2, reply.response.result.Count);
+			Assert.True(GameRunner.RunUntil(() => reply == null));
 			Assert.Null(HttpInstanceMsgHandler.InstanceSweepCallback);
 		}
 

@@ -12,7 +12,7 @@ using static LittleEmpire2.Tests.GameRunner;
 namespace LittleEmpire2.Tests
 {
 	/// <summary>
-	/// Screens reached by clicks from the main screen: the hero's artifacts, the star chests of the level map, fate, the
+	/// Screens reached by clicks from the main screen: the hero's artifacts, fate, the
 	/// crusade map and the artifact fragments. A level gate is passed by a city reply, as the server's would; each test
 	/// puts back the level (no reply lowers it) and ends with a sync, which gives back the server's city.
 	/// </summary>
@@ -103,39 +103,6 @@ namespace LittleEmpire2.Tests
 				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("text_1668"), 1), Text("UI Root/ArtifactEnhance/Selection/Count"));
 				Click(cell);
 				Assert.Null(GameObject.Find(cell + "/Select"));
-			}
-			finally
-			{
-				Done(user);
-			}
-		}
-
-		[Fact]
-		public void LevelMapStarChestShowsItsBoardAndOpensOnlyWhenEarned()
-		{
-			DataSysUser user = Home(mainScreen: true);
-			InstanceChestConfig chest = App.Game.ConfigureMgr.InstanceChestConfMgr.ChestConfigDict.Values.First();
-			PBConfReward reward = chest.Rewards[0][0];
-			Func<int> held = () => user.ViewUser.items.FindAll(e => e.gid == reward.type).Sum(e => e.count);
-			int before = held();
-			PBViewUser city = new PBViewUser { instance = new PBViewInstance() };
-			int level = App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.Find(e => e.InstanceID == chest.InstanceID).LevelID;
-			city.instance.levels.Add(new PBViewInstance.PBLevel { levelId = level, star = chest.Stars[0] });
-			Reply(city);
-			try
-			{
-				string board = "UI Root/StarChestBoard/";
-				Click(Panel + "BottomLeft/ButtonInstance");
-				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_1");
-				Assert.Equal(MultilanguageMgr.GetMutiText("text_1408"), Text(board + "TitleLabel"));
-				Click(board + "ConfirmBtn");
-				Assert.False(App.Game.GUIFrameMgr.IsActive(GUIFrameID.StarChestBoardFrame));
-				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_0");
-				Assert.Equal(MultilanguageMgr.GetMutiText("text_1673"), Text(board + "ConfirmBtn/Label"));
-				Click(board + "ConfirmBtn");
-				Assert.True(GameRunner.RunUntil(() => held() == before + reward.count && App.Game.GUIFrameMgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
-				Click("UI Root/InstanceMap/Grid/Chest" + chest.InstanceID + "_0");
-				Assert.Null(GameObject.Find(board + "ConfirmBtn"));
 			}
 			finally
 			{

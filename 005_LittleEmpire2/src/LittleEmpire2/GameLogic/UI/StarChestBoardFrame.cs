@@ -27,6 +27,7 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             isModal = true;
             needBlurScene = false;
+            rebuildOnOpen = true;
         }
 
         internal override void RegisterHandlers( LittleEmpire2.GameLogic.UI.GUIMsgMgr mgr )

@@ -13,6 +13,7 @@ namespace LittleEmpire2.GameLogic.UI.LogicFrame
         {
             Instance = this;
             isModal = true;
+            rebuildOnOpen = true;
         }
 
         public PBInstanceSweepMessage.PBResponse SweepResponse;
