@@ -68,7 +68,7 @@ namespace GameServer
 		{
 			InstanceChestConfig config;
 			conf.InstanceChestConfMgr.ChestConfigDict.TryGetValue(instanceId, out config);
-			int stars = a.City.instance.levels.Where(e => conf.InstanceConfMgr.GetInstanceLevelConfig(e.levelId).InstanceID == instanceId).Sum(e => e.star);
+			int stars = a.City.instance.levels.Where(e => conf.InstanceConfMgr.GetInstanceLevelConfig(e.levelId)?.InstanceID == instanceId).Sum(e => e.star);
 			a.City.starChest = a.City.starChest ?? new PBViewStarChest();
 			PBViewStarChest.PBChest chest = a.City.starChest.chests.Find(e => e.instanceId == instanceId);
 			if (config == null || tier < 0 || tier >= config.Stars.Count || stars < config.Stars[tier] || (chest != null && chest.opened.Contains(tier)))
