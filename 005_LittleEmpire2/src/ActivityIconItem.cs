@@ -3,8 +3,8 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic;
 
 /// <summary>
-/// One activity in the activity screen's list: its title, a red dot and the selection mark. A click
-/// opens its page.
+/// One activity in the activity screen's list, named "Activity" + its type: its title, a red dot and the selection
+/// mark. A click opens its page.
 /// </summary>
 public class ActivityIconItem : MonoBehaviour
 {
@@ -16,6 +16,7 @@ public class ActivityIconItem : MonoBehaviour
 	public void InitActivityIconItem(int type, bool indicator)
 	{
 		ActivityType = type;
+		name = "Activity" + type;
 		Indicator.SetActive(indicator);
 		NameLabel.text = GameLogicUtil.GetRewardTitle(App.Game.DataSysMgr.DataSysUser.GetActivityConf(type));
 	}

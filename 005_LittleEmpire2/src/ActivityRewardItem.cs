@@ -6,8 +6,8 @@ using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
-/// One reward row of an activity: text, reward icons and a claim button that works once the
-/// reward is reached; a claimed reward shows its mark instead.
+/// One reward row of an activity, named "Reward" + the value it is claimed with: text, reward icons and a claim
+/// button that works once the reward is reached; a claimed reward shows its mark instead.
 /// </summary>
 public class ActivityRewardItem : MonoBehaviour
 {
@@ -44,6 +44,7 @@ public class ActivityRewardItem : MonoBehaviour
 	{
 		this.activityId = activityId;
 		this.val = val;
+		name = "Reward" + val;
 		DescLabel.text = name;
 		ValueLabel.text = value;
 		ClaimButton.gameObject.SetActive(state != 2);

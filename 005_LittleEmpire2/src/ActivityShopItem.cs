@@ -5,7 +5,7 @@ using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 
 /// <summary>
-/// One offer of an exchange-shop activity: its text, and a button that exchanges for it.
+/// One offer of an exchange-shop activity, named "Rule" + its id: its text, and a button that exchanges for it.
 /// </summary>
 public class ActivityShopItem : MonoBehaviour
 {
@@ -15,6 +15,7 @@ public class ActivityShopItem : MonoBehaviour
 	public void InitActivityShopItem(PBActivityRuleConf rule, PBViewUserActivity activity, int type)
 	{
 		this.rule = rule;
+		name = "Rule" + rule.id;
 		DescLabel.text = GameLogicUtil.GetRewardRuleDesc(rule);
 	}
 

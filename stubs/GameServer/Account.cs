@@ -18,7 +18,7 @@ namespace GameServer
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
 		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
-		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
+		/// first day's login task done, the starting hero and one artifact of the kind artifactGid, no friend yet.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
 		{
@@ -54,6 +54,7 @@ namespace GameServer
 			this.AddHero(PublicConst.InitHero);
 			this.City.hasArtifact = true;
 			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
+			this.City.hasFriends = this.City.hasFriendsInvite = this.City.hasGift = this.City.hasRelation = true;
 		}
 
 		public PBViewHero AddHero(int gid)

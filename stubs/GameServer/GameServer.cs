@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE CHANGE_ICON get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -64,7 +64,7 @@ namespace GameServer
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
-				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); } },
+				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; Activities.Login(a, r); r.commonResponse.activityConfs.Add(Wheel); r.commonResponse.chatServer = url + Chat.Path; } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
 				{ A.recruitHero, (a, q, r) => Recruit(a, r, q.request.isTenRecruite ? 10 : 1, Cost(q.request.type, q.request.mojo, q.request.isTenRecruite), q.request.type == 0) },
 				{ A.mysterySummon, (a, q, r) => Recruit(a, r, 1, conf.Cfg.globalConf.mysterySummonMojo, false) },
@@ -74,7 +74,7 @@ namespace GameServer
 				{ A.instance_prepare, (a, q, r) => r.response.playback = Battle(new ArmyInfo(), Monsters(conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId))) },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
-				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
+				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : Activities.Reward(a, q.request.activityId, q.request.valueInt, r) } },
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
@@ -91,11 +91,22 @@ namespace GameServer
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
 				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
+				{ A.GET_FRIEND_GIFT, (a, q, r) => r.commonResponse.city = Social.Part(a) },
+				{ A.INVITE_FRIEND, (a, q, r) => Social.Invite(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.AGREE_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, true, r) },
+				{ A.REJECT_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, false, r) },
+				{ A.DELETE_FRIEND, (a, q, r) => Social.Delete(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.FRIEND_OPT_GIFT, (a, q, r) => Social.Gift(a, this.accounts, q.request, r) },
+				{ A.CHAT_BUY_COLD_DOWN, (a, q, r) => Chat.BuyColdDown(a, r) },
+				{ A.REFRESH_CAMPAIGN, (a, q, r) => r.commonResponse.city = Activities.Part(a, false) },
+				{ A.BUY_ON_SALE_ITEM, (a, q, r) => Activities.Exchange(a, q.request.activityId, q.request.ruleId, r) },
+				{ A.GET_ACTIVITY_RANK, (a, q, r) => Activities.Rank(a, this.accounts, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
 				this.replies.Add(Enum.Parse<A>(action), (a, q, r) => { });
 			}
+			Social.AddRivals(this.accounts, conf);
 		}
 
 		public PBBaseMessage Reply(PBBaseMessage request)

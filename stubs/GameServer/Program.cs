@@ -1,9 +1,10 @@
 // Stand-in for the game server: listens on 127.0.0.1 (port from the command line, default 8700) and answers each
-// POSTed PBBaseMessage, encoded with the game's own DataModelSerializer, with one PBBaseMessage.
+// POSTed PBBaseMessage, encoded with the game's own DataModelSerializer, with one PBBaseMessage; chat messages go to Chat.
 using System;
 using System.IO;
 using System.Net;
 using com.zenmera.highlord;
+using com.zenmera.highlordserver.proto.chat;
 using rpc;
 
 namespace GameServer
@@ -30,9 +31,17 @@ namespace GameServer
 				MemoryStream body = new MemoryStream();
 				context.Request.InputStream.CopyTo(body);
 				body.Position = 0;
-				PBBaseMessage request = (PBBaseMessage)serializer.Deserialize(body, null, typeof(PBBaseMessage));
-				PBBaseMessage reply = server.Reply(request);
-				Console.WriteLine(request.action + " -> error " + GameServer.Common(reply).error);
+				object reply;
+				if (context.Request.Url.AbsolutePath == "/" + Chat.Path)
+				{
+					reply = Chat.Reply((PBChatBaseMessage)serializer.Deserialize(body, null, typeof(PBChatBaseMessage)), Social.Accounts);
+				}
+				else
+				{
+					PBBaseMessage request = (PBBaseMessage)serializer.Deserialize(body, null, typeof(PBBaseMessage));
+					reply = server.Reply(request);
+					Console.WriteLine(request.action + " -> error " + GameServer.Common((PBBaseMessage)reply).error);
+				}
 				MemoryStream output = new MemoryStream();
 				serializer.Serialize(output, reply);
 				context.Response.ContentType = "application/octet-stream";

@@ -26,7 +26,7 @@ namespace LittleEmpire2.Base.NetWork
 
 		private static readonly HttpClient client = new HttpClient();
 
-		private static readonly DataModelSerializer serializer = new DataModelSerializer();
+		internal static readonly DataModelSerializer serializer = new DataModelSerializer();
 
 		public readonly Dictionary<PBBaseMessage.Action, Action<PBBaseMessage>> MsgMgr = new Dictionary<PBBaseMessage.Action, Action<PBBaseMessage>>();
 
@@ -88,7 +88,7 @@ namespace LittleEmpire2.Base.NetWork
 		/// <summary>
 		/// The reply's bytes, or null when there is none.
 		/// </summary>
-		private static async Task<byte[]> Post(string url, byte[] body)
+		internal static async Task<byte[]> Post(string url, byte[] body)
 		{
 			try
 			{

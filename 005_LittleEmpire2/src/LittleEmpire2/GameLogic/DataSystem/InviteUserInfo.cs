@@ -3,7 +3,7 @@ using view;
 namespace LittleEmpire2.GameLogic.DataSystem
 {
     /// <summary>
-    /// A player the player invited.
+    /// A player who asked the player to be a friend.
     /// </summary>
     public class InviteUserInfo
     {

@@ -451,7 +451,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 
                     // Invite users are rebuilt from scratch. For a duplicate id the first entry
                     // wins.
-                    if (data.inviteUsers != null && data.inviteUsers.Count != 0)
+                    if (data.hasFriendsInvite)
                     {
                         DataSysFriends dsFriends = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FRIENDS) as DataSysFriends;
                         dsFriends.InviteUsers.Clear();
@@ -480,9 +480,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         localUser.destiny = data.destiny;
                     }
 
-                    // Friends are rebuilt from scratch, first entry per id wins. An empty list
-                    // leaves the old friends in place.
-                    if (data.friends != null && data.friends.Count != 0)
+                    // Friends are rebuilt from scratch, first entry per id wins.
+                    if (data.hasFriends)
                     {
                         DataSysFriends dsFriends = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FRIENDS) as DataSysFriends;
                         dsFriends.Friends.Clear();
@@ -508,7 +507,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     }
 
                     // Gifts are keyed by friend id, so only the first gift per friend is kept.
-                    if (data.gifts != null && data.gifts.Count != 0)
+                    if (data.hasGift)
                     {
                         DataSysFriends dsFriends = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FRIENDS) as DataSysFriends;
                         dsFriends.PowerList.Clear();

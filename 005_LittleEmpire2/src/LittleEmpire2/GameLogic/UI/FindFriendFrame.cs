@@ -1,7 +1,7 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// Searches for players to befriend.
+    /// Players to befriend: those the server found around the player, and a search by name.
     /// </summary>
     public class FindFriendFrame : GUIFrame
     {

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using LittleEmpire2.GameLogic.DataSystem;
 
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The heroes of a player: the own army, or another player's (ViewOthersHeros).
+    /// The heroes of a player: the own army, or another player's (ViewOthersHeros). Closing it forgets whose army it
+    /// showed.
     /// </summary>
     public class HeroToBattleFrame : GUIFrame
     {
@@ -34,6 +36,13 @@ namespace LittleEmpire2.GameLogic.UI
         {
             base.Active();
             CallWapperFunction("RefreshUI", this);
+        }
+
+        public override void DeActive()
+        {
+            base.DeActive();
+            OtherName = null;
+            (App.Game.DataSysMgr.GetDataSys(DataSysId.Friend) as DataSysFriends).VisitUser = null;
         }
     }
 }

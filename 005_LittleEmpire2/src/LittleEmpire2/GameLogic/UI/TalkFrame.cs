@@ -1,7 +1,7 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The chat; IsSpeak marks the loudspeaker channel.
+    /// The chat of the world room; IsSpeak marks the loudspeaker channel.
     /// </summary>
     public class TalkFrame : GUIFrame
     {
@@ -14,5 +14,11 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         public static bool IsSpeak;
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshContent");
+        }
     }
 }

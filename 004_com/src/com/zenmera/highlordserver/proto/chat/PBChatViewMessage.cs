@@ -26,11 +26,21 @@ namespace com.zenmera.highlordserver.proto.chat
 		[Serializable, ProtoContract(Name="PBMessage")]
 		public class PBMessage
 		{
+			[ProtoMember(1, Name="id")]
+			public long id { get; set; }
+
+			[ProtoMember(2, Name="name")]
+			public string name { get; set; }
+
+			[ProtoMember(3, Name="content")]
+			public PBChatViewMessage.PBMessageContent content { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="PBMessageContent")]
 		public class PBMessageContent
 		{
+			[ProtoMember(1, Name="text")]
+			public string text { get; set; }
 		}
 
 		[ProtoContract(Name="RoomType")]
