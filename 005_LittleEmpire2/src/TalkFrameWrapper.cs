@@ -9,7 +9,7 @@ using LittleEmpire2.GameLogic.UI.Chart;
 
 /// <summary>
 /// Wrapper of the chat screen: the lines of the world room, fetched every SyncSeconds while it is open; the line being
-/// written, sent to the room; and how many of the loudspeaker item just bought the player holds.
+/// written, sent to the room (and cleared once the server took it); and how many of the loudspeaker item just bought the player holds.
 /// </summary>
 public class TalkFrameWrapper : MonoBehaviour
 {
@@ -47,8 +47,7 @@ public class TalkFrameWrapper : MonoBehaviour
 			UICommon.ShowCommonDlg(string.Format(MultilanguageMgr.GetMutiText("chat_cool_down"), talk.CoolDownPrice), BuyColdDown);
 			return;
 		}
-		ChatManager.Instance.Send(PBChatViewMessage.RoomType.WORLD, InputLabel.text);
-		InputLabel.text = string.Empty;
+		ChatManager.Instance.Send(PBChatViewMessage.RoomType.WORLD, InputLabel.text, () => InputLabel.text = string.Empty);
 	}
 
 	private void BuyColdDown(bool confirm)

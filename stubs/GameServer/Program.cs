@@ -34,7 +34,9 @@ namespace GameServer
 				object reply;
 				if (context.Request.Url.AbsolutePath == "/" + Chat.Path)
 				{
-					reply = Chat.Reply((PBChatBaseMessage)serializer.Deserialize(body, null, typeof(PBChatBaseMessage)), Social.Accounts);
+					PBChatBaseMessage said = Chat.Reply((PBChatBaseMessage)serializer.Deserialize(body, null, typeof(PBChatBaseMessage)), Social.Accounts);
+					Console.WriteLine("chat " + said.action + " -> error " + (said.send != null ? said.send.commonResponse : said.sync.commonResponse).error);
+					reply = said;
 				}
 				else
 				{

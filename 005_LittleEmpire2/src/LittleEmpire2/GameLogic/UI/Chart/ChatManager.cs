@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using com.zenmera.highlordserver.proto.chat;
@@ -31,7 +32,10 @@ namespace LittleEmpire2.GameLogic.UI.Chart
 			this.ChatServerURL = url;
 		}
 
-		public void Send(PBChatViewMessage.RoomType room, string text)
+		/// <summary>
+		/// onSent runs once the server took the line.
+		/// </summary>
+		public void Send(PBChatViewMessage.RoomType room, string text, Action onSent)
 		{
 			PBChatSendMessage send = new PBChatSendMessage { commonRequest = Common(), request = new PBChatSendMessage.PBRequest() };
 			send.request.room = room;
@@ -42,6 +46,10 @@ namespace LittleEmpire2.GameLogic.UI.Chart
 				{
 					Talk.CoolDownEndTime = reply.send.response.coolDownEndTime;
 					Talk.CoolDownPrice = reply.send.response.coolDownPrice;
+				}
+				if (reply.send.commonResponse.success)
+				{
+					onSent();
 				}
 				this.Sync(room);
 			});
@@ -54,16 +62,17 @@ namespace LittleEmpire2.GameLogic.UI.Chart
 			sync.request.lastMessageId = this.lastMessageId;
 			this.Post(new PBChatBaseMessage { action = PBChatBaseMessage.Action.SYNC, sync = sync }, reply =>
 			{
-				if (reply.sync.response == null || reply.sync.response.messages.Count == 0)
-				{
-					return;
-				}
-				foreach (PBChatViewMessage.PBMessage message in reply.sync.response.messages)
+				// A line that an earlier sync already brought is skipped.
+				List<PBChatViewMessage.PBMessage> messages = reply.sync.response == null ? new List<PBChatViewMessage.PBMessage>() : reply.sync.response.messages.FindAll(e => e.id > this.lastMessageId);
+				foreach (PBChatViewMessage.PBMessage message in messages)
 				{
 					Talk.TalkInfos.Add(message.name + ": " + message.content.text);
-					this.lastMessageId = Math.Max(this.lastMessageId, message.id);
+					this.lastMessageId = message.id;
 				}
-				TalkFrame.Instance.CallWapperFunction("RefreshContent");
+				if (messages.Count > 0)
+				{
+					TalkFrame.Instance.CallWapperFunction("RefreshContent");
+				}
 			});
 		}
 
@@ -88,10 +97,8 @@ namespace LittleEmpire2.GameLogic.UI.Chart
 			MemoryStream stream = new MemoryStream();
 			HttpMgr.serializer.Serialize(stream, message);
 			Task<byte[]> task = HttpMgr.Post(this.ChatServerURL, stream.ToArray());
-			while (!task.IsCompleted)
-			{
-				yield return null;
-			}
+			// As for the game server, the reply is handled in the next frame, which waits for it.
+			yield return null;
 			if (task.Result != null)
 			{
 				onReply((PBChatBaseMessage)HttpMgr.serializer.Deserialize(new MemoryStream(task.Result), null, typeof(PBChatBaseMessage)));
