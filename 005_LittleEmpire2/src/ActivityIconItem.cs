@@ -16,7 +16,7 @@ public class ActivityIconItem : MonoBehaviour
 	public void InitActivityIconItem(int type, bool indicator)
 	{
 		ActivityType = type;
-		name = "Activity" + type;
+		gameObject.name = "Activity" + type;
 		Indicator.SetActive(indicator);
 		NameLabel.text = GameLogicUtil.GetRewardTitle(App.Game.DataSysMgr.DataSysUser.GetActivityConf(type));
 	}

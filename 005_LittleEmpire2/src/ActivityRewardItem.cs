@@ -44,7 +44,7 @@ public class ActivityRewardItem : MonoBehaviour
 	{
 		this.activityId = activityId;
 		this.val = val;
-		name = "Reward" + val;
+		gameObject.name = "Reward" + val;
 		DescLabel.text = name;
 		ValueLabel.text = value;
 		ClaimButton.gameObject.SetActive(state != 2);

@@ -15,7 +15,7 @@ public class ActivityShopItem : MonoBehaviour
 	public void InitActivityShopItem(PBActivityRuleConf rule, PBViewUserActivity activity, int type)
 	{
 		this.rule = rule;
-		name = "Rule" + rule.id;
+		gameObject.name = "Rule" + rule.id;
 		DescLabel.text = GameLogicUtil.GetRewardRuleDesc(rule);
 	}
 

@@ -82,7 +82,7 @@ namespace GameServer
 			}
 			if (reached)
 			{
-				Give(a, rule, r);
+				r.response.reward.AddRange(Give(a, rule, r));
 			}
 			else
 			{
@@ -141,14 +141,19 @@ namespace GameServer
 			return part;
 		}
 
-		private static void Give(Account a, PBActivityRuleConf rule, dynamic r)
+		/// <summary>
+		/// Adds the rule's rewards to the bag; gives them as the reply shows them.
+		/// </summary>
+		private static List<PBViewReward> Give(Account a, PBActivityRuleConf rule, dynamic r)
 		{
+			List<PBViewReward> given = new List<PBViewReward>();
 			foreach (PBConfReward e in rule.packageMessage.rewards)
 			{
 				a.AddItem(e.type, e.count);
-				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
+				given.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
 			}
 			r.commonResponse.city = Part(a, true);
+			return given;
 		}
 
 		/// <summary>
