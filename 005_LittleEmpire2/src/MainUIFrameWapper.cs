@@ -5,7 +5,7 @@ using view;
 
 /// <summary>
 /// Wrapper of the home screen: the player's level and resources, the bag's new-item mark, the gift
-/// menu and the cycle-activity mark.
+/// menu and the cycle-activity mark (on while the cycle has a day not seen yet).
 /// </summary>
 public class MainUIFrameWapper : MonoBehaviour
 {
@@ -30,6 +30,7 @@ public class MainUIFrameWapper : MonoBehaviour
 		LevelLabel.text = (user.level + 1).ToString();
 		MojoLabel.text = user.mojo.ToString();
 		StaminaLabel.text = user.stamina.ToString();
+		IndicatorCycleAct.SetActive(user.loopReward != null && user.loopReward.isNew);
 		UpdateGoldValue();
 	}
 

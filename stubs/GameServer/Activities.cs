@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using config;
 using game;
+using LittleEmpire2.GameLogic.UI;
 using userconfigs;
 using view;
 
@@ -35,11 +36,18 @@ namespace GameServer
 		};
 
 		/// <summary>
-		/// Sends the activities; counts a login on a new day for sign-in and return.
+		/// The cycle activity: the items (gid, count) each day of the cycle gives.
+		/// </summary>
+		private static readonly int[][] Loop = { new[] { 50000063, 1 }, new[] { 50000064, 2 }, new[] { 50000010, 3 } };
+
+		/// <summary>
+		/// Sends the activities; counts a login on a new day for sign-in and return, and moves the cycle on to its next
+		/// day, whose items it gives (the day not seen yet until the player opens the cycle).
 		/// </summary>
 		public static void Login(Account a, dynamic r)
 		{
 			int today = (int)(DateTimeOffset.UtcNow.ToUnixTimeSeconds() / 86400);
+			bool newDay = false;
 			foreach (PBActivityConf conf in Confs)
 			{
 				PBViewUserActivity record = Record(a, conf);
@@ -48,10 +56,41 @@ namespace GameServer
 					record.value1 = Math.Min(record.value1 + 1, conf.rules.Count);
 					record.value2 = today;
 					record.otherView.hasGotReward = false;
+					newDay = true;
 				}
 			}
 			a.City.hasActivity = true;
 			r.commonResponse.activityConfs.AddRange(Confs);
+			if (a.City.loopReward == null)
+			{
+				a.City.loopReward = new PBViewUserLoopReward();
+				foreach (int[] e in Loop)
+				{
+					a.City.loopReward.rewardArray.Add(new PBViewUserLoopReward.RewardArray { rewards = { new PBViewReward { type = e[0], count = e[1] } } });
+				}
+			}
+			if (newDay)
+			{
+				PBViewUserLoopReward loop = a.City.loopReward;
+				loop.day = loop.day % Loop.Length + 1;
+				loop.isNew = true;
+				a.AddItem(Loop[loop.day - 1][0], Loop[loop.day - 1][1]);
+			}
+		}
+
+		/// <summary>
+		/// The player opened the cycle activity: its day is seen.
+		/// </summary>
+		public static void SeeLoop(Account a, int iconType, dynamic r)
+		{
+			if (iconType != IndicatorType.IT_LOOP_ACTIVITY || a.City.loopReward == null)
+			{
+				r.commonResponse.error = Social.ErrorRefused;
+				return;
+			}
+			a.City.loopReward.isNew = false;
+			r.commonResponse.city = a.Part(false, false);
+			r.commonResponse.city.loopReward = a.City.loopReward;
 		}
 
 		/// <summary>

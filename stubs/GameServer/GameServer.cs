@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE CHANGE_ICON get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE CHANGE_ICON get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill enhanceHeroAllEquip promoteHero evolveHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK heroBreakOut heroSoldierUpgrade heroSkillReset mainHeroOpenSkill mainHeroActiveSkill destinyUpgrade findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -101,6 +101,7 @@ namespace GameServer
 				{ A.REFRESH_CAMPAIGN, (a, q, r) => r.commonResponse.city = Activities.Part(a, false) },
 				{ A.BUY_ON_SALE_ITEM, (a, q, r) => Activities.Exchange(a, q.request.activityId, q.request.ruleId, r) },
 				{ A.GET_ACTIVITY_RANK, (a, q, r) => Activities.Rank(a, this.accounts, r) },
+				{ A.CLICK_REFRESH_ICON, (a, q, r) => Activities.SeeLoop(a, q.request.iconType, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{

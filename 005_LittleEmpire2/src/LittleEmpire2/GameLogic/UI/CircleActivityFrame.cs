@@ -1,7 +1,7 @@
 namespace LittleEmpire2.GameLogic.UI
 {
     /// <summary>
-    /// The cycle activity.
+    /// The cycle activity: the rewards of each day of the cycle (the player's loopReward).
     /// </summary>
     public class CircleActivityFrame : GUIFrame
     {
@@ -11,6 +11,12 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+        }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", this);
         }
     }
 }
