@@ -28,7 +28,7 @@ namespace LittleEmpire2.Tests
 			{
 				return;
 			}
-			string dir = Path.Combine(Path.GetTempPath(), "le2-tests-" + Environment.ProcessId);
+			string dir = Path.Combine(Path.GetTempPath(), "le2-tests-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			Engine.PlayerPrefsPath = Path.Combine(dir, "playerprefs.json");
 			Engine.ThrowExceptions = true;
@@ -87,6 +87,14 @@ namespace LittleEmpire2.Tests
 		public static string Text(string path)
 		{
 			return GameObject.Find(path).GetComponent<UILabel>().text;
+		}
+
+		/// <summary>
+		/// Types into the input label at path, as the Player's type command does.
+		/// </summary>
+		public static void Type(string path, string text)
+		{
+			GameObject.Find(path).GetComponent<UILabel>().text = text;
 		}
 
 		/// <summary>

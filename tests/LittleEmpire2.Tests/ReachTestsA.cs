@@ -46,6 +46,7 @@ namespace LittleEmpire2.Tests
 			DataSysUser user = Home(mainScreen: true);
 			string wheel = "UI Root/Activity/ShooterActivity/Shooter/";
 			Click(Panel + "TopLeft/ButtonActivity");
+			Click("UI Root/Activity/ActivityView/ActivityGrid/Activity1100");
 			Assert.True(GameRunner.RunUntil(() => GameObject.Find(wheel + "Roll") != null, 2f));
 			int left = int.Parse(Text(wheel + "LeftCount")), won = int.Parse(Text(wheel + "TotalGain"));
 			int mojo = user.ViewUser.mojo - int.Parse(Text(wheel + "Cost"));
