@@ -13,13 +13,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class ActivityTests
 	{
-		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		private static int Count(DataSysUser user, int gid)
 		{
 			return user.GetItem(gid) == null ? 0 : user.GetItem(gid).count;

@@ -22,6 +22,16 @@ namespace LittleEmpire2.Tests
 	{
 		public const float Frame = 1f / 30f;
 
+		/// <summary>
+		/// The button panel of the main screen.
+		/// </summary>
+		public const string Panel = "UI Root/MainUI/Camera/Panel/";
+
+		public static GUIFrameMgr Mgr
+		{
+			get { return App.Game.GUIFrameMgr; }
+		}
+
 		public static void Boot()
 		{
 			if (App.Instance != null)

@@ -14,13 +14,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class SocialTests
 	{
-		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		/// <summary>
 		/// Opens the player finder from the friends screen and looks the name up.
 		/// </summary>
