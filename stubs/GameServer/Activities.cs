@@ -2,7 +2,8 @@
 // them (PBViewUserActivity in the city). Sign-in and return count the days the player logged in (value1, the last
 // day in value2) and today's sign-in claim (otherView); the other records list in their first entry what was claimed
 // or bought: the return day, the level less one, the direct-buy rule id with a 0 after it, the exchange rule id once a
-// purchase. The ranking orders the accounts by the levels of their heroes.
+// purchase. The ranking orders the accounts by the levels of their heroes. The cycle activity (the city's loopReward)
+// moves on a day, and gives that day's items, at the first login of each day.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -69,7 +69,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Asks the player to be a friend: a rival accepts at once, anyone else gets the invite.
+		/// Asks the player to be a friend: a rival, or a player who asked first, is one at once; anyone else gets the
+		/// invite.
 		/// </summary>
 		public static void Invite(Account a, Account target, dynamic r)
 		{
@@ -78,7 +79,7 @@ namespace GameServer
 				r.commonResponse.error = ErrorRefused;
 				return;
 			}
-			if (rivals.Contains(target))
+			if (rivals.Contains(target) || a.City.inviteUsers.Contains(target.City.userInfo))
 			{
 				Befriend(a, target);
 			}
