@@ -6,8 +6,8 @@ using view;
 
 /// <summary>
 /// Wrapper of the home screen: the player's name, level and resources, the bag's new-item mark (on when
-/// items come in, off when the bag opens), the gift
-/// menu and the cycle-activity mark.
+/// items come in, off when the bag opens), the gift menu and the cycle-activity mark (on while the cycle has a
+/// day not seen yet).
 /// </summary>
 public class MainUIFrameWapper : MonoBehaviour
 {
@@ -38,6 +38,7 @@ public class MainUIFrameWapper : MonoBehaviour
 		LevelLabel.text = (user.level + 1).ToString();
 		MojoLabel.text = user.mojo.ToString();
 		StaminaLabel.text = user.stamina.ToString();
+		IndicatorCycleAct.SetActive(user.loopReward != null && user.loopReward.isNew);
 		UpdateGoldValue();
 		int count = user.items.Sum(e => e.count);
 		MainUIFrame.haveNewItemInBag |= itemCount >= 0 && count > itemCount;

@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE CHANGE_ICON crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -64,7 +64,7 @@ namespace GameServer
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
-				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; Tasks.Progress(a, Tasks.Login, 1, r); r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); Home.Login(a, r); } },
+				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; Tasks.Progress(a, Tasks.Login, 1, r); r.commonResponse.hasActConf = true; Activities.Login(a, r); r.commonResponse.activityConfs.Add(Wheel); r.commonResponse.chatServer = url + Chat.Path; Home.Login(a, r); } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
 				{ A.recruitHero, (a, q, r) => Heroes.Recruit(a, q.request.type, q.request.isTenRecruite, r) },
 				{ A.mysterySummon, (a, q, r) => { if (Pay(a, conf.Cfg.globalConf.mysterySummonMojo, false, r)) Heroes.Draw(a, 1, r); } },
@@ -74,7 +74,7 @@ namespace GameServer
 				{ A.instance_prepare, (a, q, r) => { InstanceLevelConfig level = conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId); if (Playable(a, level, r)) r.response.playback = Battle(new ArmyInfo(), Monsters(level)); } },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
-				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
+				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : Activities.Reward(a, q.request.activityId, q.request.valueInt, r) } },
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => Tasks.Claim(a, a.City.newerTasks, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
@@ -100,11 +100,23 @@ namespace GameServer
 				{ A.get_task_reward, (a, q, r) => Tasks.Claim(a, a.City.tasks, (int)q.request.taskId, r) },
 				{ A.get_daily_task_reward, (a, q, r) => Tasks.Claim(a, a.City.dailytasks, q.request.taskGId, r) },
 				{ A.setName, (a, q, r) => Home.SetName(a, q.request.name, r) },
+				{ A.GET_FRIEND_GIFT, (a, q, r) => r.commonResponse.city = Social.Part(a) },
+				{ A.INVITE_FRIEND, (a, q, r) => Social.Invite(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.AGREE_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, true, r) },
+				{ A.REJECT_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, false, r) },
+				{ A.DELETE_FRIEND, (a, q, r) => Social.Delete(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.FRIEND_OPT_GIFT, (a, q, r) => Social.Gift(a, this.accounts, q.request, r) },
+				{ A.CHAT_BUY_COLD_DOWN, (a, q, r) => Chat.BuyColdDown(a, r) },
+				{ A.REFRESH_CAMPAIGN, (a, q, r) => r.commonResponse.city = Activities.Part(a, false) },
+				{ A.BUY_ON_SALE_ITEM, (a, q, r) => Activities.Exchange(a, q.request.activityId, q.request.ruleId, r) },
+				{ A.GET_ACTIVITY_RANK, (a, q, r) => Activities.Rank(a, this.accounts, r) },
+				{ A.CLICK_REFRESH_ICON, (a, q, r) => Activities.SeeLoop(a, q.request.iconType, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
 				this.replies.Add(Enum.Parse<A>(action), (a, q, r) => { });
 			}
+			Social.AddRivals(this.accounts, conf);
 		}
 
 		public PBBaseMessage Reply(PBBaseMessage request)
