@@ -28,9 +28,9 @@ namespace GameServer
 		public PBViewUser City = new PBViewUser();
 
 		/// <summary>
-		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
+		/// A new player: a made-up email and password unless given, a name the player has not set yet, level 1, some gold and mojo, VIP level 0, no
 		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
-		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
+		/// tasks of the config, the starting hero and one artifact of the kind artifactGid, no friend yet.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
 		{
@@ -40,6 +40,7 @@ namespace GameServer
 			PBViewUserSimple info = new PBViewUserSimple();
 			info.id = (int)id;
 			info.name = "Player" + id;
+			info.isSetName = false;
 			info.email = this.Email;
 			this.City.userInfo = info;
 			this.City.level = 1;
@@ -61,13 +62,14 @@ namespace GameServer
 			this.City.destiny = new PBViewDestiny();
 			this.City.destiny.userId = (int)id;
 			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
-			this.City.hasNewerTask = true;
-			this.City.newerTasks.Add(new PBViewUserNewerTask { gid = 1, count = 1, status = 1 });
+			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 2, taskGids = { 3 } });
+			Tasks.Start(this.City);
 			this.City.tavern = new PBViewUserTavern();
 			this.City.army = new PBViewArmy { hasSoldierLevel = true };
 			this.AddHero(PublicConst.InitHero);
 			this.City.hasArtifact = true;
 			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
+			this.City.hasFriends = this.City.hasFriendsInvite = this.City.hasGift = this.City.hasRelation = true;
 		}
 
 		/// <summary>
@@ -153,7 +155,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Adds a reward: gold or mojo by their global types, an artifact fragment to the fragments, any other gid to
+		/// Adds a reward: gold, mojo or stamina by their global types, an artifact fragment to the fragments, any other gid to
 		/// the bag.
 		/// </summary>
 		public void Give(int type, int count)
@@ -165,6 +167,10 @@ namespace GameServer
 			else if (type == (int)GlobalType.Mojo)
 			{
 				this.City.mojo += count;
+			}
+			else if (type == (int)GlobalType.Stamina)
+			{
+				this.City.stamina += count;
 			}
 			else if (GameServer.conf.GetArtifactFragmentConf(type) != null)
 			{

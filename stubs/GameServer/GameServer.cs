@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE CHANGE_ICON crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -64,7 +64,7 @@ namespace GameServer
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
-				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; r.commonResponse.hasActConf = true; r.commonResponse.activityConfs.Add(Wheel); } },
+				{ A.login, (a, q, r) => { a.Token = Guid.NewGuid().ToString("N"); r.response.token = a.Token; r.commonResponse.city = a.City; Tasks.Progress(a, Tasks.Login, 1, r); r.commonResponse.hasActConf = true; Activities.Login(a, r); r.commonResponse.activityConfs.Add(Wheel); r.commonResponse.chatServer = url + Chat.Path; Home.Login(a, r); } },
 				{ A.sync, (a, q, r) => r.commonResponse.city = a.City },
 				{ A.recruitHero, (a, q, r) => Heroes.Recruit(a, q.request.type, q.request.isTenRecruite, r) },
 				{ A.mysterySummon, (a, q, r) => { if (Pay(a, conf.Cfg.globalConf.mysterySummonMojo, false, r)) Heroes.Draw(a, 1, r); } },
@@ -74,15 +74,15 @@ namespace GameServer
 				{ A.instance_prepare, (a, q, r) => { InstanceLevelConfig level = conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId); if (Playable(a, level, r)) r.response.playback = Battle(new ArmyInfo(), Monsters(level)); } },
 				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
 				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
-				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
-				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
+				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : Activities.Reward(a, q.request.activityId, q.request.valueInt, r) } },
+				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => Tasks.Claim(a, a.City.newerTasks, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
 				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
-				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
+				{ A.instanceSweep, (a, q, r) => Levels.Sweep(a, q.request.levelId, q.request.count, r) },
 				{ A.CHARGE_GET_SELF_INVITE_CODE, (a, q, r) => r.response.inviteCode = "LE2-" + a.Id },
 				{ A.CREATE_PAYMENT_ORDER, (a, q, r) => r.response.orderId = a.Id + "-" + q.request.gid },
 				{ A.FIND_USER, (a, q, r) => { Account found = this.accounts.Find(e => e.City.userInfo.name == q.request.name); r.response = found == null ? null : new PBFindUserMessage.PBResponse { user = found.City.userInfo }; } },
@@ -90,18 +90,33 @@ namespace GameServer
 				{ A.VisitArmyLayout, (a, q, r) => ArmyLayout(this.Opponent(a, q.request.userId), r) },
 				{ A.equipHero, (a, q, r) => { if (q.request.equipPos == ArtifactSlot) Wear(a, q.request.heroId, q.request.equipId, r); } },
 				{ A.unEquipHero, (a, q, r) => Wear(a, q.request.heroId, 0, r) },
-				{ A.starChestOpen, (a, q, r) => OpenChest(a, q.request.instanceId, q.request.level, r) },
+				{ A.starChestOpen, (a, q, r) => Levels.OpenChest(a, q.request.instanceId, q.request.level, r) },
 				{ A.evolveHero, (a, q, r) => Heroes.Evolve(a, q.request.heroGid, q.request.nextStar, r) },
 				{ A.heroSoldierUpgrade, (a, q, r) => Heroes.UpgradeSoldiers(a, q.request.hero, q.request.addLevel, r) },
 				{ A.heroBreakOut, (a, q, r) => Heroes.BreakOut(a, q.request.heroId, r) },
 				{ A.enhanceHeroAllEquip, (a, q, r) => Heroes.EnhanceAllEquip(a, q.request.heroId, r) },
 				{ A.destinyUpgrade, (a, q, r) => Heroes.UpgradeDestiny(a, q.request.nextLevel, r) },
 				{ A.artifactEnhance, (a, q, r) => Artifacts.Enhance(a, q.request.artifactId, q.request.materials, r) },
+				{ A.get_task_reward, (a, q, r) => Tasks.Claim(a, a.City.tasks, (int)q.request.taskId, r) },
+				{ A.get_daily_task_reward, (a, q, r) => Tasks.Claim(a, a.City.dailytasks, q.request.taskGId, r) },
+				{ A.setName, (a, q, r) => Home.SetName(a, q.request.name, r) },
+				{ A.GET_FRIEND_GIFT, (a, q, r) => r.commonResponse.city = Social.Part(a) },
+				{ A.INVITE_FRIEND, (a, q, r) => Social.Invite(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.AGREE_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, true, r) },
+				{ A.REJECT_INVITE, (a, q, r) => Social.Answer(a, this.accounts, q.request.inviter, false, r) },
+				{ A.DELETE_FRIEND, (a, q, r) => Social.Delete(a, this.accounts.Find(e => e.Id == q.request.friendId), r) },
+				{ A.FRIEND_OPT_GIFT, (a, q, r) => Social.Gift(a, this.accounts, q.request, r) },
+				{ A.CHAT_BUY_COLD_DOWN, (a, q, r) => Chat.BuyColdDown(a, r) },
+				{ A.REFRESH_CAMPAIGN, (a, q, r) => r.commonResponse.city = Activities.Part(a, false) },
+				{ A.BUY_ON_SALE_ITEM, (a, q, r) => Activities.Exchange(a, q.request.activityId, q.request.ruleId, r) },
+				{ A.GET_ACTIVITY_RANK, (a, q, r) => Activities.Rank(a, this.accounts, r) },
+				{ A.CLICK_REFRESH_ICON, (a, q, r) => Activities.SeeLoop(a, q.request.iconType, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
 				this.replies.Add(Enum.Parse<A>(action), (a, q, r) => { });
 			}
+			Social.AddRivals(this.accounts, conf);
 		}
 
 		public PBBaseMessage Reply(PBBaseMessage request)
@@ -225,8 +240,9 @@ namespace GameServer
 			if (Pay(a, price, false, r))
 			{
 				record.dailyCount += count;
-				a.AddItem(gid, count);
+				Home.Deliver(a, gid, count);
 				r.commonResponse.city = a.Part(false, true);
+				Tasks.Progress(a, Tasks.Buy, count, r);
 			}
 		}
 
@@ -264,6 +280,7 @@ namespace GameServer
 			a.City.mojo += effect.mojo * count;
 			a.AddExp(effect.exp * count, MaxLevel);
 			r.commonResponse.city = a.Part(false, true);
+			Home.Open(a, item, count, r);
 		}
 
 		/// <summary>
@@ -288,28 +305,6 @@ namespace GameServer
 			r.commonResponse.city = a.Part(true, false);
 			r.commonResponse.city.hasArtifact = true;
 			r.commonResponse.city.artifacts.AddRange(a.City.artifacts);
-		}
-
-		/// <summary>
-		/// A done new-server party task gives the rewards of its config and is marked taken (status 2); a task not done
-		/// gives nothing.
-		/// </summary>
-		private static void TaskReward(Account a, int gid, dynamic r)
-		{
-			PBViewUserNewerTask task = a.City.newerTasks.Find(e => e.gid == gid && e.status == 1);
-			if (task == null)
-			{
-				r.commonResponse.error = ErrorNotEnough;
-				return;
-			}
-			task.status = 2;
-			foreach (PBConfReward e in conf.GetServerPartyTaskConf(gid).rewards)
-			{
-				a.Give(e.type, e.count);
-			}
-			r.commonResponse.city = a.Part(false, true);
-			r.commonResponse.city.hasNewerTask = true;
-			r.commonResponse.city.newerTasks.AddRange(a.City.newerTasks);
 		}
 
 		/// <summary>
@@ -341,28 +336,6 @@ namespace GameServer
 			r.commonResponse.city.hasActivity = true;
 			r.commonResponse.city.activity.AddRange(a.City.activity);
 			return section;
-		}
-
-		/// <summary>
-		/// Star chest tier of an instance, marked opened in the city; its config rewards go to the bag.
-		/// </summary>
-		private static void OpenChest(Account a, int instanceId, int tier, dynamic r)
-		{
-			a.City.starChest = a.City.starChest ?? new PBViewStarChest();
-			PBViewStarChest.PBChest chest = a.City.starChest.chests.Find(e => e.instanceId == instanceId);
-			if (chest == null)
-			{
-				chest = new PBViewStarChest.PBChest { instanceId = instanceId };
-				a.City.starChest.chests.Add(chest);
-			}
-			chest.opened.Add(tier);
-			foreach (PBConfReward e in conf.InstanceChestConfMgr.ChestConfigDict[instanceId].Rewards[tier])
-			{
-				a.Give(e.type, e.count);
-				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-			}
-			r.commonResponse.city = a.Part(false, true);
-			r.commonResponse.city.starChest = a.City.starChest;
 		}
 
 		private static void Visit(Account target, dynamic r)
@@ -425,7 +398,7 @@ namespace GameServer
 		/// <summary>
 		/// The highest level of the level config; a user goes no higher.
 		/// </summary>
-		private static int MaxLevel
+		internal static int MaxLevel
 		{
 			get { return conf.Cfg.levelConf.ConvertAll(e => e.userLevel).FindLast(e => true); }
 		}
@@ -480,6 +453,10 @@ namespace GameServer
 			r.commonResponse.city = a.Part(true, true);
 			r.commonResponse.city.instance = a.City.instance;
 			r.commonResponse.city.dailyElitInstanceCount = a.City.dailyElitInstanceCount;
+			if (r.response.summary.leftWin)
+			{
+				Tasks.Progress(a, Tasks.Won, 1, r);
+			}
 		}
 
 		/// <summary>

@@ -41,6 +41,7 @@ namespace GameServer
 				state.dailyElitCount += type == 0 ? 0 : 1;
 			}
 			Draw(a, ten ? 10 : 1, r);
+			Tasks.Progress(a, Tasks.Recruit, ten ? 10 : 1, r);
 		}
 
 		/// <summary>

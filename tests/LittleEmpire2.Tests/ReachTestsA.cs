@@ -31,7 +31,6 @@ namespace LittleEmpire2.Tests
 			int artifacts = user.ViewUser.artifacts.Count;
 			Click(Panel + "TopLeft/ButtonServerParty");
 			Assert.Equal("Claim", Text("UI Root/ServerParty/Grid/Task1/Button/Text"));
-			Assert.Equal("Progress: 0 / 1", Text("UI Root/ServerParty/Grid/Task2/Progress"));
 			Click("UI Root/ServerParty/Grid/Task1/Button");
 			Assert.True(GameRunner.RunUntil(() => Mgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
 			Assert.NotNull(GameObject.Find("UI Root/ServerParty/Grid/Task1/FinishMask"));
@@ -48,6 +47,7 @@ namespace LittleEmpire2.Tests
 			DataSysUser user = Home(mainScreen: true);
 			string wheel = "UI Root/Activity/ShooterActivity/Shooter/";
 			Click(Panel + "TopLeft/ButtonActivity");
+			Click("UI Root/Activity/ActivityView/ActivityGrid/Activity1100");
 			Assert.True(GameRunner.RunUntil(() => GameObject.Find(wheel + "Roll") != null, 2f));
 			int left = int.Parse(Text(wheel + "LeftCount")), won = int.Parse(Text(wheel + "TotalGain"));
 			int mojo = user.ViewUser.mojo - int.Parse(Text(wheel + "Cost"));
