@@ -11,7 +11,8 @@ namespace LBE
 	{
 		public static float Grid_Width = 1.4f;
 
-		public static int Skip_After_Frames = 300;
+		// the game offers to skip a fight once it has run this many frames (2 s)
+		public static int Skip_After_Frames = 60;
 
 		public const int Frames_Per_Second = 30;
 
@@ -147,14 +148,6 @@ namespace LBE
 			FrameCount = 0;
 			elapsed = 0f;
 			IsFighting = true;
-			foreach (Warrior warrior in LeftArmy.Warriors)
-			{
-				Raise(warrior);
-			}
-			foreach (Warrior warrior in RightArmy.Warriors)
-			{
-				Raise(warrior);
-			}
 			Raise(OnStart);
 		}
 
@@ -255,6 +248,12 @@ namespace LBE
 
 		private void Step()
 		{
+			// the units enter the field at the first frame, once the game has shown the fight
+			if (FrameCount == 0)
+			{
+				LeftArmy.Warriors.ForEach(Raise);
+				RightArmy.Warriors.ForEach(Raise);
+			}
 			ApplyOrders();
 			if (!IsFighting)
 			{
