@@ -151,6 +151,8 @@ namespace LittleEmpire2.Tests
 				ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)Mgr.GetFrame(GUIFrameID.ArtifactEnhanceFrame);
 				frame.Artifact = target;
 				Mgr.Active(GUIFrameID.ArtifactEnhanceFrame);
+				// the cells of an earlier opening go at the end of the frame
+				Step();
 				Func<int> cells = () => GameObject.Find("UI Root/ArtifactEnhance/List/View/Table").GetAllChildren().FindAll(e => e.name == "Cell(Clone)" && e.activeInHierarchy).Count;
 				Assert.True(RunUntil(() => cells() == others.Count, 1f));
 				if (others.Count > 0)

@@ -24,12 +24,17 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
-		/// Plays until sweeps open (1001 and 1002 won), then opens the world map's entry of that name.
+		/// Plays until sweeps and the elite level open (1001 and 1002 won), then opens the world map's entry of that name.
 		/// </summary>
 		private static DataSysUser OpenMap(string entry)
 		{
 			Home();
 			DataSysUser user = PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.sweepOpenLevel);
+			// the world map comes with the elite level, once 1002 is won
+			while (user.SkipBigMap())
+			{
+				Fight(App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(1002));
+			}
 			CloseScreens();
 			Click("UI Root/MainUI/Camera/Panel/BottomLeft/ButtonInstance");
 			Click("UI Root/BigMap/" + entry);

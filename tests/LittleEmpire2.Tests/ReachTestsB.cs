@@ -21,14 +21,12 @@ namespace LittleEmpire2.Tests
 		private const string Panel = "UI Root/MainUI/Camera/Panel/";
 
 		/// <summary>
-		/// The first hero at the level, as a reply that levels heroes up gives it.
+		/// Wins levels until the user and the first hero, who fights each of them, are at the level.
 		/// </summary>
 		private static void Raise(DataSysUser user, int level)
 		{
-			PBViewHero hero = user.ViewUser.heroes[0];
-			PBViewUser city = new PBViewUser { hasHeroes = true };
-			city.heroes.Add(new PBViewHero { id = hero.id, gid = hero.gid, level = level, artifactId = hero.artifactId });
-			Reply(city);
+			PlayTo(level);
+			Assert.True(user.ViewUser.heroes[0].level >= level);
 		}
 
 		/// <summary>

@@ -68,8 +68,7 @@ namespace LittleEmpire2.Tests
 				Search("Corwin");
 				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.PlayerInteractionFrame)));
 				Click("UI Root/PlayerInteraction/Visit");
-				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.HeroToBattleFrame)));
-				Assert.Equal("Corwin", Text("UI Root/HeroToBattle/Name"));
+				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.HeroToBattleFrame) && Text("UI Root/HeroToBattle/Name") == "Corwin"));
 				Assert.StartsWith("Corwin Lv.", Text("UI Root/HeroToBattle/Grid/Hero0/Label"));
 				Assert.NotNull(GameObject.Find("UI Root/HeroToBattle/Grid/Hero1"));
 			}

@@ -38,11 +38,19 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("Play", Config);
         }
 
+        /// <summary>
+        /// Lines closed before their end (the battle left) no longer finish.
+        /// </summary>
+        public override void DeActive()
+        {
+            base.DeActive();
+            OnFinish = null;
+        }
+
         void HandleFinishMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.DeActive(ID, false);
             Action finish = OnFinish;
-            OnFinish = null;
+            App.Game.GUIFrameMgr.DeActive(ID, false);
             if (finish != null)
             {
                 finish();
