@@ -976,6 +976,7 @@ public class BattleMainFrameWapper : MonoBehaviour
     public void StartBattle() 
 	{
 		HideUI();
+		GoNextPvEObj.SetActive(false);
         EnemyHeadInfoObject.SetActive(true);
 		ProgressObj.SetActive(BattleMainFrame.BattleState.BattleState.ShowProgress());
         UserHeadInfoObject.SetActive(true);

@@ -1,12 +1,12 @@
 using System.Text;
 using UnityEngine;
-using config;
 using LittleEmpire2;
+using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
-/// Wrapper of the fight result: won or lost, the stars, and the rewards (one line each, item name
-/// or type with its count). Confirm closes it and leaves the battle (BattleQuit).
+/// Wrapper of the fight result: won or lost, the stars, and the rewards (one line each: the name, with its level,
+/// and the count). Confirm closes it and leaves the battle (BattleQuit).
 /// </summary>
 public class BattleResultFrameWrapper : MonoBehaviour
 {
@@ -23,8 +23,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 		StringBuilder text = new StringBuilder();
 		for (int i = 0; i + 2 < BattleResultFrame.rewards.Count; i += 3)
 		{
-			PBItemConf conf = App.Game.ConfigureMgr.GetItemConf(BattleResultFrame.rewards[i]);
-			text.AppendLine((conf == null ? BattleResultFrame.rewards[i].ToString() : MultilanguageMgr.GetMutiText(conf.nameId)) + " x" + BattleResultFrame.rewards[i + 1]);
+			text.AppendLine(((GlobalType)BattleResultFrame.rewards[i]).GetName(BattleResultFrame.rewards[i + 2]) + " x" + BattleResultFrame.rewards[i + 1]);
 		}
 		RewardsLabel.text = text.ToString();
 	}

@@ -122,6 +122,9 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 			LittleEmpire2.GameLogic.UI.UICommon.ShowToast (LittleEmpire2.MultilanguageMgr.GetMutiText ("text_1666"), 0);
 			return;
 		}
+		LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys (200) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
+		if (LittleEmpire2.GameLogic.DataSystem.DataSysWarriorExtension.IsCarriedHerosEmpty (dataSysWarrior)) LittleEmpire2.GameLogic.DataSystem.DataSysWarriorExtension.InitializingDefaultCarriedHeros (dataSysWarrior);
+		dataSysWarrior.SaveCarriedHerosToDisk ();
 		int stage = viewCrusade.currentStage;
 		// Stage 0 means the run has not been activated yet. The status change with 0 is sent
 		// first, and prepare is sent only if the server reports success.

@@ -29,7 +29,7 @@ namespace GameServer
 
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
-		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
+		/// instance level played yet, no fate star, no crusade stage, no arena rank, no tower floor, the raids' plays, the new-server event open for a week with its
 		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
@@ -55,12 +55,14 @@ namespace GameServer
 			this.City.crusade = new PBViewCrusade();
 			this.City.arena = new PBViewArenaPVP();
 			this.City.arena.bestRank = -1;
+			this.City.userRaidTower = new PBViewUserRaidTower { remainSweepCount = TowerRaid.Sweeps };
+			this.City.raidInstance = RaidInstance.Record();
 			this.City.userServerAttr = new PBViewUserOpenServerAttr();
 			this.City.userServerAttr.newerTaskActiveLeftTime = 7 * 24 * 3600;
 			this.City.userServerAttr.newerTaskGotRewardLeftTime = 7 * 24 * 3600;
 			this.City.destiny = new PBViewDestiny();
 			this.City.destiny.userId = (int)id;
-			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
+			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2, 3 } });
 			this.City.hasNewerTask = true;
 			this.City.newerTasks.Add(new PBViewUserNewerTask { gid = 1, count = 1, status = 1 });
 			this.City.tavern = new PBViewUserTavern();

@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_reward crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
 
 		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -72,16 +72,16 @@ namespace GameServer
 				{ A.itemBuy, (a, q, r) => { if (q.request.levelId != 0) { Reset(a, q.request.gid, a.Level((int)q.request.levelId), r); } else { Buy(a, q.request.gid, q.request.count, r); } } },
 				{ A.itemUse, (a, q, r) => Use(a, a.City.items.Find(e => e.id == q.request.itemId), q.request.count, r) },
 				{ A.instance_prepare, (a, q, r) => { InstanceLevelConfig level = conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId); if (Playable(a, level, r)) r.response.playback = Battle(new ArmyInfo(), Monsters(level)); } },
-				{ A.raid_instance_prepare, (a, q, r) => r.response.playback = Battle(null, a) },
-				{ A.raid_instance_fight, (a, q, r) => r.response.nextPlayback = q.request.type == 3 ? Battle(a, a) : null },
+				{ A.raid_instance_prepare, (a, q, r) => RaidInstance.Prepare(a, q.request.type, q.request.difficulty, r) },
+				{ A.raid_instance_fight, (a, q, r) => RaidInstance.Fight(a, q.request.type, q.request.difficulty, q.request.playback, r) },
 				{ A.GET_ACTIVITY_REWARD, (a, q, r) => r.response.otherParams = new ActivityParams { valueInt = q.request.activityId == Wheel.id ? Turn(a, r) : q.request.valueInt } },
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
-				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
+				{ A.crusade_prepare, (a, q, r) => Crusade.Prepare(a, r) },
 				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
-				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
+				{ A.RAID_TOWER_FIGHT, (a, q, r) => TowerRaid.Fight(a, q.request.raidGid, q.request.playback, r) },
 				{ A.instanceSweep, (a, q, r) => { for (int i = 0; i < q.request.count; i++) r.response.result.Add(new PBInstanceSweepMessage.PBSweepReward()); } },
 				{ A.CHARGE_GET_SELF_INVITE_CODE, (a, q, r) => r.response.inviteCode = "LE2-" + a.Id },
 				{ A.CREATE_PAYMENT_ORDER, (a, q, r) => r.response.orderId = a.Id + "-" + q.request.gid },
@@ -97,6 +97,12 @@ namespace GameServer
 				{ A.enhanceHeroAllEquip, (a, q, r) => Heroes.EnhanceAllEquip(a, q.request.heroId, r) },
 				{ A.destinyUpgrade, (a, q, r) => Heroes.UpgradeDestiny(a, q.request.nextLevel, r) },
 				{ A.artifactEnhance, (a, q, r) => Artifacts.Enhance(a, q.request.artifactId, q.request.materials, r) },
+				{ A.crusade_change_status, (a, q, r) => Crusade.ChangeStatus(a, q.request.operation, r) },
+				{ A.crusade_fight_new, (a, q, r) => Crusade.Fight(a, q.request.stage, q.request.playbacks, r) },
+				{ A.CRUSADE_EXCHANGE, (a, q, r) => Crusade.Exchange(a, q.request.gid, r) },
+				{ A.RAID_TOWER_PREPARE, (a, q, r) => TowerRaid.Prepare(a, q.request.raidGid, r) },
+				{ A.RAID_TOWER_SWEEP, (a, q, r) => TowerRaid.Sweep(a, r) },
+				{ A.GET_RAID_TOWER_TOP_RANK, (a, q, r) => TowerRaid.TopRank(a, this.accounts, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -382,7 +388,7 @@ namespace GameServer
 			r.response.sex = target.City.userInfo.sex;
 		}
 
-		private static PBBattleSummaryMessage Summary(bool leftWin)
+		internal static PBBattleSummaryMessage Summary(bool leftWin)
 		{
 			PBBattleSummaryMessage summary = new PBBattleSummaryMessage();
 			summary.leftWin = leftWin;
@@ -398,7 +404,7 @@ namespace GameServer
 			return Battle(left == null ? new ArmyInfo() : Army(left), Army(right));
 		}
 
-		private static PlaybackData Battle(ArmyInfo left, ArmyInfo right)
+		internal static PlaybackData Battle(ArmyInfo left, ArmyInfo right)
 		{
 			PlaybackData playback = new PlaybackData();
 			playback.mode = PlaybackMode.PM_PREPARE;

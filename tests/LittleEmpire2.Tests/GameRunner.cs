@@ -167,6 +167,28 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
+		/// Plays a battle entered from home as a user does, clicking each of the buttons while it shows, until the
+		/// battle is left for home.
+		/// </summary>
+		public static void PlayBattle(params string[] buttons)
+		{
+			Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is Battle3DState, 10f));
+			Assert.True(RunUntil(() =>
+			{
+				foreach (string button in buttons)
+				{
+					GameObject go = GameObject.Find(button);
+					if (go != null)
+					{
+						UICamera.Click(go);
+					}
+				}
+				return App.Game.GameStateMgr.ActiveState is HomeState;
+			}, 600f));
+			Run(1f);
+		}
+
+		/// <summary>
 		/// Clicks the paid button and checks the gold taken, or the gold shop opened when short; gives whether it was paid.
 		/// </summary>
 		public static bool Pay(DataSysUser user, string button, int price, Func<bool> done)

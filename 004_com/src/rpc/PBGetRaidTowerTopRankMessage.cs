@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -26,6 +27,8 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="topRankItems")]
+			public List<global::view.PBViewRaidTowerRankItem> topRankItems { get; set; } = new List<global::view.PBViewRaidTowerRankItem>();
 		}
 	}
 }

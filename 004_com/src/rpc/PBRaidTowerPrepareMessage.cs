@@ -37,6 +37,8 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="playback")]
+			public global::LBE.Data.PlaybackData playback { get; set; }
 		}
 	}
 }

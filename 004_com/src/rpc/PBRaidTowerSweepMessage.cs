@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -26,11 +27,18 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="rewards")]
+			public List<PBRaidTowerSweepMessage.PBTowerSweepReward> rewards { get; set; } = new List<PBRaidTowerSweepMessage.PBTowerSweepReward>();
 		}
 
 		[Serializable, ProtoContract(Name="PBTowerSweepReward")]
 		public class PBTowerSweepReward
 		{
+			[ProtoMember(1, Name="raidGid")]
+			public int raidGid { get; set; }
+
+			[ProtoMember(2, Name="reward")]
+			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
 		}
 	}
 }

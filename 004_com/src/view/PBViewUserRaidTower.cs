@@ -8,5 +8,8 @@ namespace view
 	{
 		[ProtoMember(1, Name="remainSweepCount")]
 		public int remainSweepCount { get; set; }
+
+		[ProtoMember(2, Name="maxFloor")]
+		public int maxFloor { get; set; }
 	}
 }

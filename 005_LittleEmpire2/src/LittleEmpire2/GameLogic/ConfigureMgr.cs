@@ -49,6 +49,8 @@ namespace LittleEmpire2.GameLogic
             public List<InstanceLevelConfig> instanceLevelConf = new List<InstanceLevelConfig>();
             public List<InstanceChestConfig> instanceChestConf = new List<InstanceChestConfig>();
             public List<ScenarioConfig> scenarioConf = new List<ScenarioConfig>();
+            public List<TowerRaidInstanceConfig> towerRaidConf = new List<TowerRaidInstanceConfig>();
+            public List<EventInstanceConfig> eventInstanceConf = new List<EventInstanceConfig>();
         }
 
         private Configs cfg;

@@ -19,6 +19,15 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
+        /// The plays left today of the event instance (its id is its type).
+        /// </summary>
+        public int GetLeftCount(int id)
+        {
+            PBViewSingleRaidInstance instance = raidInstance.instances.Find(e => e.id == id);
+            return instance == null ? 0 : instance.leftCount;
+        }
+
+        /// <summary>
         /// The raid building is marked while a raid is open and can still be played today.
         /// </summary>
         public bool ShowRaidIndicator()

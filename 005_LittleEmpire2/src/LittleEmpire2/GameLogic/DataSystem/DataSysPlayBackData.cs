@@ -67,24 +67,36 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Each round plays the next playback; past the last one the last is used again.
+        /// The playback of the enemy the next round is fought against: a duel stage has one
+        /// playback for each enemy, a team stage one for all of them.
         /// </summary>
         public PlaybackData GetCurrentCrusadePlayback()
         {
-            if (crusadePlaybacks.Count == 0)
+            int index = GetCrusadeBattleIndex();
+            foreach (PlaybackData playback in crusadePlaybacks)
             {
-                return null;
+                int count = RightWarriors(playback).Count;
+                if (index < count)
+                {
+                    return playback;
+                }
+                index -= count;
             }
-            return crusadePlaybacks[System.Math.Min(CrusadePlaybacksResult.Count, crusadePlaybacks.Count - 1)];
+            return crusadePlaybacks.Count == 0 ? null : crusadePlaybacks[crusadePlaybacks.Count - 1];
         }
 
+        /// <summary>
+        /// The enemies of the stage, those of all its playbacks.
+        /// </summary>
         public List<WarriorInfo> GetAllRightWarriors()
         {
-            PlaybackData playback = GetCurrentCrusadePlayback();
-            if (playback == null)
-            {
-                return new List<WarriorInfo>();
-            }
+            List<WarriorInfo> warriors = new List<WarriorInfo>();
+            crusadePlaybacks.ForEach(e => warriors.AddRange(RightWarriors(e)));
+            return warriors;
+        }
+
+        private static List<WarriorInfo> RightWarriors(PlaybackData playback)
+        {
             ArmyInfo army = new ArmyInfo();
             army.Initiate(PlaybackElem.ToIntsInts(playback.rightArmyData.ToArray()), playback.versionId);
             return army.AllWarriors;
@@ -184,7 +196,6 @@ namespace LittleEmpire2.GameLogic.DataSystem
             {
                 return true;
             }
-            InChallenge = false;
             bool leftAlive = false;
             for (int i = 0; i < crusade.fightedHeros.Count; i += 3)
             {

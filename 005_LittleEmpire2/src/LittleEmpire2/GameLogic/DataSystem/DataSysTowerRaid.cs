@@ -19,5 +19,13 @@ namespace LittleEmpire2.GameLogic.DataSystem
         {
             return raidTower.remainSweepCount;
         }
+
+        /// <summary>
+        /// The highest floor cleared; 0 before the first.
+        /// </summary>
+        public int GetMaxFloor()
+        {
+            return raidTower.maxFloor;
+        }
     }
 }

@@ -1812,6 +1812,8 @@ namespace LittleEmpire2.GameLogic.GameState
             this.BattleState.CompleteRightArmyInfo(rightArmyInfo);
             DataSysPlayBackData.fightHeros.Clear();
             BattleResultFrame.carriedHeros.Clear();
+            BattleResultFrame.rewards.Clear();
+            BattleResultFrame.starNum = 0;
             List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
             foreach (LogicObj item in lo)
             {

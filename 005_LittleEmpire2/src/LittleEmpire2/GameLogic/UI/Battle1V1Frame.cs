@@ -15,6 +15,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             Instance = this;
             isModal = true;
+            rebuildOnOpen = true;
         }
 
         public List<Pair<int, bool>> LastDeads;

@@ -48,11 +48,19 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Goes on to the next level of the instance, when the fight reply named one, with the level screen's answers
-        /// to too little stamina or no plays left.
+        /// Goes on to the next stage of a crusade not lost, or to the next level of the instance, when the fight reply
+        /// named one, with the level screen's answers to too little stamina or no plays left.
         /// </summary>
         public void HandleStartNextInstance(GUIMsg msg)
         {
+            if (Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eCrusade)
+            {
+                if (!App.Game.DataSysMgr.DataSysUser.ViewUser.crusade.losed)
+                {
+                    Battle3DState.EnterBattle(Battle3DState.EBattleType.eCrusade, App.Game.DataSysMgr.DataSysPlayback.GetCurrentCrusadePlayback(), true, true, true);
+                }
+                return;
+            }
             InstanceLevelData next = DataSysPlayBackData.NextLevelData;
             if (next == null)
             {

@@ -15,6 +15,11 @@ namespace LittleEmpire2.GameLogic.UI
 
         public bool IsGemShop;
 
+        /// <summary>
+        /// The store type (storeConf) of the gem shop's items, priced in crusade coins.
+        /// </summary>
+        public const int CrusadeStoreType = 3;
+
         public void ShowMysteryShopFrame()
         {
             if (IsActive)

@@ -12,5 +12,11 @@ namespace LittleEmpire2.GameLogic.UI
             Instance = this;
             isModal = true;
         }
+
+        public override void Active()
+        {
+            base.Active();
+            CallWapperFunction("RefreshUI", this);
+        }
     }
 }

@@ -27,6 +27,33 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             Color.white, new Color(0.2f, 0.9f, 0.2f), new Color(0.2f, 0.6f, 1f), new Color(0.8f, 0.3f, 1f), new Color(1f, 0.6f, 0.1f),
         };
 
+        /// <summary>
+        /// The rewards, a line each: the name (with the level) and the count.
+        /// </summary>
+        public static string GetRewardLines(System.Collections.Generic.IEnumerable<PBViewReward> rewards)
+        {
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            foreach (PBViewReward reward in rewards)
+            {
+                text.AppendLine(((GlobalType)reward.type).GetName(reward.level) + " x" + reward.count);
+            }
+            return text.ToString();
+        }
+
+        /// <summary>
+        /// A button cloned from the template into the grid, with its name, its label's text and the click given (none
+        /// for null).
+        /// </summary>
+        public static GameObject AddButton(UIGrid grid, GameObject template, string name, string text, UIEventListener.VoidDelegate onClick)
+        {
+            GameObject item = NGUITools.AddChild(grid.gameObject, template);
+            item.name = name;
+            item.SetActive(true);
+            item.GetComponentInChildren<UILabel>().text = text;
+            UIEventListener.Get(item).onClick = onClick;
+            return item;
+        }
+
         public static string GetUserIcon(int iconId)
         {
             return "head_" + iconId;
