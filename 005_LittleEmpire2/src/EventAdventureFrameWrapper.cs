@@ -26,7 +26,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
 		levels.Clear();
 		foreach (EventInstanceConfig instance in App.Game.ConfigureMgr.Cfg.eventInstanceConf)
 		{
-			foreach (EventInstanceLevelConfig level in instance.Levels.FindAll(e => e.Wave == 1))
+			foreach (EventInstanceLevelConfig level in instance.Levels.FindAll(e => e.Wave == 0))
 			{
 				EventInstanceConfig config = instance;
 				int difficulty = level.Difficulty;
@@ -40,7 +40,7 @@ public class EventAdventureFrameWrapper : MonoBehaviour
 	void Prepare(EventInstanceConfig instance, int difficulty)
 	{
 		Battle3DState.RaidInstanceDifficulty = difficulty;
-		Battle3DState.CurrRaidInstanceLevelConfig = instance.GetLevelConfig(difficulty, 1);
+		Battle3DState.CurrRaidInstanceLevelConfig = instance.GetLevelConfig(difficulty, 0);
 		App.Game.GUIFrameMgr.PushStoreFrame();
 		HttpBattleSender.RaidInstancePrepareRequest(instance.Type, difficulty, 0);
 	}

@@ -33,14 +33,14 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A new run at the difficulty: its first wave.
+		/// A new run at the difficulty: its first wave (waves count from 0).
 		/// </summary>
 		public static void Prepare(Account a, int type, int difficulty, dynamic r)
 		{
-			EventInstanceLevelConfig wave = Wave(a, type, difficulty, 1, r);
+			EventInstanceLevelConfig wave = Wave(a, type, difficulty, 0, r);
 			if (wave != null)
 			{
-				a.City.raidPalace = new PBViewUserRaidPalace { waveCount = 1, playbackVersion = ArmyInfo.Data_Version };
+				a.City.raidPalace = new PBViewUserRaidPalace { playbackVersion = ArmyInfo.Data_Version };
 				r.response.playback = Battle(new ArmyInfo(), Army(wave));
 				Reply(a, r);
 			}
@@ -109,11 +109,11 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The wave's opponents at the sum of its difficulty and number (less one) as their level.
+		/// The wave's opponents at the sum of its difficulty and number (from 0) as their level.
 		/// </summary>
 		private static ArmyInfo Army(EventInstanceLevelConfig wave)
 		{
-			return TowerRaid.Army(wave.Opponents, wave.Difficulty + wave.Wave - 1);
+			return TowerRaid.Army(wave.Opponents, wave.Difficulty + wave.Wave);
 		}
 
 		/// <summary>
