@@ -29,8 +29,9 @@ namespace GameServer
 
 		/// <summary>
 		/// A new player: a made-up email and password unless given, level 1, some gold and mojo, VIP level 0, no
-		/// instance level played yet, no fate star, no crusade stage, no arena rank, no tower floor, the raids' plays, the new-server event open for a week with its
-		/// first day's login task done, the starting hero and one artifact of the kind artifactGid.
+		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
+		/// first day's login task done, the starting hero and one artifact of the kind artifactGid, no tower floor cleared,
+		/// the raids' plays.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
 		{
