@@ -30,7 +30,8 @@ namespace GameServer
 		/// <summary>
 		/// A new player: a made-up email and password unless given, a name the player has not set yet, level 1, some gold and mojo, VIP level 0, no
 		/// instance level played yet, no fate star, no crusade stage, no arena rank, the new-server event open for a week with its
-		/// tasks of the config, the starting hero and one artifact of the kind artifactGid, no friend yet.
+		/// tasks of the config, the starting hero and one artifact of the kind artifactGid, no friend yet, no tower floor
+		/// cleared, the raids' plays.
 		/// </summary>
 		public Account(long id, string email, string password, int artifactGid)
 		{
@@ -56,12 +57,14 @@ namespace GameServer
 			this.City.crusade = new PBViewCrusade();
 			this.City.arena = new PBViewArenaPVP();
 			this.City.arena.bestRank = -1;
+			this.City.userRaidTower = new PBViewUserRaidTower { remainSweepCount = TowerRaid.Sweeps };
+			this.City.raidInstance = RaidInstance.Record();
 			this.City.userServerAttr = new PBViewUserOpenServerAttr();
 			this.City.userServerAttr.newerTaskActiveLeftTime = 7 * 24 * 3600;
 			this.City.userServerAttr.newerTaskGotRewardLeftTime = 7 * 24 * 3600;
 			this.City.destiny = new PBViewDestiny();
 			this.City.destiny.userId = (int)id;
-			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2 } });
+			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 1, taskGids = { 1, 2, 4 } });
 			this.City.newerTaskPattern.Add(new config.PBNewerTaskPatternConf { day = 2, taskGids = { 3 } });
 			Tasks.Start(this.City);
 			this.City.tavern = new PBViewUserTavern();

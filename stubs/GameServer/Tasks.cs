@@ -1,6 +1,6 @@
 // Stand-in for the game server: the player's tasks, the task list, the daily tasks and the new-server party tasks,
 // one of each config row at the account's start. A row's condition[0] says what moves it on (Login, Won, Recruit,
-// Buy) and its targetCount how far; a task that gets there is done (status 1), a done one claimed gives the row's
+// Buy, Tower) and its targetCount how far; a task that gets there is done (status 1), a done one claimed gives the row's
 // rewards and is taken (status 2).
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,8 @@ namespace GameServer
 		public const int Recruit = 3;
 
 		public const int Buy = 4;
+
+		public const int Tower = 5;
 
 		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
