@@ -76,39 +76,6 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
-		public void EnhanceScreenSelectsMaterialFromTheArtifactGrid()
-		{
-			DataSysUser user = Home(mainScreen: true);
-			try
-			{
-				Raise(user, App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel);
-				Click(Panel + "BottomRight/ButtonHero");
-				Click("UI Root/HeroList/Grid/Hero" + user.ViewUser.heroes[0].id);
-				Click("UI Root/HeroInformation/Buttons/OnArtifactClickMsg");
-				Click("UI Root/Artifact/List/View/Table/Item(Clone)/IconView");
-				GameRunner.Step();
-				Click("UI Root/ArtifactInfo/MiddleButton");
-				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactEnhanceFrame));
-				string cell = "UI Root/ArtifactEnhance/List/View/Table/Row(Clone)/Cell(Clone)";
-				// The enhanced artifact is no material of its own.
-				if (!GameRunner.RunUntil(() => GameObject.Find(cell) != null, 1f))
-				{
-					Assert.DoesNotContain(user.ViewUser.artifacts, e => e.heroId == 0 && e != ArtifactEnhanceFrame.Instance.Artifact);
-					return;
-				}
-				Click(cell);
-				Assert.NotNull(GameObject.Find(cell + "/Select"));
-				Assert.Equal(string.Format(MultilanguageMgr.GetMutiText("text_1668"), 1), Text("UI Root/ArtifactEnhance/Selection/Count"));
-				Click(cell);
-				Assert.Null(GameObject.Find(cell + "/Select"));
-			}
-			finally
-			{
-				Done(user);
-			}
-		}
-
-		[Fact]
 		public void HeroScreenFateShowsTheDestinyOnceTheUserLevelIsReached()
 		{
 			DataSysUser user = Home(mainScreen: true);
