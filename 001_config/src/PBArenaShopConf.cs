@@ -8,5 +8,8 @@ namespace config
 	{
 		[ProtoMember(1, Name="gid")]
 		public int gid { get; set; }
+
+		[ProtoMember(2, Name="scorePrice")]
+		public int scorePrice { get; set; }
 	}
 }

@@ -16,6 +16,7 @@ public class BattleItem : MonoBehaviour
 	void InitBattleItemInfo(BattleItemInfo info)
 	{
 		this.info = info;
+		name = "Opponent" + info.Opponent.userSimple.id;
 		NameLabel.text = info.Opponent.userSimple.name;
 		RankLabel.text = (info.Opponent.pvpRank.rank + 1).ToString();
 		PowerLabel.text = info.Opponent.powerRank.ToString();

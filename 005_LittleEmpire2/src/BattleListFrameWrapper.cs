@@ -206,9 +206,10 @@ public class BattleListFrameWrapper : MonoBehaviour
         // The cost placeholder is always filled with 2, not a configured value.
         costText = costText.Replace("{0}", "2");
         Cost.text = costText;
-        RefreshNeedGem.text = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo.ToString();
 
         DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSystemName.User) as DataSysUser;
+        List<int> refreshMojo = App.Game.ConfigureMgr.Cfg.globalConf.arenaRefreshMojo;
+        RefreshNeedGem.text = refreshMojo[Mathf.Min(dataSysUser.ViewUser.arena.dailyRefreshCount, refreshMojo.Count - 1)].ToString();
         Power.text = "";
         // bestRank of -1 means no best rank yet, and the label stays empty. Otherwise it is shown
         // one-based.

@@ -3,18 +3,20 @@ using config;
 using view;
 
 /// <summary>
-/// One offer of the arena shop; its button asks the arena screen to exchange for it.
+/// One offer of the arena shop with its price in arena score; its button asks the shop screen to exchange for it.
 /// </summary>
 public class BattleShopItem : MonoBehaviour
 {
 	public GameObject Item;
 	public GameObject BoughtMark;
+	public UILabel Price;
 	private PBArenaShopConf conf;
 
 	public void InitBattleShopItem(PBArenaShopConf conf, PBViewUserBuyRecord record)
 	{
 		this.conf = conf;
 		Item.GetComponent<LotteryItem>().RefreshItemByGid(conf.gid, 0);
+		Price.text = conf.scorePrice.ToString();
 		BoughtMark.SetActive(record != null);
 	}
 

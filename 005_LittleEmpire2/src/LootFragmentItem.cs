@@ -223,7 +223,7 @@ public class LootFragmentItem : LotteryItem
 				// panel.
 				if (dataSysUser.ViewUser.power <= 1)
 				{
-					UICommon.ShowBuyStaminaDlg(App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid);
+					UICommon.ShowBuyStaminaDlg(App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid, this.BuyStamina, this.UserItem);
 				}
 				else if (this.CanLoot)
 				{

@@ -36,7 +36,7 @@ namespace GameServer
 		/// <summary>
 		/// Actions whose reply needs nothing but success: the handler or callback redraws from local data.
 		/// </summary>
-		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ARENA_EXCHANGE ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill findPVPOpponent getPVPTopRank allianceWarMap arenaGrabFight";
+		private const string SuccessOnly = "layout_army CLICK_REFRESH_ICON PAY_3PARTY_RECEIPT FRIEND_ADD_BLACK FRIEND_REM_BLACK DELETE_FRIEND AGREE_INVITE REJECT_INVITE ENLARGE_FRIEND CHANGE_SIGN heroReset sacrificeHero send_client_error MYSTERY_EXCHANGE GEM_EXCHANGE MYSTERY_AUTO_REFRESH MYSTERY_REFRESH GEM_REFRESH CRUSADE_REFRESH ALLIANCE_EXCHANGE CRUSADE_EXCHANGE INVITE_FRIEND CHANGE_ICON FRIEND_OPT_GIFT GET_FRIEND_GIFT get_task_reward get_daily_task_reward crusade_choose_opponent crusade_change_status crusade_reward crusade_fight_new crusade_friend instanceReset heroCanFight enhanceHeroSkill promoteHero CHARGE_GET_REWARD CHARGE_SET_INVITE_CODE REFRESH_CAMPAIGN BUY_VIP_REWARD GET_ACTIVATION_CODE_REWARD GET_ACTIVITY_RANK BUY_ON_SALE_ITEM RAID_TOWER_PREPARE RAID_TOWER_SWEEP GET_RAID_TOWER_TOP_RANK CHAT_BUY_COLD_DOWN heroSkillReset mainHeroOpenSkill mainHeroActiveSkill allianceWarMap";
 
 		internal static readonly ConfigureMgr conf = new ConfigureMgr();
 
@@ -61,6 +61,7 @@ namespace GameServer
 		public GameServer(string url)
 		{
 			this.url = url;
+			Rivals.Add(this.accounts);
 			this.replies = new Dictionary<A, Action<Account, dynamic, dynamic>>
 			{
 				{ A.getServerList2, (a, q, r) => { r.response.email = a.Email; r.response.password = a.Password; r.response.serverId = 1; r.response.bundleUrl = url + Bundles.Folder; r.response.basechecksum = Bundles.Checksums(false); r.response.pchecksum = Bundles.Checksums(true); r.commonResponse.server = url; } },
@@ -78,7 +79,7 @@ namespace GameServer
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => TaskReward(a, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => r.response.playbacks.Add(Battle(null, a)) },
-				{ A.arena_pvp_fight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
+				{ A.arena_pvp_fight, (a, q, r) => Arena.Fight(this.accounts, a, q.request.oppId, r) },
 				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => r.response.summary = Summary(q.request.type == PBResultType.WIN) },
@@ -97,6 +98,11 @@ namespace GameServer
 				{ A.enhanceHeroAllEquip, (a, q, r) => Heroes.EnhanceAllEquip(a, q.request.heroId, r) },
 				{ A.destinyUpgrade, (a, q, r) => Heroes.UpgradeDestiny(a, q.request.nextLevel, r) },
 				{ A.artifactEnhance, (a, q, r) => Artifacts.Enhance(a, q.request.artifactId, q.request.materials, r) },
+				{ A.findPVPOpponent, (a, q, r) => Arena.Refresh(this.accounts, a, r) },
+				{ A.getPVPTopRank, (a, q, r) => Arena.Top(this.accounts, r) },
+				{ A.ARENA_EXCHANGE, (a, q, r) => Arena.Exchange(a, q.request.gid, r) },
+				{ A.arenaGrabFindOpps, (a, q, r) => Arena.Holders(this.accounts, a, q.request.fragmentId, r) },
+				{ A.arenaGrabFight, (a, q, r) => Arena.Loot(this.accounts, a, q.request.oppId, q.request.fragmentId, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -172,6 +178,7 @@ namespace GameServer
 		{
 			Account account = new Account(this.accounts.Count + 1, email, password, conf.Cfg.artifactConf[0].gid);
 			this.accounts.Add(account);
+			Arena.Join(this.accounts, account);
 			return account;
 		}
 
@@ -412,7 +419,7 @@ namespace GameServer
 		/// The fight between the two accounts' heroes fought out by the battle simulation: its record, which the game
 		/// replays, and its summary.
 		/// </summary>
-		private static PlaybackData Fight(Account left, Account right, dynamic r)
+		internal static PlaybackData Fight(Account left, Account right, dynamic r)
 		{
 			BattleManager battle = new BattleManager(BattleManager.Grid_Width, 6, 6, 0, 0, 0f, 0f);
 			battle.PrepareFight(Army(left), Army(right), BattleMode.PVP);
@@ -520,14 +527,16 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The account's heroes as an army of the battle simulation, one per row.
+		/// The account's heroes, with their skills, as an army of the battle simulation, one per row.
 		/// </summary>
 		private static ArmyInfo Army(Account account)
 		{
 			ArmyInfo army = new ArmyInfo();
 			foreach (PBViewHero hero in account.City.heroes)
 			{
-				army.AddWarrior(new HeroInfo(hero.gid, hero.level, 0, 0, 0, 0, army.AllWarriors.Count));
+				HeroInfo info = new HeroInfo(hero.gid, hero.level, 0, 0, 0, 0, army.AllWarriors.Count);
+				info.SpellsInfo = new int[] { hero.skill1Gid, hero.skill1Level, hero.skill2Gid, hero.skill2Level, hero.skill3Gid, hero.skill3Level, hero.skill4Gid, hero.skill4Level };
+				army.AddWarrior(info);
 			}
 			return army;
 		}

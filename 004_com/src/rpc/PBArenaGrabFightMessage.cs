@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace rpc
@@ -37,6 +38,14 @@ namespace rpc
 		[Serializable, ProtoContract(Name="PBResponse")]
 		public class PBResponse
 		{
+			[ProtoMember(1, Name="playback")]
+			public global::LBE.Data.PlaybackData playback { get; set; }
+
+			[ProtoMember(2, Name="reward")]
+			public List<global::view.PBViewReward> reward { get; set; } = new List<global::view.PBViewReward>();
+
+			[ProtoMember(3, Name="summary")]
+			public global::view.PBBattleSummaryMessage summary { get; set; }
 		}
 
 		[Serializable, ProtoContract(Name="RewardArr")]

@@ -384,6 +384,9 @@ namespace rpc
 		[ProtoMember(126, Name="login")]
 		public PBLoginMessage login { get; set; }
 
+		[ProtoMember(127, Name="arenaGrabFindOpps")]
+		public PBArenaGrabFindOppsMessage arenaGrabFindOpps { get; set; }
+
 		[ProtoContract(Name="Action")]
 		public enum Action
 		{
@@ -475,7 +478,8 @@ namespace rpc
 			itemBuy = 85,
 			itemUse = 86,
 			login = 87,
-			artifactEnhance = 88
+			artifactEnhance = 88,
+			arenaGrabFindOpps = 89
 		}
 	}
 }

@@ -1,13 +1,36 @@
+using System;
+using System.Collections.Generic;
 using LittleEmpire2.Base.NetWork;
 using rpc;
+using view;
 
 namespace LittleEmpire2.GameLogic.HttpMsgSender
 {
 	/// <summary>
-	/// The loot (grab) fight request.
+	/// The loot (grab) requests: the players holding a fragment, and the fight.
 	/// </summary>
 	public class HttpLootListSender
 	{
+		/// <summary>
+		/// Asks for the players holding the fragment; a successful reply gives them to shown.
+		/// </summary>
+		public static void SendFindOppsRequest(int fragmentId, Action<List<PBViewPVPOpponent>> shown)
+		{
+			PBArenaGrabFindOppsMessage message = HttpMessageBuilder.Instance.BuildCommonMessage<PBArenaGrabFindOppsMessage>();
+			message.request.fragmentId = fragmentId;
+
+			PBBaseMessage sendMsg = new PBBaseMessage();
+			sendMsg.action = PBBaseMessage.Action.arenaGrabFindOpps;
+			sendMsg.arenaGrabFindOpps = message;
+			App.HttpManager.SendMessage(sendMsg, (req, resp) =>
+			{
+				if (resp.arenaGrabFindOpps.commonResponse.success)
+				{
+					shown(resp.arenaGrabFindOpps.response.opps);
+				}
+			});
+		}
+
 		/// <summary>
 		/// A mailId of -1 means the fight is not tied to a mail and is left unset.
 		/// </summary>

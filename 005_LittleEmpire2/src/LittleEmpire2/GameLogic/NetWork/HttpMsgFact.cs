@@ -16,6 +16,7 @@ namespace LittleEmpire2.GameLogic.NetWork
 		{
 			mgr[PBBaseMessage.Action.layout_army] = HttpBattleHandle.HandleLayoutArmyMessageResponse;
 			mgr[PBBaseMessage.Action.arena_pvp_fight] = HttpBattleHandle.HandleArenaPVPFightMessageResponse;
+			mgr[PBBaseMessage.Action.arenaGrabFight] = HttpLootListHandle.HandleArenaGrabFightResponse;
 			mgr[PBBaseMessage.Action.instance_prepare] = HttpBattleHandle.HandlePBInstancePrepareMessageResponse;
 			mgr[PBBaseMessage.Action.instance_fight] = HttpBattleHandle.HandlePBInstanceFightMessageResponse;
 			mgr[PBBaseMessage.Action.raid_instance_prepare] = HttpBattleHandle.HandlePBRaidInstancePrepareMessage;

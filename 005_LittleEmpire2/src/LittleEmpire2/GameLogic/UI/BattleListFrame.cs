@@ -108,7 +108,7 @@ namespace LittleEmpire2.GameLogic.UI
             // instead and no fight starts.
             if (user.ViewUser.power <= 1)
             {
-                UICommon.ShowBuyStaminaDlg(App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid);
+                UICommon.ShowBuyStaminaDlg(App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid, BuyStamina, UserItem);
                 return;
             }
             GoFight(msg);
@@ -145,9 +145,7 @@ namespace LittleEmpire2.GameLogic.UI
             DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
             DataSysShop ds = App.Game.DataSysMgr.GetDataSys(107) as DataSysShop;
             int mojo = ds.CalSingleShopItemMojo(50000063);
-            // The purchase is refused when the balance exactly equals the price, not only when it
-            // is lower.
-            if (user.ViewUser.mojo <= mojo)
+            if (user.ViewUser.mojo < mojo)
             {
                 ShopFrame.Instance.DealInsufficientMojo();
                 return;

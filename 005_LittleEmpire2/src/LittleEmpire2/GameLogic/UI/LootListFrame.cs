@@ -1,5 +1,7 @@
 using LittleEmpire2.Base.Util;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using view;
 
 namespace LittleEmpire2.GameLogic.UI
 {
@@ -41,6 +43,17 @@ namespace LittleEmpire2.GameLogic.UI
         public void HandleRefreshTargetMsg(GUIMsg msg)
         {
             CallWapperFunction("RefreshTargets", DataSysPlayBackData.LootFragmentId);
+        }
+
+        /// <summary>
+        /// Fights the target for the fragment; the screens open now come back after the battle.
+        /// </summary>
+        public void Loot(PBViewPVPOpponent target)
+        {
+            DataSysPlayBackData.LootTarget = target;
+            Battle3DState.PVPArenaMailId = -1;
+            App.Game.GUIFrameMgr.PushStoreFrame();
+            Battle3DState.EnterBattle(Battle3DState.EBattleType.eLoot, null);
         }
     }
 }

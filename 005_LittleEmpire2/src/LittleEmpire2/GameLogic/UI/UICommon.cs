@@ -77,18 +77,20 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Offers the stamina item of that shop id: buy one with mojo, or use one held.
+        /// Offers the stamina item of that shop id, with what it gives: buy one with mojo, or use one held; a screen with
+        /// its own buy and use for the item passes them.
         /// </summary>
-        public static void ShowBuyStaminaDlg(int shopGid)
+        public static void ShowBuyStaminaDlg(int shopGid, DialogFeature1EventHandler buy = null, DialogFeature2EventHandler use = null)
         {
             DataSysUser user = App.Game.DataSysMgr.DataSysUser;
             int cost = (App.Game.DataSysMgr.GetDataSys(DataSysGID.DATA_SHOP) as DataSysShop).CalSingleShopItemMojo(shopGid);
             PBItemConf itemConf = App.Game.ConfigureMgr.GetItemConf(shopGid);
             int held = (App.Game.DataSysMgr.GetDataSys(DataSysGID.DATA_SUBSYITEM) as DataSysItem).GetItemCount(shopGid);
-            ShowCommonDlg(MultilanguageMgr.GetMutiText("text_516").Replace("{0}", itemConf.power.ToString()), false,
+            string tip = itemConf.sp > 0 ? MultilanguageMgr.GetMutiText("stamina_item_tip").Replace("{0}", itemConf.sp.ToString()) : MultilanguageMgr.GetMutiText("text_516").Replace("{0}", itemConf.power.ToString());
+            ShowCommonDlg(tip, false,
                 "ui_common_icon_mojo", itemConf.icon, cost.ToString(), held.ToString(),
                 MultilanguageMgr.GetMutiText("text_452"), MultilanguageMgr.GetMutiText("text_453"), string.Empty, null,
-                () =>
+                buy ?? (DialogFeature1EventHandler)(() =>
                 {
                     if (user.ViewUser.mojo < cost)
                     {
@@ -102,8 +104,8 @@ namespace LittleEmpire2.GameLogic.UI
                     {
                         HttpItemSender.SendBuyItemRequset(shopGid, 0, 1, 0);
                     }
-                },
-                () =>
+                }),
+                use ?? (DialogFeature2EventHandler)(() =>
                 {
                     PBViewItem item = user.GetItem(shopGid);
                     if (item == null || item.count <= 0)
@@ -115,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
                         HttpItemSender.SendPBItemUseMessage(item.id, 1);
                         App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame);
                     }
-                }, false);
+                }), false);
         }
 
         /// <summary>
