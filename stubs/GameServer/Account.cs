@@ -153,8 +153,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Adds a reward: gold or mojo by their global types, an artifact fragment to the fragments, any other gid to
-		/// the bag.
+		/// Adds a reward: gold or mojo by their global types, an artifact fragment to the fragments, a hero's soul
+		/// fragment to the souls, any other gid to the bag.
 		/// </summary>
 		public void Give(int type, int count)
 		{
@@ -175,6 +175,16 @@ namespace GameServer
 					this.City.heroArtFragments.Add(fragment);
 				}
 				fragment.count += count;
+			}
+			else if (GameServer.conf.GetSoulConf(type) != null)
+			{
+				PBViewSoulFragment soul = this.City.soulFragments.Find(e => e.gid == type);
+				if (soul == null)
+				{
+					soul = new PBViewSoulFragment { gid = type };
+					this.City.soulFragments.Add(soul);
+				}
+				soul.count += count;
 			}
 			else
 			{
@@ -214,7 +224,7 @@ namespace GameServer
 		/// <summary>
 		/// The part of the city a reply carries: level, xp, gold, mojo, stamina, power, the buy record, the tavern, the
 		/// fate (its stars: those of the won levels less those spent), and only the lists named, flagged as present
-		/// (the artifacts and artifact fragments go with the items).
+		/// (the artifacts, artifact fragments and soul fragments go with the items).
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
@@ -242,6 +252,8 @@ namespace GameServer
 				part.heroArtFragments.AddRange(this.City.heroArtFragments);
 				part.hasArtifact = true;
 				part.artifacts.AddRange(this.City.artifacts);
+				part.hasSoulFragments = true;
+				part.soulFragments.AddRange(this.City.soulFragments);
 			}
 			return part;
 		}

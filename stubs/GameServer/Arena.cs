@@ -21,7 +21,7 @@ namespace GameServer
 
 		public const int WinScore = 10;
 
-		public const int TopCount = 10;
+		public const int TopCount = 50;
 
 		public const int ErrorNoOpponent = 451;
 

@@ -57,13 +57,7 @@ namespace GameServer
 				if (a.City.heroes.Exists(e => e.gid == hero.gid))
 				{
 					reward = new PBViewUserReward { type = hero.sfId, count = SoulsOfADrawnHero, fromHero = true };
-					PBViewSoulFragment soul = a.City.soulFragments.Find(e => e.gid == hero.sfId);
-					if (soul == null)
-					{
-						soul = new PBViewSoulFragment { gid = hero.sfId };
-						a.City.soulFragments.Add(soul);
-					}
-					soul.count += SoulsOfADrawnHero;
+					a.Give(hero.sfId, SoulsOfADrawnHero);
 				}
 				else
 				{

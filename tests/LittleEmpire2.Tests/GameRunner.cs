@@ -119,7 +119,24 @@ namespace LittleEmpire2.Tests
 			CloseScreens();
 			AdventureLevelInfoFrame.Instance.Config = level;
 			App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
-			Click("UI Root/AdventureLevelInfo/FightButton");
+			bool won = Battle("UI Root/AdventureLevelInfo/FightButton", GUIFrameID.InstanceMapFrame);
+			Run(1f);
+			Click("UI Root/InstanceMap/Close");
+			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
+			{
+				Click("UI Root/BigMap/Close");
+			}
+			Home(mainScreen: true);
+			return won;
+		}
+
+		/// <summary>
+		/// Clicks the fight button, fights the battle it opens and confirms its result, until the screen back is open;
+		/// gives whether the fight was won.
+		/// </summary>
+		public static bool Battle(string button, int back)
+		{
+			Click(button);
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
 			if (GameObject.Find("UI Root/Scenario/Skip") != null)
 			{
@@ -129,14 +146,7 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
 			bool won = BattleResultFrame.Summary.leftWin;
 			Click("UI Root/BattleResult/Confirm");
-			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame), 30f));
-			Run(1f);
-			Click("UI Root/InstanceMap/Close");
-			if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame))
-			{
-				Click("UI Root/BigMap/Close");
-			}
-			Home(mainScreen: true);
+			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(back), 30f));
 			return won;
 		}
 
