@@ -174,8 +174,12 @@ namespace GameServer
 			return offered.OrderBy(e => e.City.arena.rank).Select(Opponent).ToList();
 		}
 
+		/// <summary>
+		/// The account as others see it, at its level now.
+		/// </summary>
 		private static PBViewPVPOpponent Opponent(Account a)
 		{
+			a.City.userInfo.level = a.City.level;
 			return new PBViewPVPOpponent { userSimple = a.City.userInfo, pvpRank = a.City.arena, powerRank = Power(a) };
 		}
 
