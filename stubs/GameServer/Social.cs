@@ -21,37 +21,12 @@ namespace GameServer
 		/// </summary>
 		public const int GiftPower = 5;
 
-		private static readonly string[] RivalNames = { "Aldric", "Brenna", "Corwin" };
-
-		private static readonly List<Account> rivals = new List<Account>();
-
 		/// <summary>
 		/// The server's accounts, the rivals among them (the chat server finds its speakers there).
 		/// </summary>
 		public static List<Account> Accounts;
 
 		private static long lastGiftId;
-
-		/// <summary>
-		/// The rivals, added to the accounts: each has the config's heroes, at a higher level than the one before it.
-		/// </summary>
-		public static void AddRivals(List<Account> accounts, ConfigureMgr conf)
-		{
-			Accounts = accounts;
-			for (int i = 0; i < RivalNames.Length; i++)
-			{
-				Account rival = new Account(accounts.Count + 1, null, null, conf.Cfg.artifactConf[0].gid);
-				rival.City.userInfo.name = RivalNames[i];
-				rival.City.level = rival.City.userInfo.level = i + 2;
-				foreach (PBWarriorItemConf hero in conf.Cfg.warriorConf.FindAll(e => e.gid.IsHero() && e.gid != PublicConst.InitHero))
-				{
-					rival.AddHero(hero.gid);
-				}
-				rival.City.heroes.ForEach(e => e.level = i + 2);
-				accounts.Add(rival);
-				rivals.Add(rival);
-			}
-		}
 
 		/// <summary>
 		/// The friend lists of the account, flagged as present, with its power.
@@ -79,7 +54,7 @@ namespace GameServer
 				r.commonResponse.error = ErrorRefused;
 				return;
 			}
-			if (rivals.Contains(target) || a.City.inviteUsers.Contains(target.City.userInfo))
+			if (Rivals.All.Contains(target) || a.City.inviteUsers.Contains(target.City.userInfo))
 			{
 				Befriend(a, target);
 			}
@@ -139,7 +114,7 @@ namespace GameServer
 					if (friend != null && Send(a, friend))
 					{
 						done++;
-						if (rivals.Contains(friend))
+						if (Rivals.All.Contains(friend))
 						{
 							Send(friend, a);
 						}

@@ -63,6 +63,7 @@ namespace LittleEmpire2.Tests
 		public void VisitFromTheFinderShowsTheRivalsArmy()
 		{
 			Home(mainScreen: true);
+			CloseScreens();
 			try
 			{
 				Search("Corwin");

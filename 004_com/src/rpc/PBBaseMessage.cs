@@ -387,6 +387,9 @@ namespace rpc
 		[ProtoMember(127, Name="setName")]
 		public PBSetNameMessage setName { get; set; }
 
+		[ProtoMember(128, Name="arenaGrabFindOpps")]
+		public PBArenaGrabFindOppsMessage arenaGrabFindOpps { get; set; }
+
 		[ProtoContract(Name="Action")]
 		public enum Action
 		{
@@ -479,7 +482,8 @@ namespace rpc
 			itemUse = 86,
 			login = 87,
 			artifactEnhance = 88,
-			setName = 89
+			setName = 89,
+			arenaGrabFindOpps = 90
 		}
 	}
 }
