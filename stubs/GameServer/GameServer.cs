@@ -376,14 +376,8 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// A fight still to be fought between the two accounts' heroes; with no left account the player places
-		/// the left army.
+		/// A fight still to be fought between the two armies; the player places an empty left army.
 		/// </summary>
-		private static PlaybackData Battle(Account left, Account right)
-		{
-			return Battle(left == null ? new ArmyInfo() : Army(left), Army(right));
-		}
-
 		internal static PlaybackData Battle(ArmyInfo left, ArmyInfo right)
 		{
 			PlaybackData playback = new PlaybackData();
