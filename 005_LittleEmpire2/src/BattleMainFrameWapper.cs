@@ -817,6 +817,7 @@ public class BattleMainFrameWapper : MonoBehaviour
             return;
         }     
 		HideUI();
+		ChallengeObj.SetActive(false);
 		MainPlane.SetActive(true);
         if (Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eAllianceEmbattle)
         {

@@ -8,8 +8,9 @@ using LittleEmpire2.GameLogic.UI;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
-/// Wrapper of another player's army: the owner's name (OtherName, else the visited player's) and a row per unit of the
-/// army data ("Hero" + its place), with its name and level; the main hero bears the owner's name.
+/// Wrapper of another player's army: the owner's name (OtherName, else the visited player's, else that of the arena top
+/// list's row viewed) and a row per unit of the army data ("Hero" + its place), with its name and level; the main hero
+/// bears the owner's name.
 /// </summary>
 public class HeroToBattleFrameWrapper : MonoBehaviour
 {
@@ -20,7 +21,9 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 	void RefreshUI(HeroToBattleFrame frame)
 	{
 		PBViewUserSimple visited = (App.Game.DataSysMgr.GetDataSys(DataSysId.Friend) as DataSysFriends).VisitUser;
-		NameLabel.text = !string.IsNullOrEmpty(frame.OtherName) ? frame.OtherName : visited == null ? string.Empty : visited.name;
+		TopListItemInfo top;
+		bool ranked = (App.Game.DataSysMgr.GetDataSys(DataSystemName.BattleList) as DataSysBattleList).TopListInfos.TryGetValue(frame.PVPRankId, out top);
+		NameLabel.text = !string.IsNullOrEmpty(frame.OtherName) ? frame.OtherName : visited != null ? visited.name : ranked ? top.TopItem.name : string.Empty;
 		ArmyInfo army = new ArmyInfo();
 		army.Initiate(PlaybackElem.ToIntsInts(frame.ArmyData.ToArray()), frame.ArmyVersion);
 		Grid.gameObject.RemoveAllChildren();

@@ -39,7 +39,8 @@ namespace GameServer
 
 		/// <summary>
 		/// Operation 0 starts the crusade not started yet; 1 starts it over, taking one of the day's runs (one, and the
-		/// VIP level's airshipBattleCount more). Each stage gets its rival.
+		/// VIP level's airshipBattleCount more). Each stage gets its rival, named after the server's rivals, the weakest
+		/// first.
 		/// </summary>
 		public static void ChangeStatus(Account a, int operation, dynamic r)
 		{
@@ -52,7 +53,8 @@ namespace GameServer
 			a.City.crusade = new PBViewCrusade { currentStage = 1, playedCount = crusade.playedCount + operation };
 			for (int stage = 1; stage <= Stages; stage++)
 			{
-				a.City.crusade.opponets.Add(new PBViewCrusade.PBOpponent { nickname = "Rival" + stage, sex = stage % 2, sign = "Face me, one on one!", levelType = LevelType(stage) });
+				PBViewUserSimple rival = Rivals.All[Rivals.Count - 1 - (stage - 1) * Rivals.Count / Stages].City.userInfo;
+				a.City.crusade.opponets.Add(new PBViewCrusade.PBOpponent { nickname = rival.name, sex = rival.sex, sign = "Face me, one on one!", levelType = LevelType(stage) });
 			}
 			Reply(a, r);
 		}

@@ -66,7 +66,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Names the account; an empty name is refused.
+		/// Names the account (its row among the arena opponents too); an empty name is refused.
 		/// </summary>
 		public static void SetName(Account a, string name, dynamic r)
 		{
@@ -79,6 +79,7 @@ namespace GameServer
 			a.City.userInfo.isSetName = true;
 			r.commonResponse.city = a.Part(false, false);
 			r.commonResponse.city.userInfo = a.City.userInfo;
+			r.commonResponse.city.arenaOpps.AddRange(a.City.arenaOpps);
 		}
 	}
 }

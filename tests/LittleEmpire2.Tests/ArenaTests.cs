@@ -27,6 +27,8 @@ namespace LittleEmpire2.Tests
 			DataSysUser user = PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.pvpLevel);
 			CloseScreens();
 			Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonBattle");
+			// the player's own row bears the name given at the start
+			Assert.Equal(user.ViewUser.userInfo.name, Text(List + "BattleView/Grid/Opponent" + user.ViewUser.userInfo.id + "/Name"));
 			return user;
 		}
 
@@ -127,6 +129,7 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)));
 			// the power shown is the levels of the heroes
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/HeroToBattle/Grid/Hero0") != null));
+			Assert.Equal(first.name, Text("UI Root/HeroToBattle/Name"));
 			UILabel[] levels = GameObject.Find("UI Root/HeroToBattle/Grid").GetComponentsInChildren<UILabel>();
 			Assert.Equal(first.power, levels.Sum(e => int.Parse(e.text.Substring(e.text.LastIndexOf("Lv.") + 3))));
 			CloseScreens();
