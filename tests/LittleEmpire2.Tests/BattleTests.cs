@@ -198,6 +198,33 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
+		public void HeroesGotAfterTheTeamWasKeptJoinItAtTheNextFight()
+		{
+			try
+			{
+				DataSysUser user = PlayTo(1);
+				// the team kept by a fight fought before the other heroes came
+				DataSysWarrior warriors = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+				warriors.CarryedHeros.Clear();
+				warriors.CarryedHeros.Add(user.ViewUser.heroes.Find(h => h.gid == PublicConst.InitHero).id);
+				warriors.SaveCarriedHerosToDisk();
+				AdventureLevelInfoFrame.Instance.Config = App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.Find(e => e.LevelID == 1001);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureLevelInfoFrame);
+				Click("UI Root/AdventureLevelInfo/FightButton");
+				Assert.True(GameRunner.RunUntil(() => GameObject.Find(Main + "ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
+				SkipLines();
+				int count = System.Math.Min(user.ViewUser.heroes.Count, App.Game.ConfigureMgr.GetUserLevelConf(user.ViewUser.level).battleCount);
+				Assert.NotNull(GameObject.Find(Main + "SoldierPanel/Warrior" + (count - 1)));
+				Assert.Null(GameObject.Find(Main + "SoldierPanel/Warrior" + count));
+				GameRunner.Run(0.2f);
+			}
+			finally
+			{
+				Leave();
+			}
+		}
+
+		[Fact]
 		public void InstanceBattleResultReachesTheResultScreen()
 		{
 			try

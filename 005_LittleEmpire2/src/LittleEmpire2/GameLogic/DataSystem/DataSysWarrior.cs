@@ -61,7 +61,8 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Ids that are no longer owned are dropped.
+        /// Ids that are no longer owned are dropped; heroes got since join while the list holds fewer than the
+        /// player's level lets into a battle.
         /// </summary>
         public void LoadCarriedHerosFormDisk()
         {
@@ -72,6 +73,14 @@ namespace LittleEmpire2.GameLogic.DataSystem
                 if (long.TryParse(s, out id) && GetHero(id) != null && !CarryedHeros.Contains(id))
                 {
                     CarryedHeros.Add(id);
+                }
+            }
+            int count = LittleEmpire2.App.Game.ConfigureMgr.GetUserLevelConf(LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser.level).battleCount;
+            foreach (PBViewHero hero in heros)
+            {
+                if (CarryedHeros.Count < count && !CarryedHeros.Contains(hero.id))
+                {
+                    CarryedHeros.Add(hero.id);
                 }
             }
         }
