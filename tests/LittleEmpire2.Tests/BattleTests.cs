@@ -165,11 +165,10 @@ namespace LittleEmpire2.Tests
 		[Fact]
 		public void BossLevelShowsTheBossHealthAndSurrenderAsksFirstThenLeavesForTheMap()
 		{
-			DataSysUser user = Home();
-			int level = user.ViewUser.level;
+			Home();
 			try
 			{
-				Reply(new PBViewUser { level = App.Game.ConfigureMgr.Cfg.globalConf.retreatOpenLevel });
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.retreatOpenLevel);
 				Battle3DState battle = Prepare(1002, new WarriorInfo(10000001, 1, 0, 0), new HeroInfo(20000001, 1, 0, 0, 0, 2, 0));
 				Fight();
 				Assert.True(GameRunner.RunUntil(() => GameObject.Find(Main + "BossRoot") != null, 1f));
@@ -192,7 +191,36 @@ namespace LittleEmpire2.Tests
 			}
 			finally
 			{
-				user.ViewUser.level = level;
+				Leave();
+			}
+		}
+
+		[Fact]
+		public void SpellHeadCastsTheBigSpellWhenItsEnergyIsFullAndAutoSpellCastsItAlone()
+		{
+			Home();
+			try
+			{
+				PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.autoSkillLevel);
+				// a wall in front of a pikeman: a fight long enough for two casts
+				WarriorInfo wall = new WarriorInfo(10000001, 100, 0, 0);
+				wall.IsWall = true;
+				Battle3DState battle = Prepare(1001, wall, new WarriorInfo(10000001, 1, 2, 0));
+				Fight();
+				Hero main = battle.GetBattleManager().LeftArmy.Heros.Find(h => h.Type == PublicConst.InitHero);
+				Assert.True(GameRunner.RunUntil(() => main.Energy >= main.MaxEnergy, 10f));
+				GameRunner.Run(0.5f);
+				Assert.Equal(main.MaxEnergy, main.Energy);
+				Click(Main + "SpellHeads/SpellHead0");
+				Assert.True(GameRunner.RunUntil(() => main.Energy < main.MaxEnergy, 0.5f));
+				Click(Main + "AutoSkill");
+				float last = main.Energy;
+				Assert.True(GameRunner.RunUntil(() => main.Energy < (last = System.Math.Max(last, main.Energy)), 10f));
+			}
+			finally
+			{
+				// the choice is kept for the next fights
+				BattleMainFrameWapper.IsAutoSkilling = false;
 				Leave();
 			}
 		}
