@@ -441,8 +441,8 @@ namespace GameServer
 			{
 				a.City.dailyElitInstanceCount++;
 			}
-			r.response.star = q.star;
 			r.response.summary = Summary(q.type == PBResultType.success);
+			r.response.star = r.response.summary.leftWin ? q.star : 0;
 			if (r.response.summary.leftWin)
 			{
 				Won(a, level, q.star, r);
