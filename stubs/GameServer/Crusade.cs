@@ -190,16 +190,13 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The rival of the stage: the config's heroes but the main one for a team stage, one of them and the rival's
-		/// main hero (last) for a duel, at half the stage's number (rounded up).
+		/// The rival of the stage: two of the config's heroes but the main one for a team stage, one of them and the
+		/// rival's main hero (last) for a duel, at half the stage's number (rounded up).
 		/// </summary>
 		private static ArmyInfo Army(int stage)
 		{
-			List<int> heroes = conf.Cfg.warriorConf.FindAll(e => e.gid.IsHero() && e.gid != PublicConst.InitHero).ConvertAll(e => e.gid);
-			if (LevelType(stage) == Duel)
-			{
-				heroes = new List<int> { heroes[stage % heroes.Count], PublicConst.InitHero };
-			}
+			List<int> all = conf.Cfg.warriorConf.FindAll(e => e.gid.IsHero() && e.gid != PublicConst.InitHero).ConvertAll(e => e.gid);
+			List<int> heroes = new List<int> { all[stage % all.Count], LevelType(stage) == Duel ? PublicConst.InitHero : all[(stage + 1) % all.Count] };
 			ArmyInfo army = new ArmyInfo();
 			foreach (int gid in heroes)
 			{
