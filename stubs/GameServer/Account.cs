@@ -158,6 +158,18 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// Adds each reward; gives them as a reply lists them.
+		/// </summary>
+		public List<PBViewReward> Give(List<PBConfReward> rewards)
+		{
+			return rewards.ConvertAll(e =>
+			{
+				this.Give(e.type, e.count);
+				return new PBViewReward { type = e.type, count = e.count, level = e.level };
+			});
+		}
+
+		/// <summary>
 		/// Adds a reward: gold, mojo or stamina by their global types, an artifact fragment to the fragments, a hero's
 		/// soul fragment to the souls, any other gid to the bag.
 		/// </summary>

@@ -474,19 +474,23 @@ namespace GameServer
 		{
 			PBViewInstance.PBLevel level = a.Level(config.LevelID);
 			level.star = Math.Max(level.star, star);
-			a.City.gold += config.Gold;
-			a.AddExp(config.PlayerExp, MaxLevel);
-			foreach (PBConfReward e in config.Rewards)
-			{
-				a.Give(e.type, e.count);
-				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-			}
+			r.response.reward.AddRange(GiveLevel(a, config));
 			InstanceLevelConfig next = conf.InstanceConfMgr.LevelConfigs.Find(e => e.PreLevelID == config.LevelID && e.IsNormalLevel == config.IsNormalLevel);
 			if (next != null)
 			{
 				r.response.nextLevelId = next.LevelID;
 				r.response.nextLevelplayback = Battle(new ArmyInfo(), Monsters(next));
 			}
+		}
+
+		/// <summary>
+		/// A won level's gold, exp and rewards to the account; gives the rewards as a reply lists them.
+		/// </summary>
+		internal static List<PBViewReward> GiveLevel(Account a, InstanceLevelConfig level)
+		{
+			a.City.gold += level.Gold;
+			a.AddExp(level.PlayerExp, MaxLevel);
+			return a.Give(level.Rewards);
 		}
 
 		/// <summary>

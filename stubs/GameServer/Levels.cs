@@ -46,13 +46,7 @@ namespace GameServer
 				rpc.PBInstanceSweepMessage.PBSweepReward round = new rpc.PBInstanceSweepMessage.PBSweepReward();
 				round.reward.Add(new PBViewReward { type = (int)GlobalType.Gold, count = level.Gold });
 				round.reward.Add(new PBViewReward { type = (int)GlobalType.PlayerXP, count = level.PlayerExp });
-				a.City.gold += level.Gold;
-				a.AddExp(level.PlayerExp, MaxLevel);
-				foreach (PBConfReward e in level.Rewards)
-				{
-					a.Give(e.type, e.count);
-					round.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-				}
+				round.reward.AddRange(GiveLevel(a, level));
 				r.response.result.Add(round);
 			}
 			r.commonResponse.city = a.Part(false, true);
@@ -82,11 +76,7 @@ namespace GameServer
 				a.City.starChest.chests.Add(chest);
 			}
 			chest.opened.Add(tier);
-			foreach (PBConfReward e in config.Rewards[tier])
-			{
-				a.Give(e.type, e.count);
-				r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-			}
+			r.response.reward.AddRange(a.Give(config.Rewards[tier]));
 			r.commonResponse.city = a.Part(false, true);
 			r.commonResponse.city.starChest = a.City.starChest;
 		}

@@ -81,11 +81,7 @@ namespace GameServer
 				a.City.raidPalace = new PBViewUserRaidPalace { score = palace.score, playbackVersion = ArmyInfo.Data_Version };
 				if (battle.Result.IsLeftWin)
 				{
-					foreach (config.PBConfReward e in wave.Rewards)
-					{
-						a.Give(e.type, e.count);
-						r.response.reward.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-					}
+					r.response.reward.AddRange(a.Give(wave.Rewards));
 				}
 			}
 			Reply(a, r);

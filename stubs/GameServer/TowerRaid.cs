@@ -48,7 +48,7 @@ namespace GameServer
 			if (r.response.summary.leftWin)
 			{
 				a.City.userRaidTower.maxFloor = floor;
-				r.response.reward.AddRange(Give(a, config));
+				r.response.reward.AddRange(a.Give(config.Rewards));
 			}
 			Reply(a, r);
 			if (r.response.summary.leftWin)
@@ -72,7 +72,7 @@ namespace GameServer
 			foreach (TowerRaidInstanceConfig config in conf.Cfg.towerRaidConf.FindAll(e => e.InstanceID <= tower.maxFloor))
 			{
 				PBRaidTowerSweepMessage.PBTowerSweepReward floor = new PBRaidTowerSweepMessage.PBTowerSweepReward { raidGid = config.InstanceID };
-				floor.reward.AddRange(Give(a, config));
+				floor.reward.AddRange(a.Give(config.Rewards));
 				r.response.rewards.Add(floor);
 			}
 			Reply(a, r);
@@ -119,15 +119,6 @@ namespace GameServer
 				army.AddWarrior(e.Gid.IsHero() ? new HeroInfo(e.Gid, level, 0, 0, 0, left, 0) : new WarriorInfo(e.Gid, level, left, 0));
 			}
 			return army;
-		}
-
-		private static List<PBViewReward> Give(Account a, TowerRaidInstanceConfig config)
-		{
-			return config.Rewards.ConvertAll(e =>
-			{
-				a.Give(e.type, e.count);
-				return new PBViewReward { type = e.type, count = e.count, level = e.level };
-			});
 		}
 
 		private static void Reply(Account a, dynamic r)
