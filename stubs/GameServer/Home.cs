@@ -4,14 +4,13 @@ using config;
 using LittleEmpire2.GameLogic;
 using userconfigs;
 using view;
+using static GameServer.GameServer;
 
 namespace GameServer
 {
 	public static class Home
 	{
 		public const int ErrorNoName = 5;
-
-		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
 		/// <summary>
 		/// The mojo the store sells, each offer with its price.

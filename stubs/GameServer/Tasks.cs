@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using config;
 using LittleEmpire2.GameLogic;
 using view;
+using static GameServer.GameServer;
 
 namespace GameServer
 {
@@ -21,8 +22,6 @@ namespace GameServer
 		public const int Buy = 4;
 
 		public const int Tower = 5;
-
-		private static readonly ConfigureMgr conf = new ConfigureMgr();
 
 		public static void Start(PBViewUser city)
 		{
