@@ -22,6 +22,13 @@ public class AdventureHeroAvatar : MonoBehaviour
 
 	public void SetData(InstanceLevelConfig.Opponent opponent)
 	{
-		Icon.SetSpriteNameByGlobalType((GlobalType)opponent.Gid);
+		if (((GlobalType)opponent.Gid).IsHero())
+		{
+			Icon.SetSpriteNameByGlobalType((GlobalType)opponent.Gid);
+		}
+		else
+		{
+			Icon.spriteName = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(opponent.Gid).icon;
+		}
 	}
 }

@@ -25,7 +25,7 @@ namespace LittleEmpire2.Tests
 		}
 
 		[Fact]
-		public void SignInGivesTodaysRewardOnceAndRefusesASecondClaim()
+		public void SignInGivesTodaysRewardAndMarksItsRowClaimedAtOnce()
 		{
 			DataSysUser user = Home(mainScreen: true);
 			string claim = "UI Root/ActivityReward/NewLevelOrNewLoginActiviy/RewardList/ListView/Table/Reward1/ClaimButton";
@@ -37,11 +37,8 @@ namespace LittleEmpire2.Tests
 				Click(claim);
 				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.ReceiveRewardFrame)));
 				Assert.Equal(held + day.packageMessage.rewards[0].count, Count(user, gid));
-				Click("UI Root/ReceiveReward/Close");
-				Mgr.DeActive(GUIFrameID.TipFrame);
-				Click(claim);
-				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.TipFrame)));
-				Assert.Equal(held + day.packageMessage.rewards[0].count, Count(user, gid));
+				Assert.Null(GameObject.Find(claim));
+				Assert.NotNull(GameObject.Find(claim.Replace("ClaimButton", "GotMark")));
 			}
 			finally
 			{

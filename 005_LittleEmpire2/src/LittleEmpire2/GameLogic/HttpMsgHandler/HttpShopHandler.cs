@@ -178,6 +178,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 // activity's get button, claiming advances the guide one step.
                 if (App.Game.GUIFrameMgr.IsActive(105))
                 {
+                    ActivityRewardFrame.Instance.Refresh();
                     if (App.Game.NewbieGuideMgr.ActiveNewbieGuide != null
                         && App.Game.NewbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "Activity/Panel/Grid/item0/get")
                     {

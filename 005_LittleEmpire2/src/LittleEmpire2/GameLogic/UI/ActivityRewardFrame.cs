@@ -21,5 +21,10 @@ namespace LittleEmpire2.GameLogic.UI
             base.Active();
             CallWapperFunction("RefreshUI", this);
         }
+
+        public void Refresh()
+        {
+            CallWapperFunction("Refresh", null);
+        }
     }
 }
