@@ -1,6 +1,6 @@
 // Stand-in for the game server: the arena and the loot. Every account holds an arena rank (0 the best: the order the
 // accounts came in, changed by won fights) and score; a fight, in the arena or for a fragment, takes the player's power
-// and is fought by the battle simulation between the two accounts' heroes.
+// and is fought by the battle simulation between the heroes the player placed and the other account's heroes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -62,10 +62,10 @@ namespace GameServer
 		/// An arena fight: the winner gains the score, the loser loses half of it, and a winner ranked below the loser
 		/// takes the loser's rank; the player gets new opponents.
 		/// </summary>
-		public static void Fight(List<Account> accounts, Account a, long oppId, dynamic r)
+		public static void Fight(List<Account> accounts, Account a, long oppId, List<long> layout, dynamic r)
 		{
 			Predicate<Account> anyone = e => true;
-			Account opp = Fight(accounts, a, oppId, anyone, r);
+			Account opp = Fight(accounts, a, oppId, layout, anyone, r);
 			if (opp == null)
 			{
 				return;
@@ -119,10 +119,10 @@ namespace GameServer
 		/// <summary>
 		/// A fight for one of the opponent's fragments, which a win takes.
 		/// </summary>
-		public static void Loot(List<Account> accounts, Account a, long oppId, int fragmentId, dynamic r)
+		public static void Loot(List<Account> accounts, Account a, long oppId, int fragmentId, List<long> layout, dynamic r)
 		{
 			Predicate<Account> holder = e => Held(e, fragmentId) != null;
-			Account opp = Fight(accounts, a, oppId, holder, r);
+			Account opp = Fight(accounts, a, oppId, layout, holder, r);
 			if (opp == null)
 			{
 				return;
@@ -142,10 +142,10 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The fight against the other account of that id, if it is a target, for the power it takes: the opponent, or
-		/// null with the error set.
+		/// The fight of the heroes the layout places against the other account of that id, if it is a target, for the
+		/// power it takes: the opponent, or null with the error set.
 		/// </summary>
-		private static Account Fight(List<Account> accounts, Account a, long oppId, Predicate<Account> target, dynamic r)
+		private static Account Fight(List<Account> accounts, Account a, long oppId, List<long> layout, Predicate<Account> target, dynamic r)
 		{
 			Account opp = accounts.Find(e => e.Id == oppId && e != a && target(e));
 			if (opp == null || a.City.power < PowerCost)
@@ -154,7 +154,7 @@ namespace GameServer
 				return null;
 			}
 			a.City.power -= PowerCost;
-			r.response.playback = GameServer.Fight(a, opp, r);
+			r.response.playback = GameServer.Fight(a, layout, opp, r);
 			return opp;
 		}
 

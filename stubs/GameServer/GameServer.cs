@@ -4,6 +4,7 @@
 // list and login need the token of a logged-in account; an action that no sender of the game sends is refused.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using config;
 using LBE;
@@ -80,8 +81,8 @@ namespace GameServer
 				{ A.GET_NEWER_TASK_REWARD, (a, q, r) => Tasks.Claim(a, a.City.newerTasks, q.request.taskGid, r) },
 				{ A.GET_RANDOM_USER, (a, q, r) => { foreach (Account e in this.accounts) if (e != a) r.response.users.Add(e.City.userInfo); } },
 				{ A.crusade_prepare, (a, q, r) => Crusade.Prepare(a, r) },
-				{ A.arena_pvp_fight, (a, q, r) => Arena.Fight(this.accounts, a, q.request.oppId, r) },
-				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, this.Opponent(a, q.request.oppId), r) },
+				{ A.arena_pvp_fight, (a, q, r) => Arena.Fight(this.accounts, a, q.request.oppId, q.request.layout.layout, r) },
+				{ A.allianceWarFight, (a, q, r) => r.response.playback = Fight(a, q.request.layout.layout, this.Opponent(a, q.request.oppId), r) },
 				{ A.instance_fight, (a, q, r) => Play(a, conf.InstanceConfMgr.GetInstanceLevelConfig(q.request.levelId), q.request, r) },
 				{ A.RAID_TOWER_FIGHT, (a, q, r) => TowerRaid.Fight(a, q.request.raidGid, q.request.playback, r) },
 				{ A.instanceSweep, (a, q, r) => Levels.Sweep(a, q.request.levelId, q.request.count, r) },
@@ -123,7 +124,7 @@ namespace GameServer
 				{ A.getPVPTopRank, (a, q, r) => Arena.Top(this.accounts, r) },
 				{ A.ARENA_EXCHANGE, (a, q, r) => Arena.Exchange(a, q.request.gid, r) },
 				{ A.arenaGrabFindOpps, (a, q, r) => Arena.Holders(this.accounts, a, q.request.fragmentId, r) },
-				{ A.arenaGrabFight, (a, q, r) => Arena.Loot(this.accounts, a, q.request.oppId, q.request.fragmentId, r) },
+				{ A.arenaGrabFight, (a, q, r) => Arena.Loot(this.accounts, a, q.request.oppId, q.request.fragmentId, q.request.layout.layout, r) },
 			};
 			foreach (string action in SuccessOnly.Split(' '))
 			{
@@ -389,13 +390,13 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The fight between the two accounts' heroes fought out by the battle simulation: its record, which the game
-		/// replays, and its summary.
+		/// The fight between the two accounts' heroes, the left one's as its layout places them, fought out by the
+		/// battle simulation: its record, which the game replays, and its summary.
 		/// </summary>
-		internal static PlaybackData Fight(Account left, Account right, dynamic r)
+		internal static PlaybackData Fight(Account left, List<long> layout, Account right, dynamic r)
 		{
 			BattleManager battle = new BattleManager(BattleManager.Grid_Width, 6, 6, 0, 0, 0f, 0f);
-			battle.PrepareFight(Army(left), Army(right), BattleMode.PVP);
+			battle.PrepareFight(Army(left, layout), Army(right), BattleMode.PVP);
 			battle.Fight();
 			battle.UpdateToEnd();
 			r.response.summary = Summary(battle.Result.IsLeftWin);
@@ -508,14 +509,17 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The account's heroes, with their skills, as an army of the battle simulation, one per row.
+		/// The account's heroes, with their skills, as an army of the battle simulation: those of the layout (four values
+		/// a hero: id, gid, column, row) where it places them, without one every hero, one per row.
 		/// </summary>
-		private static ArmyInfo Army(Account account)
+		private static ArmyInfo Army(Account account, List<long> layout = null)
 		{
+			layout = layout ?? account.City.heroes.SelectMany((e, i) => new long[] { e.id, e.gid, 0, i }).ToList();
 			ArmyInfo army = new ArmyInfo();
-			foreach (PBViewHero hero in account.City.heroes)
+			for (int i = 0; i + 3 < layout.Count; i += 4)
 			{
-				HeroInfo info = new HeroInfo(hero.gid, hero.level, 0, 0, 0, 0, army.AllWarriors.Count);
+				PBViewHero hero = account.City.heroes.Find(e => e.id == layout[i]);
+				HeroInfo info = new HeroInfo(hero.gid, hero.level, 0, 0, 0, (int)layout[i + 2], (int)layout[i + 3]);
 				info.SpellsInfo = new int[] { hero.skill1Gid, hero.skill1Level, hero.skill2Gid, hero.skill2Level, hero.skill3Gid, hero.skill3Level, hero.skill4Gid, hero.skill4Level };
 				army.AddWarrior(info);
 			}

@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using config;
+using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;
@@ -70,6 +73,38 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => GameObject.Find(row) != null));
 			Assert.Equal(((swap ? rank : oppRank) + 1).ToString(), Text(row + "/Rank"));
 			App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleListFrame);
+		}
+
+		/// <summary>
+		/// A player who holds every hero (more than the battle screen's spell heads take) fights with the team placed
+		/// on the board: the server's record of that team replays with its skip and auto-spell buttons to its result.
+		/// </summary>
+		[Fact]
+		public void ArenaFightWithEveryHeroHeldReplaysThePlacedTeam()
+		{
+			DataSysUser user = Home();
+			BistroFrame.IsRecruitByCost = true;
+			Func<int, bool, bool> can = (type, ten) => (type == 0 ? user.ViewUser.gold : user.ViewUser.mojo) >= (ten ? App.Game.ConfigureMgr.GetTavernConf(type).tenCost : App.Game.ConfigureMgr.GetTavernConf(type).cost).count;
+			while (user.ViewUser.heroes.Count < App.Game.ConfigureMgr.Cfg.warriorConf.Count(e => e.gid.IsHero()))
+			{
+				BistroFrame.IsTenRecruit = can(1, true) || can(0, true);
+				BistroFrame.RecruitType = can(1, BistroFrame.IsTenRecruit) ? 1 : 0;
+				Assert.True(can(BistroFrame.RecruitType, BistroFrame.IsTenRecruit));
+				Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+				Assert.True(RunUntil(() => !Http_HeroManagemnet_Sender.IsSendingRecruitMessage));
+			}
+			Arena();
+			Click(List + "BattleView/Grid/Opponent" + Weakest().userSimple.id + "/FightButton");
+			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null, 30f));
+			Click("UI Root/BattleMain/ConfirmButton");
+			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/SkipBattleButton") != null && GameObject.Find("UI Root/BattleMain/AutoSkill") != null, 30f));
+			LBE.BattleManager battle = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager();
+			Assert.Equal(((DataSysFormantion)App.Game.DataSysMgr.GetDataSys(DataSystemName.FORMATION)).LoadFormation(0).layout.Count / 4, battle.LeftArmy.Heros.Count);
+			Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
+			Assert.Equal(BattleResultFrame.Summary.leftWin, battle.Result.IsLeftWin);
+			Click("UI Root/BattleResult/Confirm");
+			Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.BattleListFrame), 30f));
+			Mgr.DeActive(GUIFrameID.BattleListFrame);
 		}
 
 		[Fact]
