@@ -245,7 +245,7 @@ namespace GameServer
 		/// <summary>
 		/// The part of the city a reply carries: level, xp, gold, mojo, stamina, power, the buy record, the tavern, the
 		/// fate (its stars: those of the won levels less those spent), and only the lists named, flagged as present
-		/// (the artifacts, artifact fragments and soul fragments go with the items).
+		/// (the artifacts, artifact fragments and soul fragments go with the items, the arena rows with the heroes).
 		/// </summary>
 		public PBViewUser Part(bool heroes, bool items)
 		{
@@ -264,6 +264,7 @@ namespace GameServer
 			{
 				part.hasHeroes = true;
 				part.heroes.AddRange(this.City.heroes);
+				part.arenaOpps.AddRange(Arena.Rows(this));
 			}
 			if (items)
 			{

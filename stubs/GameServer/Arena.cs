@@ -175,6 +175,15 @@ namespace GameServer
 		}
 
 		/// <summary>
+		/// The opponents offered to the player, its own row at its power now.
+		/// </summary>
+		public static List<PBViewPVPOpponent> Rows(Account a)
+		{
+			a.City.arenaOpps.Find(e => e.userSimple == a.City.userInfo).powerRank = Power(a);
+			return a.City.arenaOpps;
+		}
+
+		/// <summary>
 		/// The account as others see it, at its level now.
 		/// </summary>
 		private static PBViewPVPOpponent Opponent(Account a)
