@@ -71,6 +71,7 @@ namespace GameServer
 			this.City.army = new PBViewArmy { hasSoldierLevel = true };
 			this.AddHero(PublicConst.InitHero);
 			this.City.hasArtifact = true;
+			this.City.hasArtifactFragment = true;
 			this.City.artifacts.Add(new PBViewHeroArtifact { id = 1, gid = artifactGid });
 			this.City.hasFriends = this.City.hasFriendsInvite = this.City.hasGift = this.City.hasRelation = true;
 		}
