@@ -46,10 +46,16 @@ namespace LittleEmpire2.GameLogic.UI
         }
 
         /// <summary>
-        /// Fights the target for the fragment; the screens open now come back after the battle.
+        /// Fights the target for the fragment; the screens open now come back after the battle. With one power or less
+        /// the power item is offered instead, as the fragment's tile does.
         /// </summary>
         public void Loot(PBViewPVPOpponent target)
         {
+            if (App.Game.DataSysMgr.DataSysUser.ViewUser.power <= 1)
+            {
+                UICommon.ShowBuyStaminaDlg(App.Game.ConfigureMgr.Cfg.globalConf.powerShopGid);
+                return;
+            }
             DataSysPlayBackData.LootTarget = target;
             Battle3DState.PVPArenaMailId = -1;
             App.Game.GUIFrameMgr.PushStoreFrame();
