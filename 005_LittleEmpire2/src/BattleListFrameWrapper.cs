@@ -74,6 +74,7 @@ public class BattleListFrameWrapper : MonoBehaviour
     }
     private void ClearBattleList()
     {
+        ShowView(Grid);
         if (Objs.Count == 0)
             return;
         foreach (GameObject obj in Objs.Values)
@@ -87,6 +88,7 @@ public class BattleListFrameWrapper : MonoBehaviour
      */
     private void ClearShopList()
     {
+        ShowView(GridBattleShop.gameObject);
         if (shopObjs.Count == 0)
             return;
         foreach (GameObject shopObj in shopObjs.Values)
@@ -97,6 +99,7 @@ public class BattleListFrameWrapper : MonoBehaviour
     }
     private void ClearTopList()
     {
+        ShowView(TopGrid);
         if (TopObjs.Count == 0)
             return;
         foreach (GameObject topObj in TopObjs.Values)
@@ -104,6 +107,16 @@ public class BattleListFrameWrapper : MonoBehaviour
             Destroy(topObj);
         }
         TopObjs.Clear();
+    }
+    /// <summary>
+    /// Shows the view of the tab whose grid is drawn, the others hidden.
+    /// </summary>
+    private void ShowView(GameObject grid)
+    {
+        foreach (GameObject e in new GameObject[] { Grid, TopGrid, GridBattleShop.gameObject })
+        {
+            e.transform.parent.gameObject.SetActive(e == grid);
+        }
     }
     private void ArenaShopExchangeReq(int gid)
     {
