@@ -28,7 +28,7 @@ namespace LBE.Data
 		}
 
 		// unit: [kind, type, level, leftGrid, topGrid, widthGrid, heightGrid, sourceHigh, sourceLow, serverHp, serverEnergy]
-		//       a hero adds [upgrade, star, artifact, spellId, spellLevel, ...]; missing trailing values take their defaults
+		//       a hero adds [upgrade, star, artifact, artifactLevel, destinyLevel, spellId, spellLevel, ...]; missing trailing values take their defaults
 		// tech segment: [4, target, abilityType, float bits of value, target, abilityType, value bits, ...]
 		public void Initiate(int[][] data, int version)
 		{
@@ -76,9 +76,11 @@ namespace LBE.Data
 					hero.upgrade = At(rec, 11, 0);
 					hero.star = At(rec, 12, 0);
 					hero.artifact = At(rec, 13, 0);
-					int count = rec.Length > 14 ? rec.Length - 14 : 0;
+					hero.artifactLevel = At(rec, 14, 0);
+					hero.destinyLevel = At(rec, 15, 0);
+					int count = rec.Length > 16 ? rec.Length - 16 : 0;
 					hero.SpellsInfo = new int[count];
-					System.Array.Copy(rec, 14, hero.SpellsInfo, 0, count);
+					System.Array.Copy(rec, 16, hero.SpellsInfo, 0, count);
 				}
 				AllWarriors.Add(info);
 			}
@@ -111,6 +113,8 @@ namespace LBE.Data
 					rec.Add(hero.upgrade);
 					rec.Add(hero.star);
 					rec.Add(hero.artifact);
+					rec.Add(hero.artifactLevel);
+					rec.Add(hero.destinyLevel);
 					if (hero.SpellsInfo != null)
 					{
 						rec.AddRange(hero.SpellsInfo);

@@ -1,4 +1,4 @@
-// Stand-in for the battle simulation (LBE.Data): a hero in an army, with its upgrade, star and spells.
+// Stand-in for the battle simulation (LBE.Data): a hero in an army, with its upgrade, star, artifact and spells.
 // The alias lets files that import only LBE (EmbattleOperation.cs) name it as well as those that import LBE.Data.
 global using HeroInfo = LBE.Data.HeroInfo;
 
@@ -11,6 +11,8 @@ namespace LBE.Data
 		public int star;
 
 		public int artifact;
+
+		public int artifactLevel;
 
 		// spell id and spell level, in pairs
 		public int[] SpellsInfo = new int[0];

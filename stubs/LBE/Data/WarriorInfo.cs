@@ -28,7 +28,7 @@ namespace LBE.Data
 
 		public int serverEnergy = -1;
 
-		// destiny level of a main character (not in the int[][] form)
+		// destiny level of a main character (in a hero's int[][] form)
 		public int destinyLevel;
 
 		public WarriorInfo()

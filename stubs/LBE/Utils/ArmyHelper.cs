@@ -1,5 +1,6 @@
 // Stand-in for the battle simulation (LBE.Utils): builds units from their info and computes their stats.
 using System;
+using LBE.Configs;
 using LBE.Data;
 
 namespace LBE.Utils
@@ -17,7 +18,7 @@ namespace LBE.Utils
 			return new Warrior(info, abilities);
 		}
 
-		// base stats from kind, level, upgrade, star and spell levels; then flat tech values, then tech scales
+		// base stats from kind, level, upgrade, star, spell levels, fate and artifact; then flat tech values, then tech scales
 		public static Ability[] ComputeAbilities(WarriorInfo info, TechSegment[] techSegments)
 		{
 			float hp, attack, ap = 0f;
@@ -29,9 +30,10 @@ namespace LBE.Utils
 			}
 			else if (hero != null)
 			{
-				hp = 300f + 50f * hero.level + 100f * hero.upgrade + 50f * hero.star;
-				attack = 30f + 5f * hero.level + 10f * hero.upgrade + 5f * hero.star;
-				ap = 20f + 4f * hero.level;
+				float[] bonus = ConfigsManager.Instance.GetHeroBonuses(hero);
+				hp = 300f + 50f * hero.level + 100f * hero.upgrade + 50f * hero.star + bonus[(int)AbilityType.hp];
+				attack = 30f + 5f * hero.level + 10f * hero.upgrade + 5f * hero.star + bonus[(int)AbilityType.attack];
+				ap = 20f + 4f * hero.level + bonus[(int)AbilityType.ap];
 				for (int i = 1; hero.SpellsInfo != null && i < hero.SpellsInfo.Length; i += 2)
 				{
 					ap += 5f * hero.SpellsInfo[i];
