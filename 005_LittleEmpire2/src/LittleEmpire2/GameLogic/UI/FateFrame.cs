@@ -13,9 +13,13 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
+        /// <summary>
+        /// An unlock animation cut short by the last close no longer holds back the stars' clicks.
+        /// </summary>
         public override void Active()
         {
             base.Active();
+            FateStarItem.PreventClick = false;
             CallWapperFunction("RefreshUI", null);
         }
     }
