@@ -18,7 +18,7 @@ public class HeroAttrDetailFrameWrapper : MonoBehaviour
 
 	void RefreshUI(HeroAttrDetailFrame frame)
 	{
-		NameLabel.text = frame.Hero.GetName() + " Lv." + frame.Hero.level + " *" + frame.Hero.upgrade;
+		NameLabel.text = frame.Hero.GetName() + " Lv." + (frame.Hero.level + 1) + " *" + frame.Hero.upgrade;
 		Warrior warrior = GameLogicUtil.CreateWarriors(new[] { frame.Hero })[0];
 		StringBuilder text = new StringBuilder();
 		AppendAttr(text, PBAbilityType.HP, warrior.MaxHp);

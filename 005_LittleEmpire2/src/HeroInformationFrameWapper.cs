@@ -82,7 +82,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 	void SetHeroAttr(PBViewHero hero)
 	{
 		SetActiveTab(0);
-		LevelLabel.text = "Lv." + hero.level + " *" + hero.upgrade;
+		LevelLabel.text = "Lv." + (hero.level + 1) + " *" + hero.upgrade;
 	}
 
 	void SetHeroSkill(PBViewHero hero)
@@ -142,7 +142,7 @@ public class HeroInformationFrameWapper : MonoBehaviour
 		for (int i = 0; i < HeroEquips.Length; i++)
 		{
 			PBViewEquip equip = items.GetEquip(ids[i]);
-			HeroEquips[i].GetComponentInChildren<UILabel>().text = equip == null ? string.Empty : "Lv." + equip.level;
+			HeroEquips[i].GetComponentInChildren<UILabel>().text = equip == null ? string.Empty : "Lv." + (equip.level + 1);
 		}
 	}
 

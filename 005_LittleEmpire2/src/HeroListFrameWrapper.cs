@@ -48,7 +48,7 @@ public class HeroListFrameWrapper : MonoBehaviour
 			GameObject item = NGUITools.AddChild(grid.gameObject, template);
 			item.name = "Hero" + hero.id;
 			item.SetActive(true);
-			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + hero.level;
+			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + (hero.level + 1);
 			PBViewHero shown = hero;
 			UIEventListener.Get(item).onClick = go => onClick(shown);
 			items.Add(item);

@@ -34,7 +34,7 @@ public class HeroToBattleFrameWrapper : MonoBehaviour
 			row.name = "Hero" + i;
 			row.SetActive(true);
 			string name = unit.Type == PublicConst.InitHero ? NameLabel.text : MultilanguageMgr.GetMutiText(App.Game.ConfigureMgr.GetWarriorConf(unit.Type).nameId);
-			row.GetComponentInChildren<UILabel>().text = name + " Lv." + unit.level;
+			row.GetComponentInChildren<UILabel>().text = name + " Lv." + (unit.level + 1);
 		}
 		Grid.Reposition();
 	}

@@ -446,11 +446,11 @@ namespace GameServer
 			if (r.response.summary.leftWin)
 			{
 				Won(a, level, q.star, r);
-				// each hero that fought gains a level, up to the user's shown level (heroLayoutData: four a hero)
+				// each hero that fought gains a level, up to the user's level (heroLayoutData: four a hero)
 				for (int i = 0; i + 3 < q.heroLayoutData.Count; i += 4)
 				{
 					PBViewHero hero = a.City.heroes.Find(e => e.id == q.heroLayoutData[i]);
-					if (hero != null && hero.level <= a.City.level)
+					if (hero != null && hero.level < a.City.level)
 					{
 						hero.level++;
 						r.response.heroLevelUp.Add(hero);

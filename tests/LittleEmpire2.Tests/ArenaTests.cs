@@ -127,11 +127,11 @@ namespace LittleEmpire2.Tests
 			Assert.Equal(first.name, Text(row + "/Name"));
 			Click(row);
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroToBattleFrame)));
-			// the power shown is the levels of the heroes
+			// the power shown is the levels of the heroes (each shown one above)
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/HeroToBattle/Grid/Hero0") != null));
 			Assert.Equal(first.name, Text("UI Root/HeroToBattle/Name"));
 			UILabel[] levels = GameObject.Find("UI Root/HeroToBattle/Grid").GetComponentsInChildren<UILabel>();
-			Assert.Equal(first.power, levels.Sum(e => int.Parse(e.text.Substring(e.text.LastIndexOf("Lv.") + 3))));
+			Assert.Equal(first.power, levels.Sum(e => int.Parse(e.text.Substring(e.text.LastIndexOf("Lv.") + 3)) - 1));
 			CloseScreens();
 		}
 

@@ -207,7 +207,7 @@ namespace LittleEmpire2.Tests
 			Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonHero");
 			Click("UI Root/HeroList/Grid/Hero" + hero.id);
 			Assert.True(Mgr.IsActive(GUIFrameID.HeroInformationFrame));
-			Assert.Equal("Lv." + hero.level + " *" + hero.upgrade, Text("UI Root/HeroInformation/AttrTab/Level"));
+			Assert.Equal("Lv." + (hero.level + 1) + " *" + hero.upgrade, Text("UI Root/HeroInformation/AttrTab/Level"));
 			Click("UI Root/HeroInformation/Buttons/TabSkillMsg");
 			Assert.NotNull(GameObject.Find("UI Root/HeroInformation/SkillTab"));
 			Assert.Null(GameObject.Find("UI Root/HeroInformation/AttrTab"));
