@@ -152,7 +152,7 @@ namespace LittleEmpire2.Tests
 				GameResourceUtil.OnUserPowerNotEnough();
 				Assert.Equal("20", dialog.Value1);
 				dialog.OnFeature2();
-				Assert.Equal("You have no beer", TipFrame.Instance.Text);
+				Assert.Equal("You have none left", TipFrame.Instance.Text);
 				dialog.OnFeature1();
 				Assert.True(GameRunner.RunUntil(() => bag.GetItemCount(Beer) > 0));
 				int held = bag.GetItemCount(Beer);

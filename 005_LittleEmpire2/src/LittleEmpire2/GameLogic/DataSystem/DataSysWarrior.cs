@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem.Core;
+using LittleEmpire2.GameLogic.UI;
 using UnityEngine;
 using view;
 
@@ -48,11 +49,12 @@ namespace LittleEmpire2.GameLogic.DataSystem
         }
 
         /// <summary>
-        /// Gids of the heroes that are not placed in the city (pos 0).
+        /// Gids of the heroes that are not placed in the city (pos 0) other than the one on the hero
+        /// screen: those the player can change to.
         /// </summary>
         public int[] GetAllOnHomeHeroGid()
         {
-            return heros.FindAll(e => e.pos == 0).ConvertAll(e => e.gid).ToArray();
+            return heros.FindAll(e => e.pos == 0 && e.id != HeroInformationFrame.Hero.id).ConvertAll(e => e.gid).ToArray();
         }
 
         private static string CarriedHerosPrefsKey()
