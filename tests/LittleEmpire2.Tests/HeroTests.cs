@@ -43,7 +43,7 @@ namespace LittleEmpire2.Tests
 				if (Pay(user, "UI Root/HeroEvolveConform/Confirm", price, () => Mgr.IsActive(GUIFrameID.HeroEvolveConformFrame)))
 				{
 					Assert.Equal("*" + (star + 1), Text("UI Root/HeroEvolveConform/Star"));
-					Assert.Equal("Lv." + hero.level + " *" + (star + 1), Text("UI Root/HeroInformation/AttrTab/Level"));
+					Assert.Equal("Lv." + (hero.level + 1) + " *" + (star + 1), Text("UI Root/HeroInformation/AttrTab/Level"));
 				}
 			}
 			finally
@@ -118,7 +118,7 @@ namespace LittleEmpire2.Tests
 				int level = destiny.level, stars = destiny.battleStar;
 				config.PBHeroDestinyConf conf = App.Game.ConfigureMgr.GetDestinyConf(level);
 				Mgr.Active(GUIFrameID.FateFrame);
-				string star = "UI Root/Fate/Fates/Star" + (level == 0 ? 1 : 2);
+				string star = "UI Root/Fate/Fates/Star1";
 				if (stars < conf.needStar)
 				{
 					Click(star);
@@ -165,6 +165,66 @@ namespace LittleEmpire2.Tests
 					Assert.True(RunUntil(() => user.GetArtifactByID(material.id) == null));
 					Assert.Equal(xp, user.GetArtifactByID(target.id).GetAbsorbTotalXP());
 				}
+			}
+			finally
+			{
+				CloseScreens();
+			}
+		}
+
+		/// <summary>
+		/// The hit points, attack and ability power on the open hero screen's details.
+		/// </summary>
+		private static int[] Figures()
+		{
+			Click("UI Root/HeroInformation/Buttons/HeroDetailInfomationMsg");
+			string[] lines = Text("UI Root/HeroAttrDetail/Attrs").Split('\n');
+			Click("UI Root/HeroAttrDetail/Close");
+			return Array.ConvertAll(new[] { lines[0], lines[1], lines[2] }, e => int.Parse(e.Substring(e.LastIndexOf(' ') + 1)));
+		}
+
+		/// <summary>
+		/// A fate star taken raises the main hero's figure by its bonus; an artifact put on a hero adds its attributes at
+		/// its level, less those of the artifact it replaces; both as the details screen shows them.
+		/// </summary>
+		[Fact]
+		public void FateStarAndWornArtifactRaiseTheHerosDetails()
+		{
+			DataSysUser user = PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel);
+			PBViewHero main = user.GetMaiCharHero(), other = user.ViewUser.heroes.Find(e => e != main);
+			try
+			{
+				OpenHero(main);
+				int[] figures = Figures();
+				int level = user.ViewUser.destiny.level;
+				config.PBHeroDestinyConf fate = App.Game.ConfigureMgr.GetDestinyConf(level);
+				Click("UI Root/HeroInformation/Buttons/OnFateClick");
+				if (fate != null && user.ViewUser.destiny.battleStar >= fate.needStar && Pay(user, "UI Root/Fate/Fates/Star1", fate.needGold, () => user.ViewUser.destiny.level == level + 1))
+				{
+					figures[(int)fate.attr1Type - 1] += fate.att1Value;
+				}
+				Click("UI Root/Fate/Close");
+				Assert.False(Mgr.IsActive(GUIFrameID.FateFrame));
+				Assert.Equal(figures, Figures());
+				CloseScreens();
+				OpenHero(other);
+				figures = Figures();
+				Func<PBViewHeroArtifact> worn = () => user.GetArtifactByID(user.ViewUser.heroes.Find(e => e.id == other.id).artifactId);
+				PBViewHeroArtifact before = worn();
+				Action<PBViewHeroArtifact, int> add = (artifact, sign) => App.Game.ConfigureMgr.GetArtifactConf(artifact.gid).levels.Find(e => e.level == artifact.level).attrConfs.ForEach(e => figures[(int)e.attrType - 1] += sign * e.extra);
+				if (before != null)
+				{
+					add(before, -1);
+				}
+				ArtifactWearFrame wear = (ArtifactWearFrame)Mgr.GetFrame(GUIFrameID.ArtifactWearFrame);
+				wear.TargetHeroID = other.id;
+				Mgr.Active(GUIFrameID.ArtifactWearFrame);
+				// the rows of an earlier opening go at the end of the next frame
+				Run(0.1f);
+				Click("UI Root/Artifact/List/View/Table/Item(Clone)/RightButton");
+				Assert.True(RunUntil(() => worn() != null && (before == null || worn().id != before.id)));
+				add(worn(), 1);
+				Assert.Equal(figures, Figures());
 			}
 			finally
 			{
