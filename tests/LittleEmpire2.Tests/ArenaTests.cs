@@ -100,7 +100,7 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/SkipBattleButton") != null && GameObject.Find("UI Root/BattleMain/AutoSkill") != null, 30f));
 			LBE.BattleManager battle = ((Battle3DState)App.Game.GameStateMgr.ActiveState).GetBattleManager();
 			Assert.Equal(((DataSysFormantion)App.Game.DataSysMgr.GetDataSys(DataSystemName.FORMATION)).LoadFormation(0).layout.Count / 4, battle.LeftArmy.Heros.Count);
-			Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
+			Assert.True(RunUntil(() => battle.IsFinished && Mgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
 			Assert.Equal(BattleResultFrame.Summary.leftWin, battle.Result.IsLeftWin);
 			Click("UI Root/BattleResult/Confirm");
 			Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.BattleListFrame), 30f));

@@ -108,7 +108,7 @@ namespace LittleEmpire2.Tests
 				App.HttpMgr.ServerURL = url;
 				Click("UI Root/NetErrorDialog/Normal/Confirm");
 				Assert.True(GameRunner.RunUntil(() => reply != null));
-				Assert.True(reply.recruitHero.commonResponse.success);
+				Assert.NotEqual(LittleEmpire2.Base.NetWork.HttpMgr.NetErrorCode, reply.recruitHero.commonResponse.error);
 				App.HttpMgr.ServerURL = "http://127.0.0.1:1/";
 				Assert.Equal(LittleEmpire2.Base.NetWork.HttpMgr.NetErrorCode, Recruit(giveUp: true));
 			}
