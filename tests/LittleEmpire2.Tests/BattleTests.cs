@@ -98,6 +98,43 @@ namespace LittleEmpire2.Tests
 			});
 		}
 
+		// A drag straight up picks the card's hero; the hero is drawn above the finger (the more so the higher the
+		// hero), which stays below the cell.
+		private static void Drag(int card, string cell, int height)
+		{
+			Assert.True(UICamera.Press(GameObject.Find(Main + "SoldierPanel/Warrior" + card), new Vector2(440f + 100f * card, 60f)));
+			Step();
+			UICamera.Drag(new Vector2(440f + 100f * card, 160f));
+			Step();
+			Vector3 at = Camera.main.WorldToScreenPoint(GameObject.Find("GameBoard/" + cell).transform.position);
+			float above = (DataSysBattleGrid.UserScreenInputYBaseoffset + DataSysBattleGrid.UserScreenInputYWarrioroffset * height) * Screen.height;
+			UICamera.Drag(new Vector2(at.x, at.y - above));
+			Step();
+			UICamera.Release();
+			Step();
+		}
+
+		[Fact]
+		public void HeroesDraggedToTheFirstAndLastRowsOfTheBoardFight()
+		{
+			try
+			{
+				PlayTo(1);
+				Battle3DState battle = Prepare(1001, new WarriorInfo(10000001, 1, 0, 0));
+				Click("UI Root/FightHeroPrepare/Board/ClearFormation");
+				// the board's rows hold every cell a (two cells high) hero may take: rows 0 and 4 of column 1
+				Drag(0, "1,0", 2);
+				Drag(1, "1,4", 2);
+				Assert.Equal(new[] { 0f, 4f }, App.Game.LogicSceneMgr.GetLogicObjsByType(302).Select(o => (CharacterDataComp)o.GetComp(LogicObj.ComponentType.INFO)).Where(c => c.isMyArmy).Select(c => c.LeftGrid == 1 ? c.TopGrid : -1).OrderBy(r => r));
+				Fight();
+				Assert.Equal(2, battle.GetBattleManager().LeftArmy.Heros.Count);
+			}
+			finally
+			{
+				Leave();
+			}
+		}
+
 		[Fact]
 		public void FormationTakesAHeroDraggedFromItsCardAndSavesAndLoadsIt()
 		{
@@ -107,17 +144,7 @@ namespace LittleEmpire2.Tests
 				Prepare(1001, new WarriorInfo(10000001, 1, 0, 0));
 				PBViewHero main = user.ViewUser.heroes.Find(h => h.gid == PublicConst.InitHero);
 				Click("UI Root/FightHeroPrepare/Board/ClearFormation");
-				// A drag straight up picks the card's hero; the hero is drawn above the finger, which stays below the cell.
-				Assert.True(UICamera.Press(GameObject.Find(Main + "SoldierPanel/Warrior0"), new Vector2(440f, 60f)));
-				Step();
-				UICamera.Drag(new Vector2(440f, 160f));
-				Step();
-				Vector3 cell = Camera.main.WorldToScreenPoint(GameObject.Find("GameBoard/1,2").transform.position);
-				float above = (DataSysBattleGrid.UserScreenInputYBaseoffset + DataSysBattleGrid.UserScreenInputYWarrioroffset * main.GetConf().height) * Screen.height;
-				UICamera.Drag(new Vector2(cell.x, cell.y - above));
-				Step();
-				UICamera.Release();
-				Step();
+				Drag(0, "1,2", main.GetConf().height);
 				Assert.Equal(1, OnBoard(main.id, 1, 2));
 				Click("UI Root/FightHeroPrepare/Board/SaveFormation");
 				Click("UI Root/Formation/Slot1");
