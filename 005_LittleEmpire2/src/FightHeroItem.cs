@@ -4,10 +4,14 @@ using view;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI.Extension;
+using LittleEmpire2.GameLogic.DataSystem;
+using LBE;
+using LBE.Data;
+using LBE.Utils;
 
 /// <summary>
 /// One hero of the expedition duel screen: head, level, HP and energy bars, power, and a mark on
-/// the hero about to fight. A fallen hero is dimmed.
+/// the hero about to fight. A fallen hero is dimmed and takes no pick.
 /// </summary>
 public class FightHeroItem : MonoBehaviour
 {
@@ -25,7 +29,10 @@ public class FightHeroItem : MonoBehaviour
 		this.hero = hero;
 		Icon.spriteName = hero.GetHeroIconName();
 		LevelLabel.text = hero.level.ToString();
-		Show(1f, 1f, string.Empty);
+		HeroInfo info = GameLogicUtil.CreateHeroInfo(hero, 0, 0);
+		App.Game.DataSysMgr.DataSysUser.CompleteCrusadeHero(info);
+		Hero kept = (Hero)ArmyHelper.CreateSingle(info, null);
+		Show(kept.HpRate, kept.EnergyRate, ((int)PowerRankManager.Instance.ComputeHero(info)).ToString());
 	}
 
 	public void RefreshRight(int type, int level, float hp, float energy, int power, int sex, int quality, int star)
@@ -57,7 +64,7 @@ public class FightHeroItem : MonoBehaviour
 
 	void OnClick()
 	{
-		if (hero != null)
+		if (hero != null && !App.Game.DataSysMgr.DataSysUser.ViewUser.crusade.deadHeros.Contains(hero.gid))
 		{
 			SendMessageUpwards("ClickOnFightHero", hero);
 		}

@@ -12,7 +12,7 @@
 //   release               lifts the finger (a press and release without a drag is a tap)
 //                         each of these runs one frame after it
 //   show                  prints every active object, indented under its parent, with its label text, sprite,
-//                         button state, for a camera the way it faces (degrees of turn), and for a drawn scene object
+//                         bar value, button state, for a camera the way it faces (degrees of turn), and for a drawn scene object
 //                         the screen point where the main camera sees it
 //   quit                  ends the run (so does the end of the input)
 using System;
@@ -151,6 +151,11 @@ internal static class Program
                 if (sprite != null)
                 {
                     sb.Append(" sprite ").Append(sprite.spriteName);
+                }
+                UIProgressBar bar = t.GetComponent<UIProgressBar>();
+                if (bar != null)
+                {
+                    sb.Append(string.Format(CultureInfo.InvariantCulture, " bar {0:0.00}", bar.value));
                 }
                 Camera main = Camera.main;
                 if (t.GetComponent<Renderer>() != null && main != null && root.name != "UI Root")

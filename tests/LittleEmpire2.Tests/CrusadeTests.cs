@@ -1,5 +1,9 @@
+using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
+using LittleEmpire2.GameLogic.GameState;
+using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
+using UnityEngine;
 using view;
 using Xunit;
 using static LittleEmpire2.Tests.GameRunner;
@@ -52,6 +56,60 @@ namespace LittleEmpire2.Tests
 			finally
 			{
 				CloseScreens();
+			}
+		}
+
+		[Fact]
+		public void DuelCardOfAFallenHeroTakesNoPickAndShowsItsKeptHpAndPower()
+		{
+			DataSysUser user = Home(mainScreen: true);
+			PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.crusadeOpenLevel);
+			// heroes from the tavern, carried with the others, so that the crusade goes on after its first fallen hero
+			for (int i = 0; i < 20 && user.ViewUser.heroes.Count < 4; i++)
+			{
+				Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
+				Assert.True(RunUntil(() => !Http_HeroManagemnet_Sender.IsSendingRecruitMessage));
+			}
+			DataSysWarrior warriors = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+			warriors.InitializingDefaultCarriedHeros();
+			warriors.SaveCarriedHerosToDisk();
+			try
+			{
+				Click(Camp);
+				Click("UI Root/Crusade/BattleButton");
+				// the stages are fought until a duel shows a fallen hero's card
+				PBViewCrusade crusade = null;
+				int fallen = -1;
+				Assert.True(RunUntil(() =>
+				{
+					crusade = user.ViewUser.crusade;
+					int at = GameObject.Find("UI Root/Battle1V1/PKButton") == null ? -1 : crusade.fightedHeros.FindIndex(e => crusade.deadHeros.Contains(e));
+					fallen = at < 0 ? -1 : at / 3;
+					foreach (string button in new[] { "UI Root/BattleMain/ConfirmButton", "UI Root/BattleMain/ChallengeObj/GoChallenge", "UI Root/Battle1V1/PKButton", "UI Root/BattleMain/GoNextPvEObj/GoNextPvE" })
+					{
+						GameObject go = GameObject.Find(button);
+						if (fallen < 0 && go != null)
+						{
+							UICamera.Click(go);
+						}
+					}
+					return fallen >= 0 || crusade.losed;
+				}, 1200f));
+				Assert.False(crusade.losed);
+				PBViewHero picked = App.Game.DataSysMgr.DataSysPlayback.Select1v1Hero;
+				FightHeroItem card = GameObject.Find("UI Root/Battle1V1/LeftArmy/Left" + fallen).GetComponent<FightHeroItem>();
+				Click("UI Root/Battle1V1/LeftArmy/Left" + fallen);
+				Assert.Same(picked, App.Game.DataSysMgr.DataSysPlayback.Select1v1Hero);
+				Assert.False(card.SelectedMask.activeSelf);
+				Assert.Equal(0f, card.HpBar.value);
+				Assert.Equal(((int)PowerRankManager.Instance.ComputeHero(GameLogicUtil.CreateHeroInfo(user.GetViewHeroByGid(crusade.fightedHeros[3 * fallen]), 0, 0))).ToString(), card.PowerLabel.text);
+			}
+			finally
+			{
+				// left in the middle of the duel, as when the game is closed: the server still has the stage to fight
+				App.Game.GameStateMgr.SwitchTo(EGameState.GameHome, new HomeStateParam(), true, false);
+				Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, 30f));
+				Sync(user);
 			}
 		}
 
