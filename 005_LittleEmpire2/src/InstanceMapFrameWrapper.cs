@@ -19,7 +19,8 @@ public class InstanceMapFrameWrapper : MonoBehaviour
 
 	void InitUI(InstanceMapFrame frame)
 	{
-		items.ForEach(Destroy);
+		// the old buttons leave the grid at once, so a look-up by path in this frame (the guide's) finds the new ones
+		items.ForEach(e => { e.transform.parent = null; Destroy(e); });
 		items.Clear();
 		DataSysAdventure adventure = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE) as DataSysAdventure;
 		InstanceConfMgr levels = App.Game.ConfigureMgr.InstanceConfMgr;

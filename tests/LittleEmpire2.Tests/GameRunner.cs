@@ -98,16 +98,27 @@ namespace LittleEmpire2.Tests
 
 		/// <summary>
 		/// Clicks what each step of the running guide waits for, the hint of a story or the target of a click, to
-		/// its end, then closes the screens it opened.
+		/// its end (skipping a level's lines), finishes the fight it leads into, then closes the screens it opened.
 		/// </summary>
 		public static void FollowGuide()
 		{
 			while (GuideManager.Instance().InGuide)
 			{
 				GuideEventListener[] waiting = null;
-				Assert.True(RunUntil(() => (waiting = GameObject.FindObjectsOfType<GuideEventListener>()).Length > 0));
-				Assert.True(UICamera.Click(waiting[0].gameObject));
+				Assert.True(RunUntil(() => (waiting = GameObject.FindObjectsOfType<GuideEventListener>()).Length > 0 || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
+				SkipLines();
+				if (waiting.Length > 0)
+				{
+					Assert.True(UICamera.Click(waiting[0].gameObject));
+				}
 				Step();
+			}
+			if (App.Game.GameStateMgr.ActiveState is Battle3DState)
+			{
+				Result(GUIFrameID.InstanceMapFrame);
+				Run(1f);
+				Click("UI Root/InstanceMap/Close");
+				Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is HomeState && App.Game.GUIFrameMgr.IsActive(GUIFrameID.MainUIFrame), 30f));
 			}
 			CloseScreens();
 		}
@@ -196,6 +207,15 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null || GameObject.Find("UI Root/Scenario/Skip") != null, 30f));
 			SkipLines();
 			Click("UI Root/BattleMain/ConfirmButton");
+			return Result(back);
+		}
+
+		/// <summary>
+		/// Waits for the result of the fight under way and confirms it, until the screen back is open; gives whether
+		/// the fight was won.
+		/// </summary>
+		public static bool Result(int back)
+		{
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame) || GameObject.Find("UI Root/Scenario/Skip") != null, 90f));
 			SkipLines();
 			Assert.True(RunUntil(() => App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame)));

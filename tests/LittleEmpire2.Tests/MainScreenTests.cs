@@ -73,7 +73,7 @@ namespace LittleEmpire2.Tests
 			mojo = user.ViewUser.mojo;
 			CloseScreens();
 			Click(Panel + "BottomRight/ButtonTask");
-			Click("UI Root/TaskList/Grid/Task101/Button");
+			Click("UI Root/TaskList/Grid/Task102/Button");
 			Assert.Equal("This task is not done yet", TipFrame.Instance.Text);
 			Assert.Equal("Progress: 1 / 1", Text("UI Root/TaskList/Grid/Task103/Progress"));
 			Click("UI Root/TaskList/Grid/Task103/Button");

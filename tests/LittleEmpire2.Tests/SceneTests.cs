@@ -193,7 +193,7 @@ namespace LittleEmpire2.Tests
 			Reply(new PBViewUser { userGuide = new PBViewUserGuide { guideGid = 1 } });
 			try
 			{
-				// Guide 1: a story, then a click on the adventure button.
+				// Guide 1: a story, then a click on the adventure button, then on to the first level.
 				Assert.True(guide.InGuide);
 				GameObject adventure = GameObject.Find(MainButtons + "BottomLeft/ButtonInstance");
 				GameObject hint = null;
@@ -207,11 +207,14 @@ namespace LittleEmpire2.Tests
 				Assert.False(UICamera.Click(GameObject.Find(MainButtons + "BottomRight/ButtonHero")));
 				Assert.Same(click, guide.CurrentGuideItem());
 				Assert.True(UICamera.Click(adventure));
-				Assert.False(guide.InGuide);
-				Assert.True(GameObject.Find(MainButtons + "BottomRight/ButtonHero").GetComponent<Collider>().enabled);
+				Assert.True(guide.InGuide);
+				Assert.Equal("UI Root/InstanceMap/Grid/Level1001", Assert.IsType<ClickGuideItem>(guide.CurrentGuideItem()).TargetPath);
 			}
 			finally
 			{
+				// stops the step still waiting for its target
+				guide.behaviour.gameObject.SetActive(false);
+				guide.behaviour.gameObject.SetActive(true);
 				guide.Reset();
 				App.Game.GUIFrameMgr.DeActive(GUIFrameID.InstanceMapFrame, false);
 				GameRunner.Step();
