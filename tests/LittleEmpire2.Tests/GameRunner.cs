@@ -226,8 +226,8 @@ namespace LittleEmpire2.Tests
 		}
 
 		/// <summary>
-		/// Plays as a user does until the user's level reaches level: the first open level not won yet, else the open
-		/// level giving the most exp.
+		/// Plays as a user does until the user's level, and the first hero's, reach level: the first open level not won
+		/// yet, else the open level giving the most exp.
 		/// </summary>
 		public static DataSysUser PlayTo(int level)
 		{
@@ -242,7 +242,7 @@ namespace LittleEmpire2.Tests
 			warriors.InitializingDefaultCarriedHeros();
 			warriors.SaveCarriedHerosToDisk();
 			DataSysAdventure adventure = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
-			while (user.ViewUser.level < level)
+			while (user.ViewUser.level < level || user.ViewUser.heroes[0].level < Math.Min(level, user.ViewUser.level))
 			{
 				List<InstanceLevelConfig> open = App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.FindAll(e => e.IsNormalLevel && !adventure.IsLevelLocked(e.LevelID));
 				open.Sort((x, y) => (adventure.GetLevelRank(x.LevelID) == 0 ? -1000 : -x.PlayerExp).CompareTo(adventure.GetLevelRank(y.LevelID) == 0 ? -1000 : -y.PlayerExp));
