@@ -18,7 +18,7 @@ namespace LittleEmpire2.GameLogic.UI
             rebuildOnOpen = true;
         }
 
-        public List<Pair<int, bool>> LastDeads;
+        public List<Pair<int, bool>> LastDeads = new List<Pair<int, bool>>();
         private Action onPK;
 
         internal override void RegisterHandlers(GUIMsgMgr mgr)
