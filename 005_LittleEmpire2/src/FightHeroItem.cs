@@ -28,7 +28,7 @@ public class FightHeroItem : MonoBehaviour
 	{
 		this.hero = hero;
 		Icon.spriteName = hero.GetHeroIconName();
-		LevelLabel.text = hero.level.ToString();
+		LevelLabel.text = (hero.level + 1).ToString();
 		HeroInfo info = GameLogicUtil.CreateHeroInfo(hero, 0, 0);
 		App.Game.DataSysMgr.DataSysUser.CompleteCrusadeHero(info);
 		Hero kept = (Hero)ArmyHelper.CreateSingle(info, null);
@@ -38,7 +38,7 @@ public class FightHeroItem : MonoBehaviour
 	public void RefreshRight(int type, int level, float hp, float energy, int power, int sex, int quality, int star)
 	{
 		Icon.SetSpriteNameByGlobalType((GlobalType)type);
-		LevelLabel.text = level.ToString();
+		LevelLabel.text = (level + 1).ToString();
 		Show(hp, energy, power.ToString());
 	}
 
