@@ -509,7 +509,7 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// The account's heroes, with their stars, worn artifacts, fate and skills, as an army of the battle simulation: those of the layout (four values
+		/// The account's heroes, each recorded as the game records its own, as an army of the battle simulation: those of the layout (four values
 		/// a hero: id, gid, column, row) where it places them, without one every hero, one per row.
 		/// </summary>
 		private static ArmyInfo Army(Account account, List<long> layout = null)
@@ -519,12 +519,7 @@ namespace GameServer
 			for (int i = 0; i + 3 < layout.Count; i += 4)
 			{
 				PBViewHero hero = account.City.heroes.Find(e => e.id == layout[i]);
-				PBViewHeroArtifact artifact = account.City.artifacts.Find(e => e.id == hero.artifactId);
-				HeroInfo info = new HeroInfo(hero.gid, hero.level, hero.upgrade, hero.upgrade, artifact == null ? 0 : artifact.gid, (int)layout[i + 2], (int)layout[i + 3]);
-				info.artifactLevel = artifact == null ? 0 : artifact.level;
-				info.destinyLevel = hero.gid == PublicConst.InitHero ? account.City.destiny.level : 0;
-				info.SpellsInfo = new int[] { hero.skill1Gid, hero.skill1Level, hero.skill2Gid, hero.skill2Level, hero.skill3Gid, hero.skill3Level, hero.skill4Gid, hero.skill4Level };
-				army.AddWarrior(info);
+				army.AddWarrior(GameLogicUtil.CreateHeroInfo(account.City, hero, (int)layout[i + 2], (int)layout[i + 3]));
 			}
 			return army;
 		}

@@ -19,18 +19,25 @@ namespace LittleEmpire2.GameLogic
         private const string FirstTimeShooterKey = "FirstTimeShooter_";
 
         /// <summary>
-        /// The battle record of one of the player's heroes: level, upgrade and star, the worn
-        /// artifact at its level, the player's fate level for the main character, and its skills
-        /// as gid and level pairs.
+        /// The battle record of one of the player's heroes.
         /// </summary>
         public static HeroInfo CreateHeroInfo(PBViewHero hero, int leftGrid, int topGrid)
         {
-            DataSysUser user = App.Game.DataSysMgr.DataSysUser;
-            PBViewHeroArtifact artifact = user.GetArtifactByID(hero.artifactId);
+            return CreateHeroInfo(App.Game.DataSysMgr.DataSysUser.ViewUser, hero, leftGrid, topGrid);
+        }
+
+        /// <summary>
+        /// The battle record of one of the user's heroes: level, upgrade and star, the worn
+        /// artifact at its level, the user's fate level for the main character, and its skills
+        /// as gid and level pairs.
+        /// </summary>
+        public static HeroInfo CreateHeroInfo(PBViewUser user, PBViewHero hero, int leftGrid, int topGrid)
+        {
+            PBViewHeroArtifact artifact = user.artifacts.Find(e => e.id == hero.artifactId);
             HeroInfo info = new HeroInfo(hero.gid, hero.level, hero.upgrade, hero.upgrade, artifact == null ? 0 : artifact.gid, leftGrid, topGrid);
             info.source = hero.id;
             info.artifactLevel = artifact == null ? 0 : artifact.level;
-            info.destinyLevel = hero.IsMainCharacter() ? user.ViewUser.destiny.level : 0;
+            info.destinyLevel = hero.IsMainCharacter() ? user.destiny.level : 0;
             List<int> spells = new List<int>();
             int[] gids = new int[] { hero.skill1Gid, hero.skill2Gid, hero.skill3Gid, hero.skill4Gid };
             int[] levels = new int[] { hero.skill1Level, hero.skill2Level, hero.skill3Level, hero.skill4Level };
