@@ -2,6 +2,7 @@ using System.Text;
 using UnityEngine;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic;
+using LittleEmpire2.GameLogic.GameState;
 using LittleEmpire2.GameLogic.UI;
 
 /// <summary>
@@ -19,7 +20,7 @@ public class BattleResultFrameWrapper : MonoBehaviour
 	{
 		WinPanel.SetActive(BattleResultFrame.Summary.leftWin);
 		LosePanel.SetActive(!BattleResultFrame.Summary.leftWin);
-		StarLabel.text = new string('*', BattleResultFrame.starNum);
+		StarLabel.text = new string('*', Battle3DState.CurrentBattleType == Battle3DState.EBattleType.eInstance ? BattleResultFrame.starNum : 0);
 		StringBuilder text = new StringBuilder();
 		for (int i = 0; i + 2 < BattleResultFrame.rewards.Count; i += 3)
 		{

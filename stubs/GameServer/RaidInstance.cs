@@ -67,7 +67,9 @@ namespace GameServer
 				ArmyInfo left = new ArmyInfo();
 				foreach (Hero hero in battle.LeftArmy.Heros.FindAll(e => !e.IsDead))
 				{
-					left.AddWarrior(new HeroInfo(hero.Type, hero.Info.level, 0, 0, 0, hero.InitialLeftGrid, hero.InitialTopGrid) { serverHp = (int)hero.CurrentHp, serverEnergy = (int)hero.Energy });
+					hero.Info.serverHp = (int)hero.CurrentHp;
+					hero.Info.serverEnergy = (int)hero.Energy;
+					left.AddWarrior(hero.Info);
 				}
 				palace.armyData = new List<int>(PlaybackElem.ToInts(left.ToIntsInts()));
 				palace.constrainTime = System.Math.Max(0, Timeout(wave) - battle.FrameCount / BattleManager.Frames_Per_Second);

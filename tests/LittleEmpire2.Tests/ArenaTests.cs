@@ -93,6 +93,8 @@ namespace LittleEmpire2.Tests
 				Http_HeroManagemnet_Sender.SendHeroRecruitRequest();
 				Assert.True(RunUntil(() => !Http_HeroManagemnet_Sender.IsSendingRecruitMessage));
 			}
+			// a level won just before, with its stars
+			Assert.True(Fight(App.Game.ConfigureMgr.InstanceConfMgr.LevelConfigs.Find(e => e.IsNormalLevel)));
 			Arena();
 			Click(List + "BattleView/Grid/Opponent" + Weakest().userSimple.id + "/FightButton");
 			Assert.True(RunUntil(() => GameObject.Find("UI Root/BattleMain/ConfirmButton") != null, 30f));
@@ -102,6 +104,8 @@ namespace LittleEmpire2.Tests
 			Assert.Equal(((DataSysFormantion)App.Game.DataSysMgr.GetDataSys(DataSystemName.FORMATION)).LoadFormation(0).layout.Count / 4, battle.LeftArmy.Heros.Count);
 			Assert.True(RunUntil(() => battle.IsFinished && Mgr.IsActive(GUIFrameID.BattleResultFrame), 90f));
 			Assert.Equal(BattleResultFrame.Summary.leftWin, battle.Result.IsLeftWin);
+			// a fight that is not a level has no stars
+			Assert.Equal("", Text("UI Root/BattleResult/Stars"));
 			Click("UI Root/BattleResult/Confirm");
 			Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.BattleListFrame), 30f));
 			Mgr.DeActive(GUIFrameID.BattleListFrame);

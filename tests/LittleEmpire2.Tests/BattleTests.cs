@@ -290,8 +290,8 @@ namespace LittleEmpire2.Tests
 				// the result goes to the server stand-in; its reply fills the result screen
 				Assert.True(GameRunner.RunUntil(() => Battle3DState.eState == Battle3DState.EBattleState.eIdle, 10f));
 				Assert.True(BattleResultFrame.Summary.leftWin);
-				Assert.Equal(3, BattleResultFrame.starNum);
 				Assert.True(App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame));
+				Assert.Equal("***", GameRunner.Text("UI Root/BattleResult/Stars"));
 			}
 			finally
 			{

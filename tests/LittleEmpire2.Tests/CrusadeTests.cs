@@ -1,3 +1,6 @@
+using System.Linq;
+using LBE;
+using LBE.Data;
 using LittleEmpire2.GameLogic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.GameState;
@@ -161,6 +164,17 @@ namespace LittleEmpire2.Tests
 				Assert.Equal("Palace, difficulty 1 (3 plays left)", Text("UI Root/EventAdventure/Grid/Level3_1/Label"));
 				int gold = user.ViewUser.gold;
 				Click("UI Root/EventAdventure/Grid/Level3_1");
+				GameObject confirm = null;
+				Assert.True(RunUntil(() => ((confirm = GameObject.Find("UI Root/BattleMain/ConfirmButton")) == null || UICamera.Click(confirm)) && GameObject.Find("UI Root/EventWaveResult/Next") != null, 600f));
+				// the server's record of the heroes going on holds what each held hero fights with
+				ArmyInfo left = new ArmyInfo();
+				left.Initiate(PlaybackElem.ToIntsInts(user.ViewUser.raidPalace.armyData.ToArray()), user.ViewUser.raidPalace.playbackVersion);
+				Assert.NotEmpty(left.AllWarriors);
+				foreach (HeroInfo hero in left.AllWarriors)
+				{
+					HeroInfo held = GameLogicUtil.CreateHeroInfo(user.ViewUser.heroes.Find(e => e.gid == hero.Type), 0, 0);
+					Assert.Equal(new[] { held.star, held.artifact, held.artifactLevel, held.destinyLevel }.Concat(held.SpellsInfo), new[] { hero.star, hero.artifact, hero.artifactLevel, hero.destinyLevel }.Concat(hero.SpellsInfo));
+				}
 				PlayBattle("UI Root/BattleMain/ConfirmButton", "UI Root/EventWaveResult/Next", "UI Root/EventAdventrueResult/Confirm");
 				Assert.Empty(user.ViewUser.raidPalace.armyData);
 				Assert.Equal(gold + 300, user.ViewUser.gold);
