@@ -2,6 +2,7 @@ using UnityEngine;
 using view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
@@ -19,19 +20,9 @@ public class CircleActivityFrameWrapper : MonoBehaviour
 		Grid.gameObject.RemoveAllChildren();
 		for (int i = 0; loop != null && i < loop.rewardArray.Count; i++)
 		{
-			GameObject row = NGUITools.AddChild(Grid.gameObject, DayItem);
-			row.name = "Day" + (i + 1);
-			row.SetActive(true);
-			row.transform.Find("Name").GetComponent<UILabel>().text = string.Format(MultilanguageMgr.GetMutiText("loop_day"), i + 1);
+			GameObject row = UIUtils.AddRow(Grid, DayItem, "Day" + (i + 1), string.Format(MultilanguageMgr.GetMutiText("loop_day"), i + 1));
 			row.transform.Find("Today").gameObject.SetActive(loop.day == i + 1);
-			GameObject rewards = row.transform.Find("RewardGrid").gameObject;
-			foreach (PBViewReward reward in loop.rewardArray[i].rewards)
-			{
-				GameObject item = NGUITools.AddChild(rewards, row.transform.Find("RewardItem").gameObject);
-				item.SetActive(true);
-				item.GetComponent<LotteryItem>().RefreshItemByGid(reward.type, reward.level, reward.count);
-			}
-			rewards.GetComponent<UIGrid>().Reposition();
+			ReceiveRewardFrameWrapper.AddRewards(row.transform.Find("RewardGrid").GetComponent<UIGrid>(), row.transform.Find("RewardItem").gameObject, loop.rewardArray[i].rewards);
 		}
 		Grid.Reposition();
 	}

@@ -3,6 +3,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
@@ -22,10 +23,7 @@ public class FindFriendFrameWrapper : MonoBehaviour
 		foreach (AroundPlayerInfo player in data.Players.Values)
 		{
 			long id = player.User.id;
-			GameObject row = NGUITools.AddChild(Grid.gameObject, PlayerItem);
-			row.name = "Player" + id;
-			row.SetActive(true);
-			row.transform.Find("Name").GetComponent<UILabel>().text = player.User.name;
+			GameObject row = UIUtils.AddRow(Grid, PlayerItem, "Player" + id, player.User.name);
 			GameObject add = row.transform.Find("Add").gameObject;
 			add.SetActive(!data.Friends.ContainsKey(id));
 			UIEventListener.Get(add).onClick = go => HttpSocialSender.SendAddFriendRequset(id);

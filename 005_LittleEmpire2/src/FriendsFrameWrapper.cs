@@ -5,6 +5,7 @@ using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.HttpMsgSender;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Utils;
 using LittleEmpire2.UnityEx;
 
 /// <summary>
@@ -37,7 +38,7 @@ public class FriendsFrameWrapper : MonoBehaviour
 		foreach (FriendInfo friend in data.Friends.Values)
 		{
 			long id = friend.User.id;
-			GameObject row = AddRow(FriendGrid, FriendItem, "Friend" + id, friend.User.name);
+			GameObject row = UIUtils.AddRow(FriendGrid, FriendItem, "Friend" + id, friend.User.name);
 			OnClick(row, "Visit", () => HttpSocialSender.SendVisitUserRequset(id));
 			OnClick(row, "Delete", () => HttpSocialSender.SendDeleteFriendRequset(id));
 			OnClick(row, "SendGift", () => HttpSocialSender.SendFriendPowerRequset(id));
@@ -46,7 +47,7 @@ public class FriendsFrameWrapper : MonoBehaviour
 		foreach (InviteUserInfo invite in data.InviteUsers.Values)
 		{
 			long id = invite.User.id;
-			GameObject row = AddRow(InviteGrid, InviteItem, "Invite" + id, invite.User.name);
+			GameObject row = UIUtils.AddRow(InviteGrid, InviteItem, "Invite" + id, invite.User.name);
 			OnClick(row, "Accept", () => HttpSocialSender.SendAgreeInviteRequset(id));
 			OnClick(row, "Reject", () => HttpSocialSender.SendRejectInviteRequset(new List<long> { id }));
 		}
@@ -54,21 +55,12 @@ public class FriendsFrameWrapper : MonoBehaviour
 		{
 			FriendInfo from;
 			long id = gift.Gift.friendId, giftId = gift.Gift.id;
-			GameObject row = AddRow(GiftGrid, GiftItem, "Gift" + id, data.Friends.TryGetValue(id, out from) ? from.User.name : string.Empty);
+			GameObject row = UIUtils.AddRow(GiftGrid, GiftItem, "Gift" + id, data.Friends.TryGetValue(id, out from) ? from.User.name : string.Empty);
 			OnClick(row, "Take", () => HttpSocialSender.GetFriendPowerRequset(id, giftId));
 		}
 		FriendGrid.Reposition();
 		InviteGrid.Reposition();
 		GiftGrid.Reposition();
-	}
-
-	private static GameObject AddRow(UIGrid grid, GameObject template, string name, string text)
-	{
-		GameObject row = NGUITools.AddChild(grid.gameObject, template);
-		row.name = name;
-		row.SetActive(true);
-		row.transform.Find("Name").GetComponent<UILabel>().text = text;
-		return row;
 	}
 
 	private static void OnClick(GameObject row, string button, Action action)

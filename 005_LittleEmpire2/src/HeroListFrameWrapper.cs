@@ -4,6 +4,7 @@ using view;
 using LittleEmpire2;
 using LittleEmpire2.GameLogic.DataSystem.Extension;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.GameLogic.UI.Utils;
 
 /// <summary>
 /// Wrapper of the hero list: one button per hero of the player, named "Hero" + its id, with its name
@@ -45,13 +46,8 @@ public class HeroListFrameWrapper : MonoBehaviour
 	{
 		foreach (PBViewHero hero in heroes)
 		{
-			GameObject item = NGUITools.AddChild(grid.gameObject, template);
-			item.name = "Hero" + hero.id;
-			item.SetActive(true);
-			item.GetComponentInChildren<UILabel>().text = hero.GetName() + " Lv." + (hero.level + 1);
 			PBViewHero shown = hero;
-			UIEventListener.Get(item).onClick = go => onClick(shown);
-			items.Add(item);
+			items.Add(UIUtils.AddButton(grid, template, "Hero" + hero.id, hero.GetName() + " Lv." + (hero.level + 1), go => onClick(shown)));
 		}
 		grid.Reposition();
 	}

@@ -159,12 +159,12 @@ namespace GameServer
 		/// </summary>
 		public static void Rank(Account a, List<Account> accounts, dynamic r)
 		{
-			List<Account> ranked = accounts.OrderByDescending(Score).ToList();
+			List<Account> ranked = accounts.OrderByDescending(Arena.Power).ToList();
 			for (int i = 0; i < ranked.Count; i++)
 			{
 				r.response.name.Add(ranked[i].City.userInfo.name);
 				r.response.rank.Add(i + 1);
-				r.response.score.Add(Score(ranked[i]));
+				r.response.score.Add(Arena.Power(ranked[i]));
 				r.response.userId.Add(ranked[i].Id);
 			}
 			r.response.myRank = ranked.IndexOf(a) + 1;
@@ -182,16 +182,11 @@ namespace GameServer
 		}
 
 		/// <summary>
-		/// Adds the rule's rewards to the bag; gives them as the reply shows them.
+		/// Gives the rule's rewards; gives them as the reply shows them.
 		/// </summary>
 		private static List<PBViewReward> Give(Account a, PBActivityRuleConf rule, dynamic r)
 		{
-			List<PBViewReward> given = new List<PBViewReward>();
-			foreach (PBConfReward e in rule.packageMessage.rewards)
-			{
-				a.AddItem(e.type, e.count);
-				given.Add(new PBViewReward { type = e.type, count = e.count, level = e.level });
-			}
+			List<PBViewReward> given = a.Give(rule.packageMessage.rewards);
 			r.commonResponse.city = Part(a, true);
 			return given;
 		}
@@ -208,11 +203,6 @@ namespace GameServer
 			}
 			claimed.Add(value);
 			return true;
-		}
-
-		private static int Score(Account a)
-		{
-			return a.City.heroes.Sum(e => e.level);
 		}
 
 		private static PBViewUserActivity Record(Account a, PBActivityConf conf)

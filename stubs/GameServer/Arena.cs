@@ -195,7 +195,7 @@ namespace GameServer
 		/// <summary>
 		/// An account's power: the levels of its heroes.
 		/// </summary>
-		private static int Power(Account a)
+		internal static int Power(Account a)
 		{
 			return a.City.heroes.Sum(e => e.level);
 		}

@@ -1816,7 +1816,6 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysPlayBackData.fightHeros.Clear();
             BattleResultFrame.carriedHeros.Clear();
             BattleResultFrame.rewards.Clear();
-            BattleResultFrame.starNum = 0;
             List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
             foreach (LogicObj item in lo)
             {

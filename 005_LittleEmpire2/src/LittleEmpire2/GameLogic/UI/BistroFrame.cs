@@ -13,15 +13,15 @@ namespace LittleEmpire2.GameLogic.UI
             isModal = true;
         }
 
-        /// <summary>
-        /// The tavern kind, 0 paid with gold, else with mojo.
-        /// </summary>
         public override void Active()
         {
             base.Active();
             CallWapperFunction("RefreshUI", null);
         }
 
+        /// <summary>
+        /// The tavern kind, 0 paid with gold, else with mojo.
+        /// </summary>
         public static int RecruitType;
         public static bool IsRecruitByCost;
         public static bool IsTenRecruit;

@@ -54,6 +54,18 @@ namespace LittleEmpire2.GameLogic.UI.Utils
             return item;
         }
 
+        /// <summary>
+        /// A row cloned from the template into the grid, with its name and the text of its "Name" label.
+        /// </summary>
+        public static GameObject AddRow(UIGrid grid, GameObject template, string name, string text)
+        {
+            GameObject row = NGUITools.AddChild(grid.gameObject, template);
+            row.name = name;
+            row.SetActive(true);
+            row.transform.Find("Name").GetComponent<UILabel>().text = text;
+            return row;
+        }
+
         public static string GetUserIcon(int iconId)
         {
             return "head_" + iconId;
