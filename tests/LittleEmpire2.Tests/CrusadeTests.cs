@@ -164,8 +164,7 @@ namespace LittleEmpire2.Tests
 				Assert.Equal("Palace, difficulty 1 (3 plays left)", Text("UI Root/EventAdventure/Grid/Level3_1/Label"));
 				int gold = user.ViewUser.gold;
 				Click("UI Root/EventAdventure/Grid/Level3_1");
-				GameObject confirm = null;
-				Assert.True(RunUntil(() => ((confirm = GameObject.Find("UI Root/BattleMain/ConfirmButton")) == null || UICamera.Click(confirm)) && GameObject.Find("UI Root/EventWaveResult/Next") != null, 600f));
+				Assert.True(ClickUntil(() => GameObject.Find("UI Root/EventWaveResult/Next") != null, "UI Root/BattleMain/ConfirmButton"));
 				// the server's record of the heroes going on holds what each held hero fights with
 				ArmyInfo left = new ArmyInfo();
 				left.Initiate(PlaybackElem.ToIntsInts(user.ViewUser.raidPalace.armyData.ToArray()), user.ViewUser.raidPalace.playbackVersion);

@@ -258,7 +258,17 @@ namespace LittleEmpire2.Tests
 		public static void PlayBattle(params string[] buttons)
 		{
 			Assert.True(RunUntil(() => App.Game.GameStateMgr.ActiveState is Battle3DState, 10f));
-			Assert.True(RunUntil(() =>
+			Assert.True(ClickUntil(() => App.Game.GameStateMgr.ActiveState is HomeState, buttons));
+			Run(1f);
+		}
+
+		/// <summary>
+		/// Clicks each of the buttons while it shows, frame after frame, until done (within 600 seconds); gives whether
+		/// it came.
+		/// </summary>
+		public static bool ClickUntil(Func<bool> done, params string[] buttons)
+		{
+			return RunUntil(() =>
 			{
 				foreach (string button in buttons)
 				{
@@ -268,9 +278,8 @@ namespace LittleEmpire2.Tests
 						UICamera.Click(go);
 					}
 				}
-				return App.Game.GameStateMgr.ActiveState is HomeState;
-			}, 600f));
-			Run(1f);
+				return done();
+			}, 600f);
 		}
 
 		/// <summary>

@@ -17,11 +17,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class HeroTests
 	{
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		private static void OpenHero(PBViewHero hero)
 		{
 			Click("UI Root/MainUI/Camera/Panel/BottomRight/ButtonHero");

@@ -18,11 +18,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class LevelMapTests
 	{
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		/// <summary>
 		/// Plays until sweeps and the elite level open (1001 and 1002 won), then opens the world map's entry of that name.
 		/// </summary>

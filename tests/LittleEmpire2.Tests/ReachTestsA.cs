@@ -16,11 +16,6 @@ namespace LittleEmpire2.Tests
 	{
 		private const string Panel = "UI Root/MainUI/Camera/Panel/";
 
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		[Fact]
 		public void ServerPartyRowClaimsItsRewardAndShowsItTaken()
 		{

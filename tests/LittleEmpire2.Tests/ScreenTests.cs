@@ -17,11 +17,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class ScreenTests
 	{
-		private static GUIFrameMgr Mgr
-		{
-			get { return App.Game.GUIFrameMgr; }
-		}
-
 		// Clicks what is there at once, where GameRunner.Click waits for it.
 		private static void Click(string path)
 		{
