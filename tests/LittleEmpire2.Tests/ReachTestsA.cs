@@ -14,8 +14,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class ReachTestsA
 	{
-		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
 		[Fact]
 		public void ServerPartyRowClaimsItsRewardAndShowsItTaken()
 		{

@@ -18,8 +18,6 @@ namespace LittleEmpire2.Tests
 	/// </summary>
 	public class ReachTestsB
 	{
-		private const string Panel = "UI Root/MainUI/Camera/Panel/";
-
 		/// <summary>
 		/// Wins levels until the user and the first hero, who fights each of them, are at the level.
 		/// </summary>

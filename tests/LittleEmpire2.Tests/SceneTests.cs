@@ -16,8 +16,6 @@ namespace LittleEmpire2.Tests
 {
 	public class SceneTests
 	{
-		private const string MainButtons = "UI Root/MainUI/Camera/Panel/";
-
 		private static float Yaw()
 		{
 			return App.Game.LogicSceneMgr.Camera.UnityCamera.transform.localRotation.eulerAngles.y;
@@ -107,7 +105,7 @@ namespace LittleEmpire2.Tests
 			Assert.Equal(new List<bool> { true, false }, drags);
 
 			// A touch that begins on a widget stays with the UI; so does any while input is off.
-			Assert.True(UICamera.Press(GameObject.Find(MainButtons + "BottomLeft/ButtonInstance"), new Vector2(640f, 300f)));
+			Assert.True(UICamera.Press(GameObject.Find(Panel + "BottomLeft/ButtonInstance"), new Vector2(640f, 300f)));
 			GameRunner.Step();
 			UICamera.Drag(new Vector2(0f, 300f));
 			GameRunner.Run(1f);
@@ -195,7 +193,7 @@ namespace LittleEmpire2.Tests
 			{
 				// Guide 1: a story, then a click on the adventure button, then on to the first level.
 				Assert.True(guide.InGuide);
-				GameObject adventure = GameObject.Find(MainButtons + "BottomLeft/ButtonInstance");
+				GameObject adventure = GameObject.Find(Panel + "BottomLeft/ButtonInstance");
 				GameObject hint = null;
 				Assert.True(GameRunner.RunUntil(() => (hint = GameObject.Find("GuideManager/GuideUI_Arrow(Clone)")) != null, 2f));
 				Assert.IsType<ScenarioGuideItem>(guide.CurrentGuideItem());
@@ -204,7 +202,7 @@ namespace LittleEmpire2.Tests
 				ClickGuideItem click = Assert.IsType<ClickGuideItem>(guide.CurrentGuideItem());
 				Assert.True(GameRunner.RunUntil(() => click.TargetObject != null, 2f));
 
-				Assert.False(UICamera.Click(GameObject.Find(MainButtons + "BottomRight/ButtonHero")));
+				Assert.False(UICamera.Click(GameObject.Find(Panel + "BottomRight/ButtonHero")));
 				Assert.Same(click, guide.CurrentGuideItem());
 				Assert.True(UICamera.Click(adventure));
 				Assert.True(guide.InGuide);
