@@ -348,6 +348,7 @@ public class ActivityFrameWrapper : MonoBehaviour
             (PBBaseMessage req_msg, PBBaseMessage rsp_msg)=>{
                 if (rsp_msg.refreshActivity.commonResponse.success)
                 {
+					ClearShopItem ();
 					int Idx = 0;
 					PBViewUserActivity Activity = User.GetActivity (Type);
 					foreach (PBActivityRuleConf RConf in Conf.rules) {

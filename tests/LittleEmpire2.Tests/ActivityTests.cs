@@ -1,6 +1,7 @@
 using game;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
 using UnityEngine;
 using userconfigs;
 using Xunit;
@@ -56,7 +57,12 @@ namespace LittleEmpire2.Tests
 			try
 			{
 				Open(Constants.ACTIVITY_ID_EXCHANGE_SHOP_GREEN);
+				// back to the shop before its first answer, as on a slow line: both answers build the rows
+				UICamera.Click(GameObject.Find("UI Root/Activity/ActivityView/ActivityGrid/Activity" + Constants.ACTIVITY_ID_BUY));
+				UICamera.Click(GameObject.Find("UI Root/Activity/ActivityView/ActivityGrid/Activity" + Constants.ACTIVITY_ID_EXCHANGE_SHOP_GREEN));
 				Assert.True(RunUntil(() => GameObject.Find(button) != null));
+				Run(0.5f);
+				Assert.Single(GameObject.Find("UI Root/Activity/ShopActivity/ShopGrid").GetAllChildren().FindAll(e => e.name == "Rule" + rule.id));
 				Click(button);
 				Assert.True(RunUntil(() => Mgr.IsActive(GUIFrameID.MessageBoxFrame)));
 				Assert.Equal(mojo - int.Parse(rule.value1), user.ViewUser.mojo);
