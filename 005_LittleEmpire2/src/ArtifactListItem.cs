@@ -171,7 +171,8 @@ public class ArtifactListItem: MonoBehaviour
 			{
                 // artifactFrame may be null here when the artifact frame is not active and the
                 // material frame is absent.
-                this.targetHeroID = artifactFrame.TargetHeroID;
+                if (artifactFrame != null)
+                    this.targetHeroID = artifactFrame.TargetHeroID;
 				RightButtonLabel.text = MultilanguageMgr.GetMutiText("text_349");
 			}
 		}
