@@ -235,6 +235,9 @@ namespace LittleEmpire2.Tests
 				Battle3DState battle = Prepare(1001, wall, new WarriorInfo(10000001, 1, 2, 0));
 				Fight();
 				Hero main = battle.GetBattleManager().LeftArmy.Heros.Find(h => h.Type == PublicConst.InitHero);
+				// the big spell's mark stands at its cost's share of the full energy bar
+				int bar = GameObject.Find(Main + "SpellHeads/SpellHead0/cdProgress").GetComponent<UISprite>().width;
+				Assert.Equal(bar * main.GetBigSpell(0).config.energyCost / main.MaxEnergy, GameObject.Find(Main + "SpellHeads/SpellHead0/SpSkillIndictorBig").transform.localPosition.x);
 				Assert.True(GameRunner.RunUntil(() => main.Energy >= main.MaxEnergy, 10f));
 				GameRunner.Run(0.5f);
 				Assert.Equal(main.MaxEnergy, main.Energy);

@@ -136,7 +136,8 @@ public class SpellHeadWrapper : MonoBehaviour {
 		// The portrait is tinted to half brightness rather than drawn in grey. Grey is reserved
 		// for a dead hero in Sync.
 		icon.color = new Color(0.5f,0.5f,0.5f,1f);
-		icon.spriteName = SkillHeroView.GetHeroIconName();
+		if (SkillHeroView != null)
+			icon.spriteName = SkillHeroView.GetHeroIconName();
 		icon.SetSpriteInGray(false);
 		iconQuality.spriteName = UIUtils.GetHeroFrameByQuality(heroConf.GetQuality());
         if (SpTexture != null)
@@ -178,10 +179,10 @@ public class SpellHeadWrapper : MonoBehaviour {
                     {
                         LBE.Spell spell = hero.GetSpell(GetSkillId(i + 1));
                         LBE.BigSpell bigSpell = hero.GetBigSpell(i);
-                        // The mark sits at the fraction cost / hero.Energy of the bar. For
-                        // example, a width of 200, a cost of 50 and an Energy of 100 put it at x =
+                        // The mark sits at the fraction cost / hero.MaxEnergy of the bar. For
+                        // example, a width of 200, a cost of 50 and a MaxEnergy of 100 put it at x =
                         // 100.
-                        float SkillLoactionOnCdBar = (cdBarWidth * bigSpell.config.energyCost) / hero.Energy;
+                        float SkillLoactionOnCdBar = (cdBarWidth * bigSpell.config.energyCost) / hero.MaxEnergy;
 						if(i == 0)
 						{
 							SpSkillIndictorBig.gameObject.SetActive(true);
