@@ -406,6 +406,8 @@ public class BattleMainFrameWapper : MonoBehaviour
 		}
 
 		// Rune slots that are null stay null in SelectedRunes.
+		if (mData != null)
+		{
 		SelectedRunes = new LotteryItem[mData.SelectedRunes.Length];
 
 
@@ -419,6 +421,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 			}
 		}
 		GoIndictorRune = mData.GoIndictorRune;
+		}
 		
 		// The boss bar stays hidden until SetBossWarrior is called; Update skips the HP refresh
 		// while BossWarrior is null.
@@ -717,9 +720,8 @@ public class BattleMainFrameWapper : MonoBehaviour
 		
 		var count = 0;
 		
-		// Every carried hero gets a slot in order, whatever the page. WarriorObjects must have at
-		// least as many entries as carriedHeros.
-		for(int i=0, currentPageMaxIndex = carriedHeros.Count; i < currentPageMaxIndex; i++)
+		// The carried heroes of the current page get slots in order, at most one page's worth.
+		for(int i=currentPageMinIndex, currentPageMaxIndex = Math.Min(currentPageMinIndex + MAX_WARRIORS_PER_LINE, carriedHeros.Count); i < currentPageMaxIndex; i++)
 		{	
 
 			WarriorObjects[count].SetActive(true);
@@ -1168,7 +1170,7 @@ public class BattleMainFrameWapper : MonoBehaviour
 				var ret = warriorData.GetHeroWithSameGid(heros[i].Type);
 				// The main character is skipped here because it already owns the first three
 				// heads.
-				if (!ret.IsMainCharacter())
+				if (ret != null ? !ret.IsMainCharacter() : heros[i].Type != MAIN_CHARACTER_TYPE)
 				{
 					spellHeadsWrapper[count++].SetHero(heros[i],0);
 				}
