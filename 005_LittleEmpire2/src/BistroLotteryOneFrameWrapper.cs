@@ -275,9 +275,9 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
         {
             config.PBTavernConf tavernConf = App.Game.ConfigureMgr.GetTavernConf(0);
             flag = ((DataSysHeroRecruit.smallRecruitCDLeftSeconds <= 0 && DataSysHeroRecruit.DailyCustomRecuritNum < tavernConf.maxDailyCount) ? false : true);
-            // The currency check runs even when the draw would be free; too little currency opens
+            // The currency check runs only when the draw is paid; too little currency opens
             // the shop's insufficient-funds flow instead of sending.
-            if (!ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
+            if (flag && !ShopFrame.Instance.HasEnoughGoldEx(tavernConf.cost.count))
             {
                 ShopFrame.Instance.DealInsufficientGold();
             }
@@ -292,7 +292,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
             // count and mojo currency.
             config.PBTavernConf tavernConf = App.Game.ConfigureMgr.GetTavernConf(1);
             flag = ((DataSysHeroRecruit.middleRecruitCDLeftSeconds <= 0 && DataSysHeroRecruit.DailyElitRecuritNum < tavernConf.maxDailyCount) ? false : true);
-            if (!ShopFrame.Instance.HasEnoughMojoEx(tavernConf.cost.count))
+            if (flag && !ShopFrame.Instance.HasEnoughMojoEx(tavernConf.cost.count))
             {
                 ShopFrame.Instance.DealInsufficientMojo();
             }
