@@ -91,10 +91,10 @@ public class FateFrameWrapper : MonoBehaviour
 
 		//All attri. value
 		var attriToValue = new Dictionary<PBAbilityType, int> ();
-		// Sums the bonuses of the entries before currentIndex, merging entries that share an
+		// Sums the bonuses of every active entry, merging entries that share an
 		// ability type. For example, +5 and +3 of one type show as +8. When all levels are active,
-		// the clamp leaves out the last entry.
-		for (int i = 0; i < currentIndex; ++i) {
+		// every entry is included.
+		for (int i = 0; i < Mathf.Min (destinyLevel, destinyConfs.Count); ++i) {
 			PBHeroDestinyConf conf = destinyConfs [i];
 			int attri = 0;
 			if (attriToValue.TryGetValue (conf.attr1Type, out attri)) {
