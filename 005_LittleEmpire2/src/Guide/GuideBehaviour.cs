@@ -35,7 +35,7 @@ namespace Guide
 		/// </summary>
 		void OnClick ()
 		{
-			if (enabled) {
+			if (enabled && Type != 1) {
 				enabled = false;
                 Debug.Log("GuideEventListener Onclick, call nextStep func here.");
 				Destroy (this);
@@ -214,8 +214,11 @@ namespace Guide
 
 		public override IEnumerator DoGuide ()
 		{
-			// Runs only once; with StopSearch set, FromObj or ToObj may be null after this.
-			yield return GuideManager.Instance ().behaviour.StartCoroutine (FindTarget (null));
+			// Repeats the search while FromObj or ToObj is still null, which happens when StopSearch
+			// stopped the wait early.
+			do {
+				yield return GuideManager.Instance ().behaviour.StartCoroutine (FindTarget (null));
+			} while (FromObj == null || ToObj == null);
 			Debug.Log ("targetObj: " + FromObj.name + "  path: " + From);
 			GuideManager.Instance ().DisableOtherColliders (FromObj, ToObj);
 			GuideUI ui = GuideManager.Instance ().GetGuideUI (Type);
