@@ -86,8 +86,8 @@ public class HomeBuildingCenter : MonoBehaviour
     }
 
     /// <summary>
-    /// Of all building colliders hit within 1000 units, the farthest hit is picked, not the
-    /// nearest. A ray that hits nothing selects nothing.
+    /// Of all building colliders hit within 1000 units, the nearest hit is picked, not the
+    /// farthest. A ray that hits nothing selects nothing.
     /// </summary>
     public void SelectBuilding(UnityEngine.Ray ray)
     {
@@ -101,7 +101,7 @@ public class HomeBuildingCenter : MonoBehaviour
                 RaycastHit hit;
                 if (collider != null && collider.Raycast(ray, out hit, 1000f))
                 {
-                    if (hit.distance > dis)
+                    if (target == null || hit.distance < dis)
                     {
                         dis = hit.distance;
                         target = data;
