@@ -408,8 +408,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         // The server sends time left in seconds. Adding it to the current time
                         // (milliseconds divided by 1000) turns it into an absolute end time in
                         // seconds. For example, 3600 left at t=1000 gives 4600.
-                        dataTask.NewerTaskActiveEndTime = (long)(SysUtil.currentTimeMillis() / 1000f) + localUser.userServerAttr.newerTaskActiveLeftTime;
-                        dataTask.NewerTaskGotRewardEndTime = (long)(SysUtil.currentTimeMillis() / 1000f) + localUser.userServerAttr.newerTaskGotRewardLeftTime;
+                        dataTask.NewerTaskActiveEndTime = (long)(SysUtil.currentTimeMillis() / 1000d) + localUser.userServerAttr.newerTaskActiveLeftTime;
+                        dataTask.NewerTaskGotRewardEndTime = (long)(SysUtil.currentTimeMillis() / 1000d) + localUser.userServerAttr.newerTaskGotRewardLeftTime;
                     }
 
                     if (data.arena != null)

@@ -152,7 +152,7 @@ namespace LittleEmpire2.GameLogic.UI
                 // seconds gives the end time in seconds, which is scaled back to milliseconds for
                 // the comparison. Example: a now of 1,000,000 ms and 50 s left gives an end of
                 // 1,050 s, compared as 1,050,000 ms against 1,000,000 ms.
-                long serverTime = (long)(Base.Util.SysUtil.currentTimeMillis() / 1000f);
+                long serverTime = (long)(Base.Util.SysUtil.currentTimeMillis() / 1000d);
 
                 long timekLeft = serverTime + serverAttr.newerTaskGotRewardLeftTime;
                 long timekEnd = Base.Util.SysUtil.currentTimeMillis();
