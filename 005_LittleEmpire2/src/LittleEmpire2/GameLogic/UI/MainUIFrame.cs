@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Collections.Generic;
 using view;
 using rpc;
 using GUISystem;
@@ -284,6 +285,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 			// DisableClick is applied after NormalState has re-enabled the buttons. DeActive
 			// clears it, so it lasts for one activation only.
+			RestoreColliders ();
 			if (DisableClick)
 			{
 				DisableColliders ();
@@ -807,14 +809,28 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
 
+		private List<BoxCollider> disabledColliders = new List<BoxCollider>();
+
+		private void RestoreColliders()
+		{
+			foreach (BoxCollider go in disabledColliders) {
+				if (go != null)
+				{
+					go.enabled = true;
+				}
+			}
+			disabledColliders.Clear();
+		}
+
 		public void DisableColliders()
 		{
 			// Only colliders with HideFlags.None are disabled, so hidden or editor-flagged
-			// colliders keep working. Nothing here re-enables them.
+			// colliders keep working. The next Active re-enables them.
 			BoxCollider[] goes = root.GetComponentsInChildren<BoxCollider> ();
 			foreach (BoxCollider go in goes) {
 				if(go.hideFlags == HideFlags.None)
 				{
+					if (go.enabled) disabledColliders.Add(go);
 					go.enabled = false;
 				}
 			}
