@@ -267,31 +267,49 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
         /// <summary>
-        /// Switches to the first unit id that differs from the current one, then reopens the frame
-        /// to rebuild it with a fresh snapshot.
+        /// Switches to the unit id before the current one in dictionary order, wrapping to the last,
+        /// then reopens the frame to rebuild it with a fresh snapshot.
         /// </summary>
         void HandlePreRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment) as DataSysSoldierRecruitment;
             // With a single unit nothing differs, so CurrentId stays the same and the frame just
             // reloads.
+            var prev = dataSys.CurrentId;
             foreach (var v in dataSys.Units.Keys)
             {
-                if (v != dataSys.CurrentId)
+                if (v == dataSys.CurrentId && prev != dataSys.CurrentId)
                 {
-                    dataSys.CurrentId = v;
                     break;
                 }
+                prev = v;
             }
+            dataSys.CurrentId = prev;
             App.Game.GUIFrameMgr.DeActive(FrameCode.SoldierRecruitmentFrame);
             App.Game.GUIFrameMgr.Active(FrameCode.SoldierRecruitmentFrame);
         }
         /// <summary>
-        /// Same selection as HandlePreRecruitMsg: the first other key in dictionary order.
+        /// Switches to the unit id after the current one in dictionary order, wrapping to the first.
         /// </summary>
         void HandleNextRecruitMsg(GUIMsg msg)
         {
             DataSysSoldierRecruitment dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment) as DataSysSoldierRecruitment;
+            bool passed = false;
+            bool moved = false;
+            foreach (var v in dataSys.Units.Keys)
+            {
+                if (passed)
+                {
+                    dataSys.CurrentId = v;
+                    moved = true;
+                    break;
+                }
+                if (v == dataSys.CurrentId)
+                {
+                    passed = true;
+                }
+            }
+            if (!moved)
             foreach (var v in dataSys.Units.Keys)
             {
                 if (v != dataSys.CurrentId)
