@@ -70,7 +70,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             else if( hour > 24 )
             {
-                need = hour + 19;
+                need = hour + 39;
             }
             DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys( DataSystemType.User ) as DataSysUser;
             // Compares against the fractional cost; the charge itself is made by the request.
