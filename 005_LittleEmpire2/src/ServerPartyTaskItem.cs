@@ -453,7 +453,7 @@ public class ServerPartyTaskItem : MonoBehaviour
                 int grabLevel = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
                 if (grabData.ViewUser.level >= grabLevel)
                 {
-                    App.Game.GUIFrameMgr.Active((int)FrameType.Mastery);
+                    App.Game.GUIFrameMgr.Active((int)FrameType.Grab);
                 }
                 else
                 {
