@@ -187,6 +187,8 @@ public class ShooterController : MonoBehaviour
             yield return null;
         }
 
+        StartCoroutine(ShootCoroutine());
+
         // 1395 is a multiple of 360 plus 315 degrees, so this second spin shifts the final stop by
         // 315 degrees after the first phase.
         const float ExtraRotation = 1395f;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using LittleEmpire2.GameLogic.DataSystem;
 using LittleEmpire2.GameLogic.UI;
+using LittleEmpire2.UnityEx;
 using UnityEngine;
 using view;
 using Xunit;
@@ -50,6 +51,8 @@ namespace LittleEmpire2.Tests
 			int prize = Assert.Single(ReceiveRewardFrame.Instance.Rewards).count;
 			Assert.Equal(mojo + prize, user.ViewUser.mojo);
 			Click("UI Root/ReceiveReward/Close");
+			// the arrow was shot into the wheel, and hides as the prize shows
+			Assert.Contains(GameObject.Find(wheel + "Turntable").GetAllChildren(), e => e.name == "H_007_arrow(Clone)");
 			Assert.Equal((left - 1).ToString(), Text(wheel + "LeftCount"));
 			Assert.Equal((won + prize).ToString(), Text(wheel + "TotalGain"));
 			Click("UI Root/Activity/Close");
