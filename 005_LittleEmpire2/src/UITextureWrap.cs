@@ -45,8 +45,8 @@ public class UITextureWrap : UITexture
 
     protected override void OnStart() 
     {
-        // The default name goes through the setter, so it replaces any name that was set earlier.
-        if(defaultTextureName != null)
+        // The default name goes through the setter, and is used only when no name was set earlier.
+        if(defaultTextureName != null && !texFileChanged)
         {
             textureFileName = defaultTextureName;
         }
