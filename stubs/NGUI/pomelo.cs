@@ -1,4 +1,4 @@
-// Stand-in for the pomelo client library: its namespace only, which DataModelSerializer.9.cs imports;
+// Stand-in for the pomelo client library: its namespace only, which DataModelSerializer.WriteKeys384To511.cs imports;
 // a namespace is seen from another assembly only when it holds a type.
 namespace pomelo
 {
