@@ -6,7 +6,7 @@
 //                              (OnDisable/OnDestroy) and a pending Application.LoadLevel.
 //   Engine.Reset()             forgets every object, coroutine, Invoke, loaded resource and the time (for tests).
 //   Engine.ResourcesRoot       folder that Resources.Load reads view files from; default: the first
-//                              005_LittleEmpire2/Resources found upward from AppContext.BaseDirectory or the working folder.
+//                              Resources folder found upward from AppContext.BaseDirectory or the working folder.
 //   Engine.PlayerPrefsPath     file that PlayerPrefs are kept in; default: $UNITY_PLAYERPREFS, else ./playerprefs.json.
 //   Engine.GetRootObjects()    the live top-level objects, in creation order.
 //   Engine.QuitRequested       set by Application.Quit.
@@ -139,9 +139,9 @@ namespace UnityEngine
             {
                 for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
                 {
-                    if (Directory.Exists(Path.Combine(d.FullName, "005_LittleEmpire2")))
+                    if (Directory.Exists(Path.Combine(d.FullName, "Resources")))
                     {
-                        return Path.Combine(d.FullName, "005_LittleEmpire2", "Resources");
+                        return Path.Combine(d.FullName, "Resources");
                     }
                 }
             }
