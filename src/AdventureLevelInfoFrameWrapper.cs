@@ -36,7 +36,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
     private LittleEmpire2.GameLogic.DataSystem.DataSysUser userDataForEvent;
 
 	private void Start() {
-		userDataForEvent = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14);
+		userDataForEvent = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
 		// Every change to user data, such as stamina or items, redraws the screen.
 		userDataForEvent.Change += new System.Action<LittleEmpire2.GameLogic.DataSystem.DataSysUser>(OnDataChange);
 		// The opening sound is delayed 0.3 s.
@@ -103,7 +103,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
 		StartCoroutine(SweepTimer());
 	}
     private void RefreshUI() {
-        adventureData = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(301);
+        adventureData = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
 
         // The first refresh selects difficulty 0. Later refreshes keep whatever difficulty is
         // current.
@@ -170,7 +170,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
     private int GetSweepItemCount() {
-        LittleEmpire2.GameLogic.DataSystem.DataSysItem dataSysItem = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(201) as LittleEmpire2.GameLogic.DataSystem.DataSysItem;
+        LittleEmpire2.GameLogic.DataSystem.DataSysItem dataSysItem = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ITEM) as LittleEmpire2.GameLogic.DataSystem.DataSysItem;
         return (dataSysItem == null) ? 0 : dataSysItem.GetItemCount(LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.sweepItemId);
     }
 
@@ -179,8 +179,8 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
         LittleEmpire2.GameLogic.UI.ShopFrame.Instance.DealInsufficientMojo();
     }
     private void OnSweepCoolingDown(int difficulty) {
-        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14);
-        LittleEmpire2.GameLogic.DataSystem.DataSysShop dataSysShop = (LittleEmpire2.GameLogic.DataSystem.DataSysShop)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(107);
+        LittleEmpire2.GameLogic.DataSystem.DataSysUser userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
+        LittleEmpire2.GameLogic.DataSystem.DataSysShop dataSysShop = (LittleEmpire2.GameLogic.DataSystem.DataSysShop)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SHOP);
         int sweepItemID = LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.sweepItemId;
         int sweepItemStoreID = LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.sweepItemShopGid;
         int cost = dataSysShop.CalSingleShopItemMojo(sweepItemStoreID);
@@ -192,7 +192,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
             Logger.Log("Left button hit.");
 
             if (userData.ViewUser.mojo < cost) {
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
                 Invoke("ShowInsufficientMojo", 0.3f);
             } else {
                 Logger.Log("Buying sweep item using store ID: " + sweepItemStoreID + "(item ID: " + sweepItemID + ")");
@@ -208,7 +208,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
             if (item != null) {
                 LittleEmpire2.GameLogic.UI.BagFrame.UseItemSuccessText = LittleEmpire2.MultilanguageMgr.GetMutiText("item_020012");
                 LittleEmpire2.GameLogic.HttpMsgSender.HttpItemSender.SendPBItemUseMessage(item.id, 1, 0);
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
             } else {
                 LittleEmpire2.GameLogic.UI.UICommon.ShowToast(LittleEmpire2.MultilanguageMgr.GetMutiText("text_655"), 0);
             }
@@ -223,7 +223,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
     private void TestSweepResultPanel() {
-        var frame = (LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(110);
+        var frame = (LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureSweepResultFrame);
         rpc.PBInstanceSweepMessage.PBResponse response = new rpc.PBInstanceSweepMessage.PBResponse();
         frame.SweepResponse = response;
         for (int i = 0; i < 10; ++i) {
@@ -242,7 +242,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
                 type = 50000062,
             });
         }
-        LittleEmpire2.App.Game.GUIFrameMgr.Active(110);
+        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureSweepResultFrame);
     }
 
     /// <summary>
@@ -272,11 +272,11 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
     public void Sweep(bool once) {
-        var userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14);
+        var userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
 
         // The membership settings come from the current membership level.
         config.PBVipConf vipConfig = LittleEmpire2.App.Game.ConfigureMgr.GetVipConf(userData.ViewUser.vip.vipLevel);
-        LittleEmpire2.GameLogic.DataSystem.DataSysAdventure dataSysAdv = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(301);
+        LittleEmpire2.GameLogic.DataSystem.DataSysAdventure dataSysAdv = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
         int leftCount = dataSysAdv.GetLevelSweepCountLeft(config.LevelID);
         // A single sweep asks for at most one run, and for zero when none are left, so that case
         // falls through to the leftCount == 0 branch below. A multiple sweep asks for every run
@@ -301,10 +301,10 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
                 string.Empty, string.Empty, string.Empty, string.Empty,
                 LittleEmpire2.MultilanguageMgr.GetMutiText("text_1133"),
                 LittleEmpire2.MultilanguageMgr.GetMutiText("text_1132"),
-                string.Empty, null, () => LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false),
+                string.Empty, null, () => LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false),
                 () => {
                     LittleEmpire2.GameLogic.UI.Utils.UIUtils.ShowBuyDiamondFrame();
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
                 }, false);
         } else if (!once && vipConfig.canSweepRepeatedly && !canSweepRepeatedly) {
             LittleEmpire2.GameLogic.UI.UICommon.ShowToast(string.Format(LittleEmpire2.MultilanguageMgr.GetMutiText("text_993"), LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.repeatSweepOpenLevel + 1), 0);
@@ -322,14 +322,14 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
                 string.Empty,
                 null,
                 () => {
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
                 }, () => {
-                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(173, false);
+                    LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
                     // The open is delayed so that frame 290 does not appear while dialog 173 is
                     // still closing.
                     LittleEmpire2.UnityEx.TimingExtension.ExecuteLater(
                         this,
-                        () => LittleEmpire2.App.Game.GUIFrameMgr.Active(290),
+                        () => LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.ShopFrame),
                         0.25f);
                 }
                 , false);
@@ -346,20 +346,20 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
                 LittleEmpire2.GameLogic.HttpMsgSender.HttpInstanceMsgSender.SendSweepRequest(config.LevelID, currentDifficulty, times, (rpc.PBInstanceSweepMessage message) => {
                     if (message != null) {
                         Logger.Log("Sweep rewards: " + string.Join(",", message.response.result.Select(e => "[" + string.Join(", ", e.reward.Select(r => "(" + r.type + ", " + r.count + ", " + r.level + ")").ToArray()) + "]").ToArray()));
-                        LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame frame = (LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(110);
+                        LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame frame = (LittleEmpire2.GameLogic.UI.LogicFrame.AdventureSweepResultFrame)LittleEmpire2.App.Game.GUIFrameMgr.GetFrame(GUIFrameID.AdventureSweepResultFrame);
                         frame.SweepResponse = message.response;
-                        LittleEmpire2.App.Game.GUIFrameMgr.Active(110);
+                        LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.AdventureSweepResultFrame);
                         // A sweep changes item counts, so any of these frames that is open is
                         // rebuilt to show the new counts.
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(145)) { LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.CacheStack(); LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.CallWapperFunction("InitUI", null); }
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(223)) {
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame)) { LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.CacheStack(); LittleEmpire2.GameLogic.UI.ArtifactSynthesisFrame.Instance.CallWapperFunction("InitUI", null); }
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.GemAcquireStatckFrame)) {
                             LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.Instance.CacheStack();
                             LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.Instance.CallWapperFunction("InitMainGem", LittleEmpire2.GameLogic.UI.GemAcquireStatckFrame.GemGid);
                         }
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(135)) { LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame.Instance.CallWapperFunction("RefreshUI", null); }
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(306) && LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.IsActive) { LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Refresh(LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Category); }
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(193) && LittleEmpire2.GameLogic.UI.EquipFragmentFrame.Instance.IsActive) { LittleEmpire2.GameLogic.UI.EquipFragmentFrame.Instance.Refresh(); }
-                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(189)) { LittleEmpire2.GameLogic.UI.EquipChooseFrame.Instance.RebuildEquipList(); }
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactAdventureListFrame)) { LittleEmpire2.GameLogic.UI.LogicFrame.ArtifactAdventureListFrame.Instance.CallWapperFunction("RefreshUI", null); }
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.TaskListFrame) && LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.IsActive) { LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Refresh(LittleEmpire2.GameLogic.UI.TaskListFrame.Instance.Category); }
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipFragmentFrame) && LittleEmpire2.GameLogic.UI.EquipFragmentFrame.Instance.IsActive) { LittleEmpire2.GameLogic.UI.EquipFragmentFrame.Instance.Refresh(); }
+                        if (LittleEmpire2.App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipChooseFrame)) { LittleEmpire2.GameLogic.UI.EquipChooseFrame.Instance.RebuildEquipList(); }
                         LittleEmpire2.App.Game.EventMgr.SendEvent(new LittleEmpire2.GameLogic.GameEvent.NorGameEvent("UpdateHeroToBattleIndicator"));
                     } else {
                         Logger.Log("Sweep Response returns failure.");
@@ -370,8 +370,8 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
     }
 
     public void OnFightBtn() {
-        var userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(14);
-        var dataSysAdv = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(301);
+        var userData = (LittleEmpire2.GameLogic.DataSystem.DataSysUser)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
+        var dataSysAdv = (LittleEmpire2.GameLogic.DataSystem.DataSysAdventure)LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
         int dailyDun = LittleEmpire2.App.Game.DataSysMgr.DataSysUser.ViewUser.dailyElitInstanceCount;
         int upLimitDun = LittleEmpire2.App.Game.ConfigureMgr.Cfg.globalConf.eliteInstanceDayCount;
         // Fighting is refused once today's elite count reaches the cap. Sweeping instead adds the
@@ -393,14 +393,14 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
             // Static battle state is set before the prepare request, so the battle reads this
             // level and difficulty.
             System.Action GoFight = new System.Action(() => {
-                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(108, false);
+                LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AdventureLevelInfoFrame, false);
                 LittleEmpire2.GameLogic.GameState.Battle3DState.InstanceDifficulty = currentDifficulty;
                 LittleEmpire2.GameLogic.GameState.Battle3DState.CurrInstanceLevelConfig = config;
                 LittleEmpire2.GameLogic.HttpMsgSender.HttpBattleSender.InstancePrepareRequest(config.LevelID);
             });
 
             // Auto-prepare if carried heros are empty.
-            LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(200) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
+            LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dataSysWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
             // An empty team is filled with defaults before saving, so the battle always starts
             // with carried heroes.
             if (dataSysWarrior.IsCarriedHerosEmpty()) dataSysWarrior.InitializingDefaultCarriedHeros();
@@ -415,7 +415,7 @@ public class AdventureLevelInfoFrameWrapper : UnityEngine.MonoBehaviour {
         LittleEmpire2.App.SoundMgr.Play(LittleEmpire2.Base.Sound.AudioResources.screenup, false, false, 1f);
         // This closes the level info frame 108. OnFightBtn closes the same frame with false
         // instead.
-        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(108, true);
+        LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.AdventureLevelInfoFrame, true);
     }
 
 	// wrapper

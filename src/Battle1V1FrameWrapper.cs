@@ -55,8 +55,8 @@ public class Battle1V1FrameWrapper : MonoBehaviour
 	private IEnumerator destroyWarriorInBattle()
 	{
 		yield return new WaitForSeconds(1.5f);
-		App.Game.LogicSceneMgr.DestroyLogicObjsByType(300);
-		App.Game.LogicSceneMgr.DestroyLogicObjsByType(302);
+		App.Game.LogicSceneMgr.DestroyLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjType.BATTLE_WARRIOR);
+		App.Game.LogicSceneMgr.DestroyLogicObjsByType(LittleEmpire2.GameLogic.LogicObjs.LogicObjType.BATTLE_CHARACTER);
 	}
 
 	/// <summary>

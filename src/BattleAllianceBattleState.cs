@@ -45,7 +45,7 @@ public class BattleAllianceBattleState : LittleEmpire2.GameLogic.GameState.Battl
     /// </summary>
     public override void OnFight()
     {
-        var formationSys = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(12) as DataSysFormantion;
+        var formationSys = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FORMATION) as DataSysFormantion;
         var layout = formationSys.SaveFormationToDisk(0, true, null, string.Empty);
         HttpAllianceSender.SendPBAllianceWarFightMessage(DataSysAlliance.CurrentOpponentUser.id, layout);
     }

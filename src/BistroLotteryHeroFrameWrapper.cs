@@ -66,11 +66,11 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
         UIEventListener.Get(BtnConfirm.gameObject).onClick = delegate
         {
             Clean();
-            App.Game.GUIFrameMgr.DeActive(156, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroLotteryHeroFrame, false);
         };
         UIEventListener.Get(BtnViewHero.gameObject).onClick = delegate
         {
-            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             // A hero reward is looked up by its gid among the player's heroes; any other type is
             // treated as a soul fragment and mapped through its config to the hero it recruits.
             if (((GlobalType)BistroLotteryHeroFrame.Instance.RewardHero.type).IsHero())
@@ -81,7 +81,7 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
             else
             {
                 config.PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(BistroLotteryHeroFrame.Instance.RewardHero.type);
-                DataSysWarrior dataWarriorSys = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior dataWarriorSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
                 PBViewSoulFragment soul = dataWarriorSys.GetSoul(soulConf.gid);
                 PBViewHero viewHero = dataWarriorSys.GetHeroWithSameGid(soulConf.recruitHeroId);
                 UIUtils.ShowHeroInfoDetailAttr(viewHero, HeroAttrDetailFrameOpenMode.EFromLottery);
@@ -141,7 +141,7 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
     {
         if (reward != null)
         {
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             int heroGid = 0;
             if (((GlobalType)reward.type).IsHero())
             {
@@ -152,7 +152,7 @@ public class BistroLotteryHeroFrameWrapper : MonoBehaviour
             else
             {
                 config.PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(reward.type);
-                DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
                 PBViewSoulFragment soul = Data.GetSoul(soulConf.gid);
                 PBViewHero heroView = Data.GetHeroWithSameGid(soulConf.recruitHeroId);
                 SetHeroName(heroView);

@@ -83,11 +83,11 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
         };
         UIEventListener.Get(BtnClose.gameObject).onClick = delegate
         {
-            App.Game.GUIFrameMgr.DeActive(157, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroLotteryOneFrame, false);
         };
         UIEventListener.Get(BtnViewHero.gameObject).onClick = delegate
         {
-            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             if (((GlobalType)BistroLotteryOneFrame.Instance.rewards[0].type).IsHero())
             {
                 PBViewHero viewHero = dataSys.ViewUser.heroes.Find((PBViewHero hero) => hero.gid == BistroLotteryOneFrame.Instance.rewards[0].type);
@@ -96,7 +96,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
             else
             {
                 config.PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(BistroLotteryOneFrame.Instance.rewards[0].type);
-                DataSysWarrior dataWarriorSys = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+                DataSysWarrior dataWarriorSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
                 PBViewSoulFragment soul = dataWarriorSys.GetSoul(soulConf.gid);
                 PBViewHero viewHero = dataWarriorSys.GetHeroWithSameGid(soulConf.recruitHeroId);
                 UIUtils.ShowHeroInfoDetailAttr(viewHero, HeroAttrDetailFrameOpenMode.EFromLottery);
@@ -221,7 +221,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
     /// </summary>
     private IEnumerator DelayInstantiateHeroModel()
     {
-        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+        DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
         int heroGid = 0;
         if (((GlobalType)BistroLotteryOneFrame.Instance.rewards[0].type).IsHero())
         {
@@ -232,7 +232,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
         else
         {
             config.PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(BistroLotteryOneFrame.Instance.rewards[0].type);
-            DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior Data = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
             PBViewSoulFragment soul = Data.GetSoul(soulConf.gid);
             PBViewHero heroView = Data.GetHeroWithSameGid(soulConf.recruitHeroId);
             SetHeroName(heroView);
@@ -323,7 +323,7 @@ public class BistroLotteryOneFrameWrapper : MonoBehaviour
     private void CheckRune(List<PBViewUserReward> rewards)
     {
         // Only hero rewards are passed to the rune data system; other reward types are skipped.
-        DataSysRune dataSys = App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+        DataSysRune dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_RUNE) as DataSysRune;
         foreach (PBViewUserReward reward in rewards)
         {
             if (((GlobalType)reward.type).IsHero())

@@ -93,7 +93,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
         {
             // Recruit is disabled first so it cannot be clicked while the frame is closing.
             BtnRecuit.isEnabled = false;
-            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(158, false);
+            LittleEmpire2.App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroLotteryTenFrame, false);
         };
 
         RefreshUI();
@@ -174,7 +174,7 @@ public class BistroLotteryTenFrameWrapper : MonoBehaviour
                 (LittleEmpire2.GameLogic.UI.BistroLotteryTenFrame.Instance.rewards[i].type.IsHeroSoul() && LittleEmpire2.GameLogic.UI.BistroLotteryTenFrame.Instance.rewards[i].fromHero))
             {
                 LittleEmpire2.GameLogic.UI.BistroLotteryHeroFrame.Instance.RewardHero = LittleEmpire2.GameLogic.UI.BistroLotteryTenFrame.Instance.rewards[i];
-                LittleEmpire2.App.Game.GUIFrameMgr.Active(156);
+                LittleEmpire2.App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryHeroFrame);
                 // If frame 156 never clears RewardHero, this loop never ends and the buttons never
                 // reappear.
                 while (LittleEmpire2.GameLogic.UI.BistroLotteryHeroFrame.Instance.RewardHero != null)

@@ -144,7 +144,7 @@ public class EnhanceInputSelectionContainter: MonoBehaviour
 		int xp = 0;
 		
 		// IDs that no longer match an artifact contribute 0 experience.
-		DataSysUser userData = (DataSysUser) App.Game.DataSysMgr.GetDataSys(14);
+		DataSysUser userData = (DataSysUser) App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
 		PBViewHeroArtifact absorbArtifact = userData.GetArtifactByID(id);
 		if (absorbArtifact != null)
 		{

@@ -156,7 +156,7 @@ public class ExpeditionMainFrameWrapper : MonoBehaviour
 
 	void ResetCrusade ()
 	{
-		// Looks up the user data itself through GetDataSys(14) and does not rely on the cached
+		// Looks up the user data itself through GetDataSys(DataSysMgr.DATASYS_SELFUSER) and does not rely on the cached
 		// field.
 		LittleEmpire2.GameLogic.DataSystem.DataSysUser dataUser = (LittleEmpire2.App.Game.DataSysMgr.GetDataSys (14)) as LittleEmpire2.GameLogic.DataSystem.DataSysUser;
 		PBViewCrusade viewCrusade = dataUser.ViewUser.crusade;

@@ -128,7 +128,7 @@ public class LootFragmentItem : LotteryItem
 	/// </summary>
 	public bool RefreshFragmentData()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 		this.viewFragment = dataSysUser.GetArtifactFragment(this.dontHaveFragmentGid);
 		if (this.viewFragment == null)
 		{
@@ -207,9 +207,9 @@ public class LootFragmentItem : LotteryItem
 
 	private void OpenInstanceOutputMapUI(int fragmentGid)
 	{
-		ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(135);
+		ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
 		artifactAdventureListFrame.SetArtifactFragmentConfig(App.Game.ConfigureMgr.GetArtifactFragmentConf(fragmentGid));
-		App.Game.GUIFrameMgr.Active(135);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
 	}
 
 	private void ShowArtifactFragmentInfo()
@@ -229,19 +229,19 @@ public class LootFragmentItem : LotteryItem
 				{
 					ArtifactFragmentInfoFrame.Instance.ViewFragment = null;
 					ArtifactFragmentInfoFrame.Instance.Gid = this.dontHaveFragmentGid;
-					App.Game.GUIFrameMgr.Active(139);
+					App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);
 				}
 				else
 				{
 					UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_1575"), 0f);
 				}
 			}
-			else if (App.Game.GUIFrameMgr.IsActive(145))
+			else if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ArtifactSynthesisFrame))
 			{
 				PBArtifactFragmentConf artifactFragmentConf = App.Game.ConfigureMgr.GetArtifactFragmentConf(this.dontHaveFragmentGid);
-				ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(135);
+				ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
 				artifactAdventureListFrame.SetArtifactFragmentConfig(artifactFragmentConf);
-				App.Game.GUIFrameMgr.Active(135);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
 			}
 			return;
 		}
@@ -258,7 +258,7 @@ public class LootFragmentItem : LotteryItem
 			ArtifactFragmentInfoFrame.Instance.ViewFragment = this.viewFragment;
 			ArtifactFragmentInfoFrame.Instance.Gid = 0;
 		}
-		App.Game.GUIFrameMgr.Active(139);
+		App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);
 	}
 
 	public void OnConfirmBattle(bool confirm)
@@ -267,7 +267,7 @@ public class LootFragmentItem : LotteryItem
 		{
 			ArtifactFragmentInfoFrame.Instance.ViewFragment = null;
 			ArtifactFragmentInfoFrame.Instance.Gid = this.dontHaveFragmentGid;
-			App.Game.GUIFrameMgr.Active(139);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactFragmentInfoFrame);
 			NewbieGuideMgr newbieGuideMgr = App.Game.NewbieGuideMgr;
 			if (newbieGuideMgr.ActiveNewbieGuide != null && newbieGuideMgr.ActiveNewbieGuide.mArrow.mNameTarget == "middle/ArtifactCombineItem/NewguideFragmentPiece2")
 			{
@@ -278,9 +278,9 @@ public class LootFragmentItem : LotteryItem
 
 	public void BuyStamina()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 		PBStoreConf storeItemConf = App.Game.ConfigureMgr.GetStoreItemConf(50000063, 0);
-		DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(107) as DataSysShop;
+		DataSysShop dataSysShop = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SHOP) as DataSysShop;
 		int num = dataSysShop.CalSingleShopItemMojo(50000063);
 		if (!ShopFrame.Instance.HasEnoughMojo(num, null))
 		{
@@ -295,12 +295,12 @@ public class LootFragmentItem : LotteryItem
 			return;
 		}
 		HttpItemSender.SendBuyItemRequset(50000063, 0, 1, 0L);
-		App.Game.GUIFrameMgr.DeActive(173, false);
+		App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 	}
 
 	public void UserItem()
 	{
-		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+		DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 		PBViewItem item = dataSysUser.GetItem(50000063);
 		if (item == null || item.count <= 0)
 		{
@@ -309,7 +309,7 @@ public class LootFragmentItem : LotteryItem
 		else
 		{
 			HttpItemSender.SendPBItemUseMessage(item.id, 1, 0L);
-			App.Game.GUIFrameMgr.DeActive(173, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame, false);
 		}
 	}
 }

@@ -13,7 +13,7 @@ public class QuickLoginFrameWrapper : MonoBehaviour
 
 	void InitUI(bool loginOutShow)
 	{
-		PBViewUserAccount account = (App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount).GetLastLoginUserAccount();
+		PBViewUserAccount account = (App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount).GetLastLoginUserAccount();
 		AccountLabel.text = loginOutShow || account == null ? MultilanguageMgr.GetMutiText("quick_login_out") : account.email;
 	}
 

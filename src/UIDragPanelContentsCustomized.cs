@@ -124,7 +124,7 @@ void DragOver()
 		IsHero=true;
 		ID=id;
 
-		DataSysWarrior data = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+		DataSysWarrior data = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 		GID=data.GetHero(ID).gid;
 	}
 

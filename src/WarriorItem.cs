@@ -18,7 +18,7 @@ public class WarriorItem : MonoBehaviour
 
 	public void InitHeroID(long id)
 	{
-		hero = (App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHero(id);
+		hero = (App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior).GetHero(id);
 		// The drag component on the same slot learns which hero it deploys, now if the slot is shown, else
 		// in OnEnable: the deploy panel fills its slots before it shows them.
 		gameObject.SendMessage("InitCustItemID", id, SendMessageOptions.DontRequireReceiver);

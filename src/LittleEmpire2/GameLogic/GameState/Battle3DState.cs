@@ -204,7 +204,7 @@ namespace LittleEmpire2.GameLogic.GameState
             int levelId = CurrInstanceLevelConfig.LevelID;
             startScenarioConfig = null;
             endScenarioConfig = null;
-            DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(301);
+            DataSysAdventure adventureData = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
             int curRank = adventureData.GetLevelRank(levelId);
             // A rank of 0 means the level is not yet cleared. Story dialogue plays only on the
             // first clear. Both configs are reset beforehand, so a cleared level plays none.
@@ -390,10 +390,10 @@ namespace LittleEmpire2.GameLogic.GameState
         private void LoadLeftArmyFormation()
         {
             this.BattleState.LoadLeftArmyFormation();
-            DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
             LBE.Data.ArmyInfo info = new LBE.Data.ArmyInfo();
             
-            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
             foreach (LogicObj item in lo)
             {
                 CharacterDataComp comp = item.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
@@ -574,7 +574,7 @@ namespace LittleEmpire2.GameLogic.GameState
             Logger.LogYellow("ExitVirtual reset gender.");
             if (battle3dParam.CleanWarrior)
             {
-                App.Game.LogicSceneMgr.DestroyLogicObjsByType(300);
+                App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjType.BATTLE_WARRIOR);
             }
             App.Game.GUIFrameMgr.CloseAllActiveFrm();
 
@@ -600,7 +600,7 @@ namespace LittleEmpire2.GameLogic.GameState
             CurrentBattleSpeed = 1;
 
             RemoveBattleEngine();
-            DataSysBattleGrid battleGridData = App.Game.DataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+            DataSysBattleGrid battleGridData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_BATTLEGRID) as DataSysBattleGrid;
             battleGridData.ClearAllGridData();
 
 			RemoveAll();
@@ -668,7 +668,7 @@ namespace LittleEmpire2.GameLogic.GameState
             {
                 return;
             }
-            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 
             var config = App.Game.ConfigureMgr.GetUserLevelConf(dataUser.ViewUser.level);
             DataSysBattleGrid.startRow = config.battleRightTopY;
@@ -707,7 +707,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     tempPieceScalev3.x *= 2f;
                     tempPieceScalev3.z *= 2f;
                     piece.transform.localScale = tempPieceScalev3;
-                    DataSysBattleGrid bgDataSys = App.Game.DataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+                    DataSysBattleGrid bgDataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_BATTLEGRID) as DataSysBattleGrid;
                     // The piece is linked to the grid data only when that cell exists. Exit clears
                     // the grid data.
                     BattleGridData bgData = bgDataSys.GetGridData(x, y);
@@ -877,7 +877,7 @@ namespace LittleEmpire2.GameLogic.GameState
             App.Game.LogicSceneMgr.Clear();
             battleManager.Clear();
             EliteInstanceInfoFrame.Instance.Reset();
-            DataSysBattleGrid battleGridData = App.Game.DataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+            DataSysBattleGrid battleGridData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_BATTLEGRID) as DataSysBattleGrid;
             battleGridData.ClearAllGridData();
 			ResetBattleCamera();
             App.Game.LogicSceneMgr.OperationMgr = new EmbattleOperation();
@@ -975,7 +975,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public void ShowChallengeUI()
         {
-            List<LogicObj> objs = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> objs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
             foreach (LogicObj obj in objs)
             {
                 CharacterDataComp comp = obj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
@@ -1034,7 +1034,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 }
             }
 
-            DataSysWarrior warriorMgr = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+            DataSysWarrior warriorMgr = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR);
             Queue<long> qNear = new Queue<long>();
             Queue<long> qFar = new Queue<long>();
 
@@ -1081,7 +1081,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public void ClearFormation()
         {
-            List<LogicObj> objs = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> objs = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
             foreach (LogicObj obj in objs)
             {
                 CharacterDataComp comp = obj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
@@ -1223,7 +1223,7 @@ namespace LittleEmpire2.GameLogic.GameState
             IsFreezing = freeze;
             App.Game.EffectMgr.FreezingAll(freeze);
             // 停止他人角色动画
-            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(300);
+            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_WARRIOR);
             foreach (LogicObj chara in characters)
             {
                 EffectComp effect = chara.GetComp(LogicObj.ComponentType.EFFECT) as EffectComp;
@@ -1239,7 +1239,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         private void ClearAllTempWarriors()
         {
-            App.Game.LogicSceneMgr.DestroyLogicObjsByType(302);
+            App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
         }
         #endregion
 
@@ -1356,7 +1356,7 @@ namespace LittleEmpire2.GameLogic.GameState
         private bool TryToCreateWarriorByOldRes(LBE.Warrior warrior, out LogicObj logicObj)
         {
             // 先从池中取
-            logicObj = App.Game.LogicSceneMgr.FindLogicObj(302, obj =>
+            logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjType.BATTLE_CHARACTER, obj =>
             {
                 CharacterDataComp comp = obj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
                 return comp != null && comp.isLeftSide == warrior.IsShowingLeft && comp.LeftGrid == warrior.InitialLeftGrid && comp.TopGrid == warrior.InitialTopGrid;
@@ -1381,7 +1381,7 @@ namespace LittleEmpire2.GameLogic.GameState
         public LogicObj CreateTempWarrior(LBE.Data.WarriorInfo info, bool isLeft = false, System.Action<LBE.Data.WarriorInfo, LogicObj> callback = null)
         {
             // 先从池中取
-            LogicObj logicObj = App.Game.LogicSceneMgr.FindLogicObj(302, obj =>
+            LogicObj logicObj = App.Game.LogicSceneMgr.FindLogicObj(LogicObjType.BATTLE_CHARACTER, obj =>
             {
                 CharacterDataComp comp = obj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
                 return comp != null && comp.isLeftSide == isLeft && comp.LeftGrid == info.leftGrid && comp.TopGrid == info.topGrid;
@@ -1533,7 +1533,7 @@ namespace LittleEmpire2.GameLogic.GameState
         #region Logic Skip
         private void TryCancelLaunchedStartEffects()
         {
-            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(300);
+            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_WARRIOR);
             foreach (LogicObj chara in characters)
             {
                 EffectComp effect = chara.GetComp(LogicObj.ComponentType.EFFECT) as EffectComp;
@@ -1542,7 +1542,7 @@ namespace LittleEmpire2.GameLogic.GameState
         }
         private void ClearAllBuffEffects()
         {
-            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(300);
+            List<LogicObj> characters = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_WARRIOR);
             foreach (LogicObj chara in characters)
             {
                 EffectComp effect = chara.GetComp(LogicObj.ComponentType.EFFECT) as EffectComp;
@@ -1733,9 +1733,9 @@ namespace LittleEmpire2.GameLogic.GameState
         /// <returns></returns>
         public int GetMyCurrentFightCap()
         {
-            DataSystem.DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSystem.DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
             LBE.Data.ArmyInfo armyInfo = GameLogicUtil.GetEmptyArmyInfoWithAllTechSegments();
-            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
             foreach (LogicObj item in lo)
             {
                 CharacterDataComp comp = item.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
@@ -1803,8 +1803,8 @@ namespace LittleEmpire2.GameLogic.GameState
             }
 #endregion
 
-            DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
-            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysWarrior warriorMgr = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
+            DataSysUser userData = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 
 #region 左边的军队 左边有service.
             leftArmyInfo = new LBE.Data.ArmyInfo();
@@ -1816,7 +1816,7 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysPlayBackData.fightHeros.Clear();
             BattleResultFrame.carriedHeros.Clear();
             BattleResultFrame.rewards.Clear();
-            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(302);
+            List<LogicObj> lo = App.Game.LogicSceneMgr.GetLogicObjsByType(LogicObjType.BATTLE_CHARACTER);
             foreach (LogicObj item in lo)
             {
                 CharacterDataComp comp = item.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
@@ -1964,7 +1964,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// <returns></returns>
         private static void GatherAvailableWarriors(ref HashSet<config.PBWarriorItemConf> confs)
         {
-            DataSysWarrior warriorMgr = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+            DataSysWarrior warriorMgr = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR);
             foreach (long id in warriorMgr.CarryedHeros)
             {
                 view.PBViewHero viewHero = warriorMgr.GetHero(id);
@@ -2124,7 +2124,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public bool HaveMyWarriorInBattleField()
         {
-            return App.Game.LogicSceneMgr.FindLogicObj(302, logicObj =>
+            return App.Game.LogicSceneMgr.FindLogicObj(LogicObjType.BATTLE_CHARACTER, logicObj =>
             {
                 CharacterDataComp comp = logicObj.GetComp(LogicObj.ComponentType.INFO) as CharacterDataComp;
                 return comp.isLeftSide;

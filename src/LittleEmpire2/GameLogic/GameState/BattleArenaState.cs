@@ -94,7 +94,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void OnFight()
         {
-            var formationSys = App.Game.DataSysMgr.GetDataSys(12) as DataSysFormantion;
+            var formationSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FORMATION) as DataSysFormantion;
             var layout = formationSys.SaveFormationToDisk(0, true, null, string.Empty);
             HttpBattleSender.SendArenaPVPFightMessageRequset(DataSysBattleList.CurrentOpponentInfo.userSimple.id, 
                 layout, LittleEmpire2.GameLogic.GameState.Battle3DState.PVPArenaMailId);

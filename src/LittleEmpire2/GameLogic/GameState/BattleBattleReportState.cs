@@ -85,7 +85,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public override void OnBattleFinish(PlaybackData playback, LBE.BattleManager battleMgr)
         {
-            var guiFrame = App.Game.GUIFrameMgr.GetFrame(150);
+            var guiFrame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BattleMainFrame);
             guiFrame.CallWapperFunction("ShowPlayBackEndUI", null);
         }
 

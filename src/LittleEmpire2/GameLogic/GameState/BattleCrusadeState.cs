@@ -237,9 +237,9 @@ namespace LittleEmpire2.GameLogic.GameState
             // ShowChallengeOnly is held true while frames 150 and 178 are shown, and cleared once
             // the go-next prompt appears.
             BattleMainFrame.Instance.ShowChallengeOnly = true;
-            App.Game.GUIFrameMgr.Active(150);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.BattleMainFrame);
             BattleMainFrame.Instance.CallWapperFunction("HideUI", null);
-            App.Game.GUIFrameMgr.Active(178);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeResultFrame);
             yield return new WaitForSeconds(3f);
 
             BattleMainFrame.Instance.CallWapperFunction("ShowGoNextPvE", true);
@@ -432,7 +432,7 @@ namespace LittleEmpire2.GameLogic.GameState
                         yield break;
                     }
 
-                    if(!App.Game.GUIFrameMgr.IsActive(266))
+                    if(!App.Game.GUIFrameMgr.IsActive(GUIFrameID.NetWaitUIFrame))
                         UICommon.ShowNetWait(false);
 
                     yield return true;
@@ -450,7 +450,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     }
                     else
                     {
-                        App.Game.GUIFrameMgr.Active(178);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeResultFrame);
                         yield return new WaitForSeconds(3f);
                     }
                     battle3DState.StartNextBattleTransition();
@@ -462,7 +462,7 @@ namespace LittleEmpire2.GameLogic.GameState
                     // show the result.
                     if (isLeftWin)
                     {
-                        App.Game.GUIFrameMgr.Active(178);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.CrusadeResultFrame);
                         yield return new WaitForSeconds(3f);
 
                         BattleMainFrame.Instance.CallWapperFunction("ShowFinishAnime", true);

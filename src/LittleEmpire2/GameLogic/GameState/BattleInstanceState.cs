@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void InitCamera()
         {
-            DataSysAdventure sysIns = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(301);
+            DataSysAdventure sysIns = (DataSysAdventure)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ADVENTURE);
             int rank = sysIns.GetLevelRank(LevelConfig.LevelID);
             battle3DState.CameraMoveTo(Battle3DState.EBattleCameraMoveType.eViewMyArmy, false);
         }
@@ -107,21 +107,21 @@ namespace LittleEmpire2.GameLogic.GameState
             // frames below are activated.
             battle3DState.StartCoroutine(battleQuitLater());
 
-			App.Game.LogicSceneMgr.DestroyLogicObjsByType(300);
+			App.Game.LogicSceneMgr.DestroyLogicObjsByType(LogicObjType.BATTLE_WARRIOR);
 
             // When the big map is skipped, only the instance map opens and it switches the scene
             // itself. Otherwise the big map switches the scene and the instance map doesn't.
             if (App.Game.DataSysMgr.DataSysUser.SkipBigMap())
             {
                 InstanceMapFrame.Instance.SwitchSceneOnClose = true;
-                App.Game.GUIFrameMgr.Active(248);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
             }
             else
             {
                 BigMapFrame.Instance.SwitchSceneOnClose = true;
-                App.Game.GUIFrameMgr.Active(153);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.BigMapFrame);
                 InstanceMapFrame.Instance.SwitchSceneOnClose = false;
-                App.Game.GUIFrameMgr.Active(248);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.InstanceMapFrame);
             }
 
             { // play bgm
@@ -150,7 +150,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void OnFight()
         {
-            var formationSys = App.Game.DataSysMgr.GetDataSys(12) as DataSysFormantion;
+            var formationSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FORMATION) as DataSysFormantion;
             // The formation is saved with false as the second argument, then the fight runs
             // locally. The result is reported from OnBattleFinish.
             formationSys.SaveFormationToDisk(0, false, null, string.Empty);

@@ -53,7 +53,7 @@ namespace LittleEmpire2.GameLogic.GameState
             this.GamePrepare();
             // Clears any operation manager left over from a previous state.
             App.Game.LogicSceneMgr.OperationMgr = null;
-            App.Game.GUIFrameMgr.Active(0xa4);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.BundleDownloadFrame);
             // Requires ChannelLoginController.CachedGetServerListMessageRespone to be set already;
             // it is read without a null check.
             this.ParseCachedData();
@@ -87,7 +87,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 VersionUpdateFrame.needUpgrade = cachedGetServerListMessageRespone.response.needUpgrade;
                 VersionUpdateFrame.url = cachedGetServerListMessageRespone.response.url;
                 VersionUpdateFrame.serverText = cachedGetServerListMessageRespone.response.upgradeText;
-                App.Game.GUIFrameMgr.Active(0x13b);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.VersionUpdateFrame);
             }
             else
             {
@@ -112,7 +112,7 @@ namespace LittleEmpire2.GameLogic.GameState
             this.downloadOver = false;
             this.timer = 0f;
             this.LoadChecksumAndStartDownloadedIfNecessary();
-            BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(0xa4) as BundleDownloadFrame;
+            BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BundleDownloadFrame) as BundleDownloadFrame;
             if (frame != null)
             {
                 this.downloadWrapper = frame.Root.GetComponent<BundleDownloadFrameWapper>();
@@ -146,7 +146,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.GUIFrameMgr.DeActive(0xa4, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BundleDownloadFrame, false);
         }
 
         private static void LoadChecksum(string txtFile, BundleCheckModule module)
@@ -196,7 +196,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(0xa4) as BundleDownloadFrame;
+                BundleDownloadFrame frame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.BundleDownloadFrame) as BundleDownloadFrame;
                 frame.CallWapperFunction("SetTotal", this.requiredCount);
                 Logger.Log("Start download new bundles, bunlde number: " + this.requiredCount);
                 frame.Root.GetComponent<BundleDownloadFrameWapper>().SetTotalInfo(builder.ToString());
@@ -251,7 +251,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // -2 is Unity's SleepTimeout.SystemSetting, which hands screen dimming back to the
             // device setting.
             Screen.sleepTimeout = -2;
-            DataSysLocalAccount dataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
             dataSys.TryInitLocalConfig();
             // Scene is set to null here, overriding the "Login" the constructor sets.
             LoginStateParam param = new LoginStateParam {

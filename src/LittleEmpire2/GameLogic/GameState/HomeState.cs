@@ -44,7 +44,7 @@ namespace LittleEmpire2.GameLogic.GameState
             HomeOperationMgr mgr = new HomeOperationMgr();
             mgr.OnDrag += new Action<bool>(this.HomeBuildingCenter.DragNotify);
             App.Game.LogicSceneMgr.OperationMgr = mgr;
-            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
             dataSys.LoadCarriedHerosFormDisk();
             // Subscribed on every Enter and removed in Exit; the two must stay paired, or a later
             // Enter adds a second handler.
@@ -109,7 +109,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // The CG branch skips the main UI, music and store popup entirely.
             if (!App.Game.NeedCg)
             {
-                App.Game.GUIFrameMgr.Active(260);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.MainUIFrame);
                 MainUIFrame.Instance.NormalState();
                 App.SoundMgr.PlayBkMusic(LittleEmpire2.Base.Sound.MusicResources.city);
                 App.Game.GUIFrameMgr.PopStoreFrame();
@@ -120,7 +120,7 @@ namespace LittleEmpire2.GameLogic.GameState
             }
             else
             {
-                App.Game.GUIFrameMgr.Active(0x13a);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.UserCreateFrame);
             }
             if (PlayerUpgradeFrame.Instance.NeedShow())
             {

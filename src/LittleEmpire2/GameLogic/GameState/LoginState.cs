@@ -48,13 +48,13 @@ namespace LittleEmpire2.GameLogic.GameState
 
             Http_HeroManagemnet_Sender.IsSendingRecruitMessage = false;
             Logger.Log("Login State Begin...");
-            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             // Per-session data is cleared here, so logging back in starts from empty user, task,
             // talk and guide data.
             dataSys.ResetAllData();
-            DataSysTaskList list2 = App.Game.DataSysMgr.GetDataSys(0x10) as DataSysTaskList;
+            DataSysTaskList list2 = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_TASK) as DataSysTaskList;
             list2.Clear();
-            DataSysTalk talk = App.Game.DataSysMgr.GetDataSys(0x11) as DataSysTalk;
+            DataSysTalk talk = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_TALK) as DataSysTalk;
             talk.TalkInfos.Clear();
             talk.Reset();
             GuideManager.Instance().Reset();
@@ -62,7 +62,7 @@ namespace LittleEmpire2.GameLogic.GameState
             DataSysFact.NeedReBuildDataSys = true;
             // Data must be set before InitiateLoginImp runs, because
             // CheckLoaclAccountAndAskServerList reads it.
-            this.Data = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+            this.Data = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
             this.Data.InitRecordPath();
             this.Data.LoadLocalRecordData();
             App.Game.LogicSceneMgr.OperationMgr = null;
@@ -83,7 +83,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // 自动创建账号的密码填入到输入栏中，
             if (!string.IsNullOrEmpty(ChannelLoginController.CachedNewUserPassword))
             {
-                var dataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+                var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
                 dataSys.AutoGenerateAccountNewPassword = ChannelLoginController.CachedNewUserPassword;
                 // Cleared after copying, so the cached value is applied only once.
                 ChannelLoginController.CachedNewUserPassword = string.Empty;
@@ -91,7 +91,7 @@ namespace LittleEmpire2.GameLogic.GameState
             // 恢复登录界面输入，上一次输入的账号密码
             if (!string.IsNullOrEmpty(ChannelLoginController.LoginCachedEmail))
             {
-                var dataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+                var dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
                 dataSys.LoginCachedEmail = ChannelLoginController.LoginCachedEmail;
                 dataSys.LoginCachedPassword = ChannelLoginController.LoginCachedPassword;
                 ChannelLoginController.LoginCachedEmail = string.Empty;
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public override void Exit()
         {
-            App.Game.GUIFrameMgr.DeActive(0x110, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.QuickLoginFrame, false);
             App.SoundMgr.StopBkMusic();
             App.SoundMgr.ClearLoopsAndStoped();
         }
@@ -153,7 +153,7 @@ namespace LittleEmpire2.GameLogic.GameState
         /// </summary>
         public static void RemoveAllLocalAccountInfo()
         {
-            DataSysLocalAccount dataSys = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+            DataSysLocalAccount dataSys = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
             dataSys.DeleteLocalRecordData();
             dataSys.localAcounts.Clear();
             dataSys.serverUserInfoLists.Clear();
@@ -168,7 +168,7 @@ namespace LittleEmpire2.GameLogic.GameState
             dataSys.SetLastLoginedAccountID(0L);
             dataSys.SetLastLoginServerID(0);
             //	eAccountLogin
-            App.Game.GUIFrameMgr.DeActive(0x65, false);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.AccountLoginFrame, false);
             QuickLoginFrame.Instance.CallWapperFunction("ClearAllInfo", null);
         }
 
@@ -206,7 +206,7 @@ namespace LittleEmpire2.GameLogic.GameState
 
         public static void ShowAccountLoginView()
         {
-            App.Game.GUIFrameMgr.Active(0x65);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.AccountLoginFrame);
         }
 
         /// <summary>
@@ -226,10 +226,10 @@ namespace LittleEmpire2.GameLogic.GameState
             // open. Elsewhere, the game switches back to login and stops the guide.
             if (activeState is LoginState)
             {
-                if (!App.Game.GUIFrameMgr.IsActive(0x110))
+                if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.QuickLoginFrame))
                 {
                     QuickLoginFrame.LoginOutShow = true;
-                    App.Game.GUIFrameMgr.Active(0x110);
+                    App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace LittleEmpire2.GameLogic.GameState
             GameState activeState = App.Game.GameStateMgr.ActiveState;
             if (activeState is LoginState)
             {
-                App.Game.GUIFrameMgr.Active(0x110);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.QuickLoginFrame);
             }
         }
 

@@ -173,11 +173,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             {
                 // A map's indicator is refreshed only when that frame is active, since otherwise
                 // its Instance may not be showing; both maps are checked on their own.
-                if( App.Game.GUIFrameMgr.IsActive( 153 ) )
+                if( App.Game.GUIFrameMgr.IsActive(GUIFrameID.BigMapFrame ) )
                 {
                     BigMapFrame.Instance.CallWapperFunction( "RefreshIndictor", null );
                 }
-                if( App.Game.GUIFrameMgr.IsActive( 248 ) )
+                if( App.Game.GUIFrameMgr.IsActive(GUIFrameID.InstanceMapFrame ) )
                 {
                     InstanceMapFrame.Instance.CallWapperFunction( "RefreshIndictor", null );
                 }
@@ -194,7 +194,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
             if( message.commonResponse.success )
             {
                 // A successful daily task reward opens frame 305.
-                App.Game.GUIFrameMgr.Active( 305 );
+                App.Game.GUIFrameMgr.Active(GUIFrameID.TaskCompleteFrame );
             }
         }
         #endregion

@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				return;
 			}
 			CheckAccountServerInfo = true;
-			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
 			account.SuggestServerId = message.response.serverId;
 			account.LoginCachedEmail = message.response.email;
 			account.LoginCachedPassword = message.response.password;
@@ -42,7 +42,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				return;
 			}
 			DataSysUser.Token = message.response.token;
-			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(13) as DataSysLocalAccount;
+			DataSysLocalAccount account = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_LOCALACCOUNT) as DataSysLocalAccount;
 			account.CurrentAccountID = message.commonResponse.city.userInfo.id;
 			account.CurrentSelectServerID = account.LoginCachedServerId;
 			account.SetLastLoginedAccountID(account.CurrentAccountID);

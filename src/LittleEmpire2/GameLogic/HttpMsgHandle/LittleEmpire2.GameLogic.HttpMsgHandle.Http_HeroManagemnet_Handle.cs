@@ -25,7 +25,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				HeroToBattleFrame.Instance.ViewOthersHeros = true;
 				HeroToBattleFrame.Instance.PowerList.Clear();
 				HeroToBattleFrame.Instance.PowerList.AddRange(visitArmyLayout.response.powerList);
-				App.Game.GUIFrameMgr.Active(247);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.HeroToBattleFrame);
 			}
 		}
 
@@ -54,7 +54,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			PBRecruitHeroMessage recruitHero = msg.recruitHero;
 			if (recruitHero.commonResponse.success)
 			{
-				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 				if (recruitHero.commonResponse.city != null)
 				{
 					// Heroes and soul fragments are updated only when the reply flags them as
@@ -89,7 +89,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 					BistroLotteryFrame.Instance.BuyItemGid = recruitHero.response.buyReward.type;
 					BistroLotteryFrame.Instance.BuyItemCount = recruitHero.response.buyReward.count;
 				}
-				DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+				DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_RUNE) as DataSysRune;
 				// Only rewards whose type is a hero are pushed as new heroes; other items are
 				// skipped.
 				foreach (PBViewUserReward current in recruitHero.response.rewards)
@@ -100,19 +100,19 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 					}
 				}
 				// Frame 154 is closed before 155 is shown or refreshed.
-				if (App.Game.GUIFrameMgr.IsActive(154))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame))
 				{
-					App.Game.GUIFrameMgr.DeActive(154, false);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroFrame, false);
 				}
 				// If the lottery frame is already open it is re-initialised in place instead of
 				// activated again.
-				if (App.Game.GUIFrameMgr.IsActive(155))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryFrame))
 				{
 					BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
 				}
 				else
 				{
-					App.Game.GUIFrameMgr.Active(155);
+					App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryFrame);
 				}
 				BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
 				// The event fires only when the flag is both sent and true, so an absent field
@@ -132,7 +132,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			PBMysterySummonMessage mysterySummon = msg.mysterySummon;
 			if (mysterySummon.commonResponse.success)
 			{
-				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 				if (mysterySummon.commonResponse.city != null)
 				{
 					if (mysterySummon.commonResponse.city.hasHeroes)
@@ -154,17 +154,17 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 				}
 				BistroLotteryFrame.Instance.rewards.Clear();
 				BistroLotteryFrame.Instance.rewards.AddRange(mysterySummon.response.rewards);
-				if (App.Game.GUIFrameMgr.IsActive(154))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame))
 				{
-					App.Game.GUIFrameMgr.DeActive(154, false);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.BistroFrame, false);
 				}
-				if (App.Game.GUIFrameMgr.IsActive(155))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroLotteryFrame))
 				{
 					BistroLotteryFrame.Instance.CallWapperFunction("InitUI", null);
 				}
 				else
 				{
-					App.Game.GUIFrameMgr.Active(155);
+					App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryFrame);
 				}
 				BistroLotteryFrame.Instance.CallWapperFunction("UpdateResourceUIValue", null);
 			}
@@ -177,11 +177,11 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				// Frame 241 is refreshed without an active check, so it must already exist, or the
 				// cast yields null and the call throws.
-				HeroInheritFrame heroInheritFrame = App.Game.GUIFrameMgr.GetFrame(241) as HeroInheritFrame;
+				HeroInheritFrame heroInheritFrame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroInheritFrame) as HeroInheritFrame;
 				heroInheritFrame.CallWapperFunction("RefreshRewards", null);
-				if (App.Game.GUIFrameMgr.IsActive(242))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame))
 				{
-					HeroListFrame heroListFrame = App.Game.GUIFrameMgr.GetFrame(242) as HeroListFrame;
+					HeroListFrame heroListFrame = App.Game.GUIFrameMgr.GetFrame(GUIFrameID.HeroListFrame) as HeroListFrame;
 					heroListFrame.CallWapperFunction("RefreshCurrentList", null);
 				}
 			}
@@ -204,18 +204,18 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			PBEvolveHeroMessage evolveHero = msg.evolveHero;
 			if (evolveHero.commonResponse.success)
 			{
-				App.Game.GUIFrameMgr.Active(239);
-				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+				App.Game.GUIFrameMgr.Active(GUIFrameID.HeroEvolveConformFrame);
+				DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 				HeroInformationFrame.HeroID = HeroEvolveConformFrame.HeroID;
 				// Re-read from the warrior data so the frame shows the stats after evolving.
 				HeroInformationFrame.Hero = dataSysWarrior.GetHero(HeroInformationFrame.HeroID);
 				HeroInformationFrame.Instance.Refresh();
-				if (App.Game.GUIFrameMgr.IsActive(242))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroListFrame))
 				{
 					HeroListFrame.Instance.CallWapperFunction("RefreshCurrentList", null);
 				}
 				// The skill table is refreshed only while frame 240 is open.
-				if (App.Game.GUIFrameMgr.IsActive(240))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.HeroInformationFrame))
 				{
 					HeroInformationFrame.Instance.RefreshToSkillTable();
 				}
@@ -248,14 +248,14 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				// The new hero is found by the gid picked in the lottery frame; if none is found,
 				// only an error is logged and no screen opens.
-				PBViewHero hero = (App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.Instance.ConvertHeroGid);
+				PBViewHero hero = (App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior).GetHeroWithSameGid(BistroLotteryFrame.Instance.ConvertHeroGid);
 				if (hero == null)
 				{
 					UnityEngine.Debug.LogError("Soul to Hero failed");
 				}
 				else
 				{
-					DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(304) as DataSysRune;
+					DataSysRune dataSysRune = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_RUNE) as DataSysRune;
 					dataSysRune.PushNewHero(hero.gid);
 					Action showNewHero = delegate
 					{
@@ -269,7 +269,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 							count = 0
 						};
 						BistroLotteryHeroFrame.Instance.RewardHero = rewardHero;
-						App.Game.GUIFrameMgr.Active(156);
+						App.Game.GUIFrameMgr.Active(GUIFrameID.BistroLotteryHeroFrame);
 					};
 					// The delegate is invoked at once; it runs synchronously here.
 					showNewHero();
@@ -284,7 +284,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			{
 				// The equipment frame is refreshed only while it is open; the indicator event is
 				// sent regardless.
-				if (App.Game.GUIFrameMgr.IsActive(194))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame))
 				{
 					EquipInformationFrame.Instance.CallWapperFunction("Refresh", null);
 				}
@@ -297,7 +297,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
 			PBUnEquipHeroMessage unEquipHero = msg.unEquipHero;
 			if (unEquipHero.commonResponse.success)
 			{
-				if (App.Game.GUIFrameMgr.IsActive(194))
+				if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EquipInformationFrame))
 				{
 					EquipInformationFrame.Instance.CallWapperFunction("Refresh", null);
 				}

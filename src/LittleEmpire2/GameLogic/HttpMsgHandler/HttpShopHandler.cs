@@ -176,7 +176,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
                 
                 // While frame 105 is open and the newbie guide arrow points at the first
                 // activity's get button, claiming advances the guide one step.
-                if (App.Game.GUIFrameMgr.IsActive(105))
+                if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.ActivityRewardFrame))
                 {
                     ActivityRewardFrame.Instance.Refresh();
                     if (App.Game.NewbieGuideMgr.ActiveNewbieGuide != null
@@ -264,7 +264,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
             {
                 CommonResponseHandle.Handle(resp.commonResponse);
                 // Frame 169 is closed before the reward frame is opened.
-                App.Game.GUIFrameMgr.DeActive(169);
+                App.Game.GUIFrameMgr.DeActive(GUIFrameID.ChargeRewardFrame);
 
                 if (resp.response != null)
                 {

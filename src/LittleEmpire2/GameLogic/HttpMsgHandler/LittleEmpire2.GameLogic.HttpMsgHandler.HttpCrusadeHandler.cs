@@ -18,8 +18,8 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 			{
 				// Both selection frames close before the store frame is pushed, so the stack holds
 				// no stale opponent choice.
-				App.Game.GUIFrameMgr.DeActive(260, false);
-				App.Game.GUIFrameMgr.DeActive(176, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.MainUIFrame, false);
+				App.Game.GUIFrameMgr.DeActive(GUIFrameID.CrusadeChallengeFrame, false);
 				App.Game.GUIFrameMgr.PushStoreFrame();
 			}
 		}
@@ -60,7 +60,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 			PBCrusadeFriendMessage crusadeFriend = msg.crusadeFriend;
 			if (crusadeFriend.commonResponse.success)
 			{
-				DataSysFriends dataSysFriends = App.Game.DataSysMgr.GetDataSys(105) as DataSysFriends;
+				DataSysFriends dataSysFriends = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_FRIENDS) as DataSysFriends;
 				// Rebuilt from scratch on every reply; the list is keyed by user id, so a reply
 				// listing one user twice would throw on Add.
 				dataSysFriends.CrusadeList.Clear();
@@ -68,7 +68,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandler
 				{
 					dataSysFriends.CrusadeList.Add(current.user.id, current);
 				}
-				App.Game.GUIFrameMgr.Active(219);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.FriendToWarFrame);
 			}
 		}
 	}

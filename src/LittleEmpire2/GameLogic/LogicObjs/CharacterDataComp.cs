@@ -72,7 +72,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
         public void SetGridsActive(bool active)
         {
-            DataSysBattleGrid grids = App.Game.DataSysMgr.GetDataSys(10) as DataSysBattleGrid;
+            DataSysBattleGrid grids = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_BATTLEGRID) as DataSysBattleGrid;
             config.PBWarriorItemConf conf = App.Game.ConfigureMgr.GetWarriorConf(Type);
             for (int col = (int)LeftGrid; col > LeftGrid - conf.GetUIWidth(); col--)
             {

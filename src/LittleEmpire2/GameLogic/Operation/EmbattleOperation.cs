@@ -141,7 +141,7 @@ namespace LittleEmpire2.GameLogic.Operation
                 return;
             }
 
-            if (!Battle3DState.AllResReady || App.Game.GUIFrameMgr.IsActive(152))
+            if (!Battle3DState.AllResReady || App.Game.GUIFrameMgr.IsActive(GUIFrameID.BattleResultFrame))
                 return;
 
             switch (inputAction.id)
@@ -270,7 +270,7 @@ namespace LittleEmpire2.GameLogic.Operation
                         IA_OnePointClick click = inputAction as IA_OnePointClick;
                         if (cameraMoveType == EBattleCameraMoveType.eViewEnemy)  // 查看对手动画
                         {
-                            if (!App.Game.GUIFrameMgr.IsActive(284))
+                            if (!App.Game.GUIFrameMgr.IsActive(GUIFrameID.ScenarioFrame))
                             {
                             }
                         }
@@ -843,10 +843,10 @@ namespace LittleEmpire2.GameLogic.Operation
             EnemyWarriorTipsFrame.level = level;
             EnemyWarriorTipsFrame.showIDs = ids;
 
-            if (App.Game.GUIFrameMgr.IsActive(187))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.EnemyWarriorTipsFrame))
                 EnemyWarriorTipsFrame.Instance.ShowInfo();
             else
-                App.Game.GUIFrameMgr.Active(187);
+                App.Game.GUIFrameMgr.Active(GUIFrameID.EnemyWarriorTipsFrame);
         }
 
         /// <summary>

@@ -61,7 +61,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleRefreshBattleListMsg(GUIMsg msg)
         {
-            DataSysUser dataUser =App.Game.DataSysMgr.GetDataSys( 14) as DataSysUser;
+            DataSysUser dataUser =App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             // Picks the refresh price by how many refreshes were already made today; once the
             // daily count reaches the end of arenaRefreshMojo, the last entry is reused. With
             // three entries and a count of 5, the third price applies. An empty list would throw.
@@ -90,7 +90,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleOnMysteriousShopOpenMsg(GUIMsg msg)
         {
             ArenaShopFrame.Instance.ShopType = 1; //mysterious shop type
-            App.Game.GUIFrameMgr.Active(133);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ArenaShopFrame);
         }
 
         private void HandleBattleListInfoMsg(GUIMsg msg)
@@ -103,7 +103,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandlePvpWithOtherMsg(GUIMsg msg)
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             // A fight needs more than one stamina point; at 1 or less the buy-stamina dialog opens
             // instead and no fight starts.
             if (user.ViewUser.power <= 1)
@@ -117,7 +117,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void GoFight(GUIMsg msg)
         {
             //check hero count
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 
             // With no carried heroes saved, a default set is filled in first, so the battle never
             // starts with an empty army. The set is then saved to disk whether or not it was just
@@ -142,8 +142,8 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void BuyStamina()
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
-            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(107) as DataSysShop;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
+            DataSysShop ds = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SHOP) as DataSysShop;
             int mojo = ds.CalSingleShopItemMojo(50000063);
             if (user.ViewUser.mojo < mojo)
             {
@@ -162,7 +162,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         public void UserItem()
         {
-            DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+            DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
             view.PBViewItem item = user.GetItem(50000063);
             // A missing item and a zero count are treated alike: a toast is shown and nothing is
             // sent.
@@ -172,7 +172,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             HttpItemSender.SendPBItemUseMessage(item.id, 1);
-            App.Game.GUIFrameMgr.DeActive(173);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.CommonDialogFrame);
         }
 
         private void HandleViewHerosMsg(GUIMsg msg)
@@ -217,7 +217,7 @@ namespace LittleEmpire2.GameLogic.UI
         private void HandleCloseBattleListMsg(GUIMsg msg)
         {
             Logger.Log("HandleCloseBattleListMsg");
-            App.Game.GUIFrameMgr.DeActive(149);
+            App.Game.GUIFrameMgr.DeActive(GUIFrameID.BattleListFrame);
             App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
         }
 
@@ -238,11 +238,11 @@ namespace LittleEmpire2.GameLogic.UI
         {
             CallWapperFunction("SetCost");
 
-            DataSysBattleList dsBattleList = App.Game.DataSysMgr.GetDataSys(106) as DataSysBattleList;
+            DataSysBattleList dsBattleList = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_BATTLELIST) as DataSysBattleList;
 
             if (CurTab == 0)
             {
-                DataSysUser user = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+                DataSysUser user = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
                 int myRank = 0;
                 if (user.ViewUser.arena != null)
                 {
@@ -285,7 +285,7 @@ namespace LittleEmpire2.GameLogic.UI
                     if (BestLastRank != 0)
                     {
                         // pop reward
-                        App.Game.GUIFrameMgr.Active(251);
+                        App.Game.GUIFrameMgr.Active(GUIFrameID.JJCRankUpFrame);
                     }
                     
                     OriRank = myRank;

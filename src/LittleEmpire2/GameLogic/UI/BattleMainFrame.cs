@@ -228,7 +228,7 @@ namespace LittleEmpire2.GameLogic.UI{
         /// The refreshUI parameter is not consulted; the refresh depends only on Root existing.
         /// </summary>
         public static void InitCarryedWarroirDic(bool refreshUI){
-            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+            DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
             DataSysUser dataSysUser = App.Game.DataSysMgr.DataSysUser;
 
             //角色武将

@@ -129,7 +129,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleOnMasterDetail(GUIMsg msg)
 		{
-			App.Game.GUIFrameMgr.Active(261);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.MasterDetailFrame);
 		}
 
 		private void HandleArtifactClickMsg(GUIMsg msg)
@@ -155,9 +155,9 @@ namespace LittleEmpire2.GameLogic.UI
 					bool flag3 = dataSysUser.ViewUser.artifacts.Count > 0;
 					if (flag3)
 					{
-						ArtifactWearFrame artifactWearFrame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame(146);
+						ArtifactWearFrame artifactWearFrame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame);
 						artifactWearFrame.TargetHeroID = HeroInformationFrame.Hero.id;
-						App.Game.GUIFrameMgr.Active(146);
+						App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactWearFrame);
 					}
 					else
 					{
@@ -169,13 +169,13 @@ namespace LittleEmpire2.GameLogic.UI
 					bool flag4 = artifactByID != null;
 					if (flag4)
 					{
-						ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.Game.GUIFrameMgr.GetFrame(140);
+						ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
 						artifactInfoFrame.Artifact = artifactByID;
 						artifactInfoFrame.TargetHeroID = HeroInformationFrame.Hero.id;
 						artifactInfoFrame.IsRichMode = true;
 						artifactInfoFrame.IsPreview = false;
 						artifactInfoFrame.HideComposeGuide = false;
-						App.Game.GUIFrameMgr.Active(140);
+						App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactInfoFrame);
 					}
 					else
 					{
@@ -192,7 +192,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleHeroMasterMsg(GUIMsg msg)
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			// Mastery needs user level >= masteryLevel. The toast shows masteryLevel + 1, so with
 			// a config of 20 it says 21.
 			bool flag = dataSysUser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel;
@@ -219,7 +219,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private int GetEquipEnhanceToMaxCostGold(long equipId, ref int equipLevel)
 		{
-			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
 			PBViewEquip pBViewEquip = dataSysUser.ViewUser.equips.Find((PBViewEquip e) => e.id == equipId);
 			bool flag = pBViewEquip == null;
 			int result;
@@ -281,12 +281,12 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleSoulHelpMsg(GUIMsg msg)
 		{
 			PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(HeroInformationFrame.Hero.gid);
-			DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+			DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 			int sfId = warriorConf.sfId;
 			PBSoulFragmentConf soulConf = App.Game.ConfigureMgr.GetSoulConf(sfId);
-			ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(135);
+			ArtifactAdventureListFrame artifactAdventureListFrame = (ArtifactAdventureListFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactAdventureListFrame);
 			artifactAdventureListFrame.SetSoulConfig(soulConf);
-			App.Game.GUIFrameMgr.Active(135);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.ArtifactAdventureListFrame);
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace LittleEmpire2.GameLogic.UI
 				num += this.GetEquipEnhanceToMaxCostGold(HeroInformationFrame.Hero.clothId, ref this.ClothLevel);
 				num += this.GetEquipEnhanceToMaxCostGold(HeroInformationFrame.Hero.decorationLeftId, ref this.DecorationLeftLevel);
 				num += this.GetEquipEnhanceToMaxCostGold(HeroInformationFrame.Hero.decorationRightId, ref this.DecorationRightLevel);
-				DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(201) as DataSysItem;
+				DataSysItem dataSysItem = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ITEM) as DataSysItem;
 				// Current levels are captured before the request so the callback can tell which
 				// slots actually rose. An empty slot (id 0) is marked -1 and never gets an effect.
 				int oldWeaponLevel = (HeroInformationFrame.Hero.weaponId != 0L) ? dataSysItem.GetEquip(HeroInformationFrame.Hero.weaponId).level : -1;
@@ -380,7 +380,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public void ShowStrAtts()
 		{
-			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(14);
+			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
 			bool flag = this.Root != null;
 			if (flag)
 			{
@@ -435,12 +435,12 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleSkillChangeMsg(GUIMsg msg)
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			int skillManagerLevel = App.Game.ConfigureMgr.Cfg.globalConf.skillManagerLevel;
 			bool flag = dataSysUser.ViewUser.level >= skillManagerLevel;
 			if (flag)
 			{
-				App.Game.GUIFrameMgr.Active(245);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.HeroSkillManageFrame);
 			}
 			else
 			{
@@ -499,7 +499,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleChangeHeroMsg(GUIMsg msg)
 		{
-			DataSysWarrior dataSysWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(200);
+			DataSysWarrior dataSysWarrior = (DataSysWarrior)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR);
 			int[] allOnHomeHeroGid = dataSysWarrior.GetAllOnHomeHeroGid();
 			bool flag = allOnHomeHeroGid.Length == 0;
 			if (flag)
@@ -509,7 +509,7 @@ namespace LittleEmpire2.GameLogic.UI
 			else
 			{
 				HeroChooseFrame.HeroPos = HeroInformationFrame.Hero.pos;
-				App.Game.GUIFrameMgr.Active(238);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.HeroChooseFrame);
 			}
 		}
 
@@ -564,7 +564,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public void Refresh()
 		{
-			DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(200) as DataSysWarrior;
+			DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
 			bool flag = HeroInformationFrame.Hero != null && dataSysWarrior.GetHero(HeroInformationFrame.Hero.id) != null;
 			if (flag)
 			{
@@ -694,19 +694,19 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			this.CallWapperFunction("OnClose", null);
 			// The close message deactivates frame 240 by id after the wrapper's OnClose has run.
-			App.Game.GUIFrameMgr.DeActive(240, false);
+			App.Game.GUIFrameMgr.DeActive(GUIFrameID.HeroInformationFrame, false);
 			App.SoundMgr.Play(AudioResources.bubble, false, false, 1f);
 		}
 
 		private void HandleOnFateClick(GUIMsg msg)
 		{
-			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(14) as DataSysUser;
+			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			// Destiny opens at user level >= destinyLevel. The toast shows destinyLevel + 1.
 			int destinyLevel = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel;
 			bool flag = dataSysUser.ViewUser.level >= destinyLevel;
 			if (flag)
 			{
-				App.Game.GUIFrameMgr.Active(211);
+				App.Game.GUIFrameMgr.Active(GUIFrameID.FateFrame);
 			}
 			else
 			{

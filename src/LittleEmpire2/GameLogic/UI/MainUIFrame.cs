@@ -177,7 +177,7 @@ namespace LittleEmpire2.GameLogic.UI
         {
             // Frame 154 already being active suppresses the gold or diamond purchase flow, so it
             // does not open a second time.
-            if (App.Game.GUIFrameMgr.IsActive(154))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame))
             {
                 return;
             }
@@ -186,7 +186,7 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleSignActivityMsg(GUIMsg msg)
         {
-            App.Game.GUIFrameMgr.Active(105);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityRewardFrame);
         }
 
         private void HandleVipInfoMsg(GUIMsg msg)
@@ -196,12 +196,12 @@ namespace LittleEmpire2.GameLogic.UI
 
         private void HandleActivityMsg(GUIMsg Msg)
         {
-            App.Game.GUIFrameMgr.Active(104);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityFrame);
         }
 
         private void HandleGiftMenuMsg(GUIMsg Msg)
         {
-            App.Game.GUIFrameMgr.Active(105);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityRewardFrame);
         }
 
         private void HandleSignInMsg(GUIMsg Msg)
@@ -213,7 +213,7 @@ namespace LittleEmpire2.GameLogic.UI
             // ActivityType is set before frame 105 is activated, so the reward frame opens on the
             // sign-in page. The same order is used for the first-login and level-up handlers.
             ActivityRewardFrame.Instance.ActivityType = (int)ActivityType.TYPE_SIGNWEEK;
-            App.Game.GUIFrameMgr.Active(105);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityRewardFrame);
             root.GetComponent<MainUIFrameWapper>().GiftMenu.SetActive(false);
         }
 
@@ -224,7 +224,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             ActivityRewardFrame.Instance.ActivityType = (int)ActivityType.TYPE_LEVELUP;
-            App.Game.GUIFrameMgr.Active(105);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityRewardFrame);
             root.GetComponent<MainUIFrameWapper>().GiftMenu.SetActive(false);
         }
 
@@ -251,7 +251,7 @@ namespace LittleEmpire2.GameLogic.UI
                 return;
             }
             ActivityRewardFrame.Instance.ActivityType = (int)ActivityType.TYPE_FIRSTLOGIN;
-            App.Game.GUIFrameMgr.Active(105);
+            App.Game.GUIFrameMgr.Active(GUIFrameID.ActivityRewardFrame);
             root.GetComponent<MainUIFrameWapper>().GiftMenu.SetActive(false);
         }
 
@@ -263,7 +263,7 @@ namespace LittleEmpire2.GameLogic.UI
             }
             // Frame 154 already being active suppresses the gold or diamond purchase flow, so it
             // does not open a second time.
-            if (App.Game.GUIFrameMgr.IsActive(154))
+            if (App.Game.GUIFrameMgr.IsActive(GUIFrameID.BistroFrame))
             {
                 return;
             }
@@ -336,7 +336,7 @@ namespace LittleEmpire2.GameLogic.UI
 				if (state != null)
 				{
 					AllianceBattleMapFrame.Instance.Show(allianceWarMap);
-					App.Game.GUIFrameMgr.DeActive(260, false);
+					App.Game.GUIFrameMgr.DeActive(GUIFrameID.MainUIFrame, false);
 					state.ToClanMap(new ClanMapInfo(new PBAllianceWarStatus()));
 				}
 			}
@@ -399,7 +399,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleOpenChatMsg(GUIMsg Msg)
 		{
-			App.Game.GUIFrameMgr.Active(304);
+			App.Game.GUIFrameMgr.Active(GUIFrameID.TalkFrame);
 		}
 
 		//ExpandFrmMsg

@@ -128,7 +128,7 @@ public class SpellHeadWrapper : MonoBehaviour {
 
         ClearEffect();
 
-        LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dsWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(200) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
+        LittleEmpire2.GameLogic.DataSystem.DataSysWarrior dsWarrior = LittleEmpire2.App.Game.DataSysMgr.GetDataSys(LittleEmpire2.GameLogic.DataSystem.DataSysMgr.DATASYS_WARRIOR) as LittleEmpire2.GameLogic.DataSystem.DataSysWarrior;
 
 		config.PBWarriorItemConf heroConf = LittleEmpire2.App.Game.ConfigureMgr.GetWarriorConf(hero.Config.type);
 		SkillHeroView = dsWarrior.GetHeroWithSameGid(heroConf.gid);
