@@ -252,31 +252,28 @@ namespace com.zenmera.highlord
 			return -1;
 		}
 		protected override void Serialize(int num, object obj, ProtoBuf.ProtoWriter protoWriter) {
-			// The key is copied once and the copy is passed to whichever group method is chosen,
-			// so each group method gets the same key it would get from the caller.
-			int num2 = num;
 			// Keys are split into groups of 128 by integer division, each handled by its own
 			// SerializeN method. For example key 700 gives 700 / 128 = 5 and goes to Serialize5,
 			// while key 127 gives 0 and key 128 gives 1. Keeping each group's switch small in this
 			// way spreads the key space across several methods.
-			switch (num2 / 128) {
+			switch (num / 128) {
 			case 0:
-				Serialize0(num2, obj, protoWriter);
+				Serialize0(num, obj, protoWriter);
 				break;
 			case 1:
-				Serialize1(num2, obj, protoWriter);
+				Serialize1(num, obj, protoWriter);
 				break;
 			case 2:
-				Serialize2(num2, obj, protoWriter);
+				Serialize2(num, obj, protoWriter);
 				break;
 			case 3:
-				Serialize3(num2, obj, protoWriter);
+				Serialize3(num, obj, protoWriter);
 				break;
 			case 4:
-				Serialize4(num2, obj, protoWriter);
+				Serialize4(num, obj, protoWriter);
 				break;
 			case 5:
-				Serialize5(num2, obj, protoWriter);
+				Serialize5(num, obj, protoWriter);
 				// Only groups 0 to 5 are routed, which covers keys 0 to 767. A negative key such
 				// as the -1 from GetKeyImpl divides to 0 in C#, because division truncates toward
 				// zero, and so still reaches Serialize0. A key of 768 or above matches no case and

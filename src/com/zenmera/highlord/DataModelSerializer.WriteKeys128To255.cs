@@ -14,409 +14,409 @@ namespace com.zenmera.highlord {
       // PBRequest and then PBResponse, each on consecutive numbers. For example,
       // PBAlliancePromotionMessage is 129, its request is 130 and its response is 131. Key 128 is
       // the response of a message whose outer type and request have keys below this range.
-      case (int)128:
+      case 128:
         rpc.PBAllianceLogFetchMessagePBResponseSerializer.Write((rpc.PBAllianceLogFetchMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)129:
+      case 129:
         rpc.PBAlliancePromotionMessageSerializer.Write((rpc.PBAlliancePromotionMessage) obj, protoWriter);
         return;
-      case (int)130:
+      case 130:
         rpc.PBAlliancePromotionMessagePBRequestSerializer.Write((rpc.PBAlliancePromotionMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)131:
+      case 131:
         rpc.PBAlliancePromotionMessagePBResponseSerializer.Write((rpc.PBAlliancePromotionMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)132:
+      case 132:
         rpc.PBAllianceRefreshMessageSerializer.Write((rpc.PBAllianceRefreshMessage) obj, protoWriter);
         return;
-      case (int)133:
+      case 133:
         rpc.PBAllianceRefreshMessagePBRequestSerializer.Write((rpc.PBAllianceRefreshMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)134:
+      case 134:
         rpc.PBAllianceRefreshMessagePBResponseSerializer.Write((rpc.PBAllianceRefreshMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)135:
+      case 135:
         rpc.PBAllianceRequestJoinMessageSerializer.Write((rpc.PBAllianceRequestJoinMessage) obj, protoWriter);
         return;
-      case (int)136:
+      case 136:
         rpc.PBAllianceRequestJoinMessagePBRequestSerializer.Write((rpc.PBAllianceRequestJoinMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)137:
+      case 137:
         rpc.PBAllianceRequestJoinMessagePBResponseSerializer.Write((rpc.PBAllianceRequestJoinMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)138:
+      case 138:
         rpc.PBAllianceSearchNameMessageSerializer.Write((rpc.PBAllianceSearchNameMessage) obj, protoWriter);
         return;
-      case (int)139:
+      case 139:
         rpc.PBAllianceSearchNameMessagePBRequestSerializer.Write((rpc.PBAllianceSearchNameMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)140:
+      case 140:
         rpc.PBAllianceSearchNameMessagePBResponseSerializer.Write((rpc.PBAllianceSearchNameMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)141:
+      case 141:
         rpc.PBAllianceSendTestMailMessageSerializer.Write((rpc.PBAllianceSendTestMailMessage) obj, protoWriter);
         return;
-      case (int)142:
+      case 142:
         rpc.PBAllianceSendTestMailMessagePBRequestSerializer.Write((rpc.PBAllianceSendTestMailMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)143:
+      case 143:
         rpc.PBAllianceSendTestMailMessagePBResponseSerializer.Write((rpc.PBAllianceSendTestMailMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)144:
+      case 144:
         rpc.PBAllianceShopExchangeMessageSerializer.Write((rpc.PBAllianceShopExchangeMessage) obj, protoWriter);
         return;
-      case (int)145:
+      case 145:
         rpc.PBAllianceShopExchangeMessagePBRequestSerializer.Write((rpc.PBAllianceShopExchangeMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)146:
+      case 146:
         rpc.PBAllianceShopExchangeMessagePBResponseSerializer.Write((rpc.PBAllianceShopExchangeMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)147:
+      case 147:
         rpc.PBAllianceUpdateNicknameMessageSerializer.Write((rpc.PBAllianceUpdateNicknameMessage) obj, protoWriter);
         return;
-      case (int)148:
+      case 148:
         rpc.PBAllianceUpdateNicknameMessagePBRequestSerializer.Write((rpc.PBAllianceUpdateNicknameMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)149:
+      case 149:
         rpc.PBAllianceUpdateNicknameMessagePBResponseSerializer.Write((rpc.PBAllianceUpdateNicknameMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)150:
+      case 150:
         rpc.PBAllianceUpdateSignatureMessageSerializer.Write((rpc.PBAllianceUpdateSignatureMessage) obj, protoWriter);
         return;
-      case (int)151:
+      case 151:
         rpc.PBAllianceUpdateSignatureMessagePBRequestSerializer.Write((rpc.PBAllianceUpdateSignatureMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)152:
+      case 152:
         rpc.PBAllianceUpdateSignatureMessagePBResponseSerializer.Write((rpc.PBAllianceUpdateSignatureMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)153:
+      case 153:
         rpc.PBAllianceWarFightSerializer.Write((rpc.PBAllianceWarFight) obj, protoWriter);
         return;
-      case (int)154:
+      case 154:
         rpc.PBAllianceWarFightPBRequestSerializer.Write((rpc.PBAllianceWarFight.PBRequest) obj, protoWriter);
         return;
-      case (int)155:
+      case 155:
         rpc.PBAllianceWarFightPBResponseSerializer.Write((rpc.PBAllianceWarFight.PBResponse) obj, protoWriter);
         return;
-      case (int)156:
+      case 156:
         rpc.PBAllianceWarLayoutSerializer.Write((rpc.PBAllianceWarLayout) obj, protoWriter);
         return;
-      case (int)157:
+      case 157:
         rpc.PBAllianceWarLayoutPBRequestSerializer.Write((rpc.PBAllianceWarLayout.PBRequest) obj, protoWriter);
         return;
-      case (int)158:
+      case 158:
         rpc.PBAllianceWarLayoutPBResponseSerializer.Write((rpc.PBAllianceWarLayout.PBResponse) obj, protoWriter);
         return;
-      case (int)159:
+      case 159:
         rpc.PBAllianceWarMapSerializer.Write((rpc.PBAllianceWarMap) obj, protoWriter);
         return;
-      case (int)160:
+      case 160:
         rpc.PBAllianceWarMapPBRequestSerializer.Write((rpc.PBAllianceWarMap.PBRequest) obj, protoWriter);
         return;
-      case (int)161:
+      case 161:
         rpc.PBAllianceWarMapPBResponseSerializer.Write((rpc.PBAllianceWarMap.PBResponse) obj, protoWriter);
         return;
-      case (int)162:
+      case 162:
         rpc.PBAllianceWarMemberListSerializer.Write((rpc.PBAllianceWarMemberList) obj, protoWriter);
         return;
-      case (int)163:
+      case 163:
         rpc.PBAllianceWarMemberListPBRequestSerializer.Write((rpc.PBAllianceWarMemberList.PBRequest) obj, protoWriter);
         return;
-      case (int)164:
+      case 164:
         rpc.PBAllianceWarMemberListPBResponseSerializer.Write((rpc.PBAllianceWarMemberList.PBResponse) obj, protoWriter);
         return;
-      case (int)165:
+      case 165:
         rpc.PBAllianceWarReplaySerializer.Write((rpc.PBAllianceWarReplay) obj, protoWriter);
         return;
-      case (int)166:
+      case 166:
         rpc.PBAllianceWarReplayPBRequestSerializer.Write((rpc.PBAllianceWarReplay.PBRequest) obj, protoWriter);
         return;
-      case (int)167:
+      case 167:
         rpc.PBAllianceWarReplayPBResponseSerializer.Write((rpc.PBAllianceWarReplay.PBResponse) obj, protoWriter);
         return;
-      case (int)168:
+      case 168:
         rpc.PBAllianceWarReportDetailSerializer.Write((rpc.PBAllianceWarReportDetail) obj, protoWriter);
         return;
-      case (int)169:
+      case 169:
         rpc.PBAllianceWarReportDetailPBRequestSerializer.Write((rpc.PBAllianceWarReportDetail.PBRequest) obj, protoWriter);
         return;
-      case (int)170:
+      case 170:
         rpc.PBAllianceWarReportDetailPBResponseSerializer.Write((rpc.PBAllianceWarReportDetail.PBResponse) obj, protoWriter);
         return;
       // PBAllianceWarReportDetail has more than three nested types, so its group takes more keys.
       // The outer type is 168, request 169, response 170, PBWarDetail 171, PBWarEvent 172, the
       // PBWarEventType enum 173 and PBWarPlayer 174. Because of this longer group, every key after
       // it is shifted by four.
-      case (int)171:
+      case 171:
         rpc.PBAllianceWarReportDetailPBWarDetailSerializer.Write((rpc.PBAllianceWarReportDetail.PBWarDetail) obj, protoWriter);
         return;
-      case (int)172:
+      case 172:
         rpc.PBAllianceWarReportDetailPBWarEventSerializer.Write((rpc.PBAllianceWarReportDetail.PBWarEvent) obj, protoWriter);
         return;
-      case (int)173:
+      case 173:
         // Enum values arrive boxed, so obj is first unboxed to int and then converted to the enum
         // type. A direct cast from object to the enum would only work if the boxed value were
         // already of that exact enum type. Unboxing to int requires the boxed value to be an int
         // or an enum whose underlying type is int; any other boxed type throws.
         rpc.PBAllianceWarReportDetailPBWarEventTypeSerializer.Write((rpc.PBAllianceWarReportDetail.PBWarEventType) (int) obj, protoWriter);
         return;
-      case (int)174:
+      case 174:
         rpc.PBAllianceWarReportDetailPBWarPlayerSerializer.Write((rpc.PBAllianceWarReportDetail.PBWarPlayer) obj, protoWriter);
         return;
-      case (int)175:
+      case 175:
         rpc.PBAllianceWarReportListSerializer.Write((rpc.PBAllianceWarReportList) obj, protoWriter);
         return;
-      case (int)176:
+      case 176:
         rpc.PBAllianceWarReportListPBRequestSerializer.Write((rpc.PBAllianceWarReportList.PBRequest) obj, protoWriter);
         return;
-      case (int)177:
+      case 177:
         rpc.PBAllianceWarReportListPBResponseSerializer.Write((rpc.PBAllianceWarReportList.PBResponse) obj, protoWriter);
         return;
       // PBAllianceWarReportList adds PBWarSimpleView at 178 after its outer type, request and
       // response. The group therefore spans 175 to 178 instead of three keys.
-      case (int)178:
+      case 178:
         rpc.PBAllianceWarReportListPBWarSimpleViewSerializer.Write((rpc.PBAllianceWarReportList.PBWarSimpleView) obj, protoWriter);
         return;
-      case (int)179:
+      case 179:
         rpc.PBAllianceWarSelectPlayerSerializer.Write((rpc.PBAllianceWarSelectPlayer) obj, protoWriter);
         return;
-      case (int)180:
+      case 180:
         rpc.PBAllianceWarSelectPlayerPBRequestSerializer.Write((rpc.PBAllianceWarSelectPlayer.PBRequest) obj, protoWriter);
         return;
-      case (int)181:
+      case 181:
         rpc.PBAllianceWarSelectPlayerPBResponseSerializer.Write((rpc.PBAllianceWarSelectPlayer.PBResponse) obj, protoWriter);
         return;
-      case (int)182:
+      case 182:
         rpc.PBAllianceWarViewPlayerSerializer.Write((rpc.PBAllianceWarViewPlayer) obj, protoWriter);
         return;
-      case (int)183:
+      case 183:
         rpc.PBAllianceWarViewPlayerPBRequestSerializer.Write((rpc.PBAllianceWarViewPlayer.PBRequest) obj, protoWriter);
         return;
-      case (int)184:
+      case 184:
         rpc.PBAllianceWarViewPlayerPBResponseSerializer.Write((rpc.PBAllianceWarViewPlayer.PBResponse) obj, protoWriter);
         return;
-      case (int)185:
+      case 185:
         rpc.PBArenaGrabFightMessageSerializer.Write((rpc.PBArenaGrabFightMessage) obj, protoWriter);
         return;
-      case (int)186:
+      case 186:
         rpc.PBArenaGrabFightMessagePBRequestSerializer.Write((rpc.PBArenaGrabFightMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)187:
+      case 187:
         rpc.PBArenaGrabFightMessagePBResponseSerializer.Write((rpc.PBArenaGrabFightMessage.PBResponse) obj, protoWriter);
         return;
       // PBArenaGrabFightMessage also has a fourth nested type, RewardArr, at 188. Its group spans
       // 185 to 188, so the next message starts at 189.
-      case (int)188:
+      case 188:
         rpc.PBArenaGrabFightMessageRewardArrSerializer.Write((rpc.PBArenaGrabFightMessage.RewardArr) obj, protoWriter);
         return;
-      case (int)189:
+      case 189:
         rpc.PBArenaGrabFindOppsMessageSerializer.Write((rpc.PBArenaGrabFindOppsMessage) obj, protoWriter);
         return;
-      case (int)190:
+      case 190:
         rpc.PBArenaGrabFindOppsMessagePBRequestSerializer.Write((rpc.PBArenaGrabFindOppsMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)191:
+      case 191:
         rpc.PBArenaGrabFindOppsMessagePBResponseSerializer.Write((rpc.PBArenaGrabFindOppsMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)192:
+      case 192:
         rpc.PBArenaPVPFightMessageSerializer.Write((rpc.PBArenaPVPFightMessage) obj, protoWriter);
         return;
-      case (int)193:
+      case 193:
         rpc.PBArenaPVPFightMessagePBRequestSerializer.Write((rpc.PBArenaPVPFightMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)194:
+      case 194:
         rpc.PBArenaPVPFightMessagePBResponseSerializer.Write((rpc.PBArenaPVPFightMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)195:
+      case 195:
         rpc.PBArenaShopExchangeMessageSerializer.Write((rpc.PBArenaShopExchangeMessage) obj, protoWriter);
         return;
-      case (int)196:
+      case 196:
         rpc.PBArenaShopExchangeMessagePBRequestSerializer.Write((rpc.PBArenaShopExchangeMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)197:
+      case 197:
         rpc.PBArenaShopExchangeMessagePBResponseSerializer.Write((rpc.PBArenaShopExchangeMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)198:
+      case 198:
         rpc.PBArtifactEnhanceMessageSerializer.Write((rpc.PBArtifactEnhanceMessage) obj, protoWriter);
         return;
-      case (int)199:
+      case 199:
         rpc.PBArtifactEnhanceMessagePBRequestSerializer.Write((rpc.PBArtifactEnhanceMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)200:
+      case 200:
         rpc.PBArtifactEnhanceMessagePBResponseSerializer.Write((rpc.PBArtifactEnhanceMessage.PBResponse) obj, protoWriter);
         return;
       // PBBaseMessage has no request or response pair. Its group is the outer type at 201 and its
       // nested Action enum at 202, so battle messages begin at 203.
-      case (int)201:
+      case 201:
         rpc.PBBaseMessageSerializer.Write((rpc.PBBaseMessage) obj, protoWriter);
         return;
-      case (int)202:
+      case 202:
         // This is the same double cast as for PBWarEventType: obj is unboxed to int and then
         // converted to the Action enum, so the boxed value must have an int representation.
         rpc.PBBaseMessageActionSerializer.Write((rpc.PBBaseMessage.Action) (int) obj, protoWriter);
         return;
-      case (int)203:
+      case 203:
         rpc.PBBattleFightMessageSerializer.Write((rpc.PBBattleFightMessage) obj, protoWriter);
         return;
-      case (int)204:
+      case 204:
         rpc.PBBattleFightMessagePBRequestSerializer.Write((rpc.PBBattleFightMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)205:
+      case 205:
         rpc.PBBattleFightMessagePBResponseSerializer.Write((rpc.PBBattleFightMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)206:
+      case 206:
         rpc.PBBattleReplayMessageSerializer.Write((rpc.PBBattleReplayMessage) obj, protoWriter);
         return;
-      case (int)207:
+      case 207:
         rpc.PBBattleReplayMessagePBRequestSerializer.Write((rpc.PBBattleReplayMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)208:
+      case 208:
         rpc.PBBattleReplayMessagePBResponseSerializer.Write((rpc.PBBattleReplayMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)209:
+      case 209:
         rpc.PBBuyVipRewardMessageSerializer.Write((rpc.PBBuyVipRewardMessage) obj, protoWriter);
         return;
-      case (int)210:
+      case 210:
         rpc.PBBuyVipRewardMessagePBRequestSerializer.Write((rpc.PBBuyVipRewardMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)211:
+      case 211:
         rpc.PBBuyVipRewardMessagePBResponseSerializer.Write((rpc.PBBuyVipRewardMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)212:
+      case 212:
         rpc.PBChangeIconMessageSerializer.Write((rpc.PBChangeIconMessage) obj, protoWriter);
         return;
-      case (int)213:
+      case 213:
         rpc.PBChangeIconMessagePBRequestSerializer.Write((rpc.PBChangeIconMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)214:
+      case 214:
         rpc.PBChangeIconMessagePBResponseSerializer.Write((rpc.PBChangeIconMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)215:
+      case 215:
         rpc.PBChangePasswordMessageSerializer.Write((rpc.PBChangePasswordMessage) obj, protoWriter);
         return;
-      case (int)216:
+      case 216:
         rpc.PBChangePasswordMessagePBRequestSerializer.Write((rpc.PBChangePasswordMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)217:
+      case 217:
         rpc.PBChangePasswordMessagePBResponseSerializer.Write((rpc.PBChangePasswordMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)218:
+      case 218:
         rpc.PBChangeSignMessageSerializer.Write((rpc.PBChangeSignMessage) obj, protoWriter);
         return;
-      case (int)219:
+      case 219:
         rpc.PBChangeSignMessagePBRequestSerializer.Write((rpc.PBChangeSignMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)220:
+      case 220:
         rpc.PBChangeSignMessagePBResponseSerializer.Write((rpc.PBChangeSignMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)221:
+      case 221:
         rpc.PBChargeGetRewardMessageSerializer.Write((rpc.PBChargeGetRewardMessage) obj, protoWriter);
         return;
-      case (int)222:
+      case 222:
         rpc.PBChargeGetRewardMessagePBRequestSerializer.Write((rpc.PBChargeGetRewardMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)223:
+      case 223:
         rpc.PBChargeGetRewardMessagePBResponseSerializer.Write((rpc.PBChargeGetRewardMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)224:
+      case 224:
         rpc.PBChargeGetSelfInviteCodeMessageSerializer.Write((rpc.PBChargeGetSelfInviteCodeMessage) obj, protoWriter);
         return;
-      case (int)225:
+      case 225:
         rpc.PBChargeGetSelfInviteCodeMessagePBRequestSerializer.Write((rpc.PBChargeGetSelfInviteCodeMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)226:
+      case 226:
         rpc.PBChargeGetSelfInviteCodeMessagePBResponseSerializer.Write((rpc.PBChargeGetSelfInviteCodeMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)227:
+      case 227:
         rpc.PBChargeSetInviteCodeMessageSerializer.Write((rpc.PBChargeSetInviteCodeMessage) obj, protoWriter);
         return;
-      case (int)228:
+      case 228:
         rpc.PBChargeSetInviteCodeMessagePBRequestSerializer.Write((rpc.PBChargeSetInviteCodeMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)229:
+      case 229:
         rpc.PBChargeSetInviteCodeMessagePBResponseSerializer.Write((rpc.PBChargeSetInviteCodeMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)230:
+      case 230:
         rpc.PBChatBuyColdDownMessageSerializer.Write((rpc.PBChatBuyColdDownMessage) obj, protoWriter);
         return;
-      case (int)231:
+      case 231:
         rpc.PBChatBuyColdDownMessagePBRequestSerializer.Write((rpc.PBChatBuyColdDownMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)232:
+      case 232:
         rpc.PBChatBuyColdDownMessagePBResponseSerializer.Write((rpc.PBChatBuyColdDownMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)233:
+      case 233:
         rpc.PBCheckVersionMessageSerializer.Write((rpc.PBCheckVersionMessage) obj, protoWriter);
         return;
-      case (int)234:
+      case 234:
         rpc.PBCheckVersionMessagePBRequestSerializer.Write((rpc.PBCheckVersionMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)235:
+      case 235:
         rpc.PBCheckVersionMessagePBResponseSerializer.Write((rpc.PBCheckVersionMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)236:
+      case 236:
         rpc.PBClickRefreshIconMessageSerializer.Write((rpc.PBClickRefreshIconMessage) obj, protoWriter);
         return;
-      case (int)237:
+      case 237:
         rpc.PBClickRefreshIconMessagePBRequestSerializer.Write((rpc.PBClickRefreshIconMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)238:
+      case 238:
         rpc.PBClickRefreshIconMessagePBResponseSerializer.Write((rpc.PBClickRefreshIconMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)239:
+      case 239:
         rpc.PBCollectTaxesMessageSerializer.Write((rpc.PBCollectTaxesMessage) obj, protoWriter);
         return;
-      case (int)240:
+      case 240:
         rpc.PBCollectTaxesMessagePBRequestSerializer.Write((rpc.PBCollectTaxesMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)241:
+      case 241:
         rpc.PBCollectTaxesMessagePBResponseSerializer.Write((rpc.PBCollectTaxesMessage.PBResponse) obj, protoWriter);
         return;
       // PBCommonRequest at 242 and PBCommonResponse at 243 are top-level types, not nested in a
       // message. Each uses one key on its own, which breaks the pattern of three keys per message.
-      case (int)242:
+      case 242:
         rpc.PBCommonRequestSerializer.Write((rpc.PBCommonRequest) obj, protoWriter);
         return;
-      case (int)243:
+      case 243:
         rpc.PBCommonResponseSerializer.Write((rpc.PBCommonResponse) obj, protoWriter);
         return;
-      case (int)244:
+      case 244:
         rpc.PBCompleteTutorialMessageSerializer.Write((rpc.PBCompleteTutorialMessage) obj, protoWriter);
         return;
-      case (int)245:
+      case 245:
         rpc.PBCompleteTutorialMessagePBRequestSerializer.Write((rpc.PBCompleteTutorialMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)246:
+      case 246:
         rpc.PBCompleteTutorialMessagePBResponseSerializer.Write((rpc.PBCompleteTutorialMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)247:
+      case 247:
         rpc.PBConvertSoulToHeroMessageSerializer.Write((rpc.PBConvertSoulToHeroMessage) obj, protoWriter);
         return;
-      case (int)248:
+      case 248:
         rpc.PBConvertSoulToHeroMessagePBRequestSerializer.Write((rpc.PBConvertSoulToHeroMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)249:
+      case 249:
         rpc.PBConvertSoulToHeroMessagePBResponseSerializer.Write((rpc.PBConvertSoulToHeroMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)250:
+      case 250:
         rpc.PBCreateAccountMessageSerializer.Write((rpc.PBCreateAccountMessage) obj, protoWriter);
         return;
-      case (int)251:
+      case 251:
         rpc.PBCreateAccountMessagePBRequestSerializer.Write((rpc.PBCreateAccountMessage.PBRequest) obj, protoWriter);
         return;
-      case (int)252:
+      case 252:
         rpc.PBCreateAccountMessagePBResponseSerializer.Write((rpc.PBCreateAccountMessage.PBResponse) obj, protoWriter);
         return;
-      case (int)253:
+      case 253:
         rpc.PBCreatePaymentOrderMessageSerializer.Write((rpc.PBCreatePaymentOrderMessage) obj, protoWriter);
         return;
-      case (int)254:
+      case 254:
         rpc.PBCreatePaymentOrderMessagePBRequestSerializer.Write((rpc.PBCreatePaymentOrderMessage.PBRequest) obj, protoWriter);
         return;
       // 255 is the last key in this method. Changing or reusing any number here changes which
       // serializer handles an object tagged with it, so the keys must stay in step with whatever
       // assigns them.
-      case (int)255:
+      case 255:
         rpc.PBCreatePaymentOrderMessagePBResponseSerializer.Write((rpc.PBCreatePaymentOrderMessage.PBResponse) obj, protoWriter);
         return;
       // A key outside 128 to 255 returns without writing and without raising an error. The stream

@@ -18,7 +18,7 @@ namespace com.zenmera.highlord {
             } else {
                 // With no existing value, the read starts from 0, which is the default of every
                 // enum type. This happens even when 0 is not a named member of the enum.
-                return global::com.zenmera.highlordserver.proto.chat.PBChatBaseMessageActionSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatBaseMessage.Action) ((int) 0)), protoReader);
+                return global::com.zenmera.highlordserver.proto.chat.PBChatBaseMessageActionSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatBaseMessage.Action) 0), protoReader);
             }
         }
 
@@ -32,7 +32,7 @@ namespace com.zenmera.highlord {
                 // A non-null obj that is not an int-backed boxed value throws here, as in _1.
                 return global::rpc.PBAllianceInstanceFightPBResultTypeSerializer.Read(((global::rpc.PBAllianceInstanceFight.PBResultType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBAllianceInstanceFightPBResultTypeSerializer.Read(((global::rpc.PBAllianceInstanceFight.PBResultType) ((int) 0)), protoReader);
+                return global::rpc.PBAllianceInstanceFightPBResultTypeSerializer.Read(((global::rpc.PBAllianceInstanceFight.PBResultType) 0), protoReader);
             }
         }
 
@@ -40,7 +40,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBAllianceWarReportDetailPBWarEventTypeSerializer.Read(((global::rpc.PBAllianceWarReportDetail.PBWarEventType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBAllianceWarReportDetailPBWarEventTypeSerializer.Read(((global::rpc.PBAllianceWarReportDetail.PBWarEventType) ((int) 0)), protoReader);
+                return global::rpc.PBAllianceWarReportDetailPBWarEventTypeSerializer.Read(((global::rpc.PBAllianceWarReportDetail.PBWarEventType) 0), protoReader);
             }
         }
 
@@ -48,7 +48,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBBaseMessageActionSerializer.Read(((global::rpc.PBBaseMessage.Action) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBBaseMessageActionSerializer.Read(((global::rpc.PBBaseMessage.Action) ((int) 0)), protoReader);
+                return global::rpc.PBBaseMessageActionSerializer.Read(((global::rpc.PBBaseMessage.Action) 0), protoReader);
             }
         }
 
@@ -56,7 +56,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBCrusadeFightMessagePBResultTypeSerializer.Read(((global::rpc.PBCrusadeFightMessage.PBResultType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBCrusadeFightMessagePBResultTypeSerializer.Read(((global::rpc.PBCrusadeFightMessage.PBResultType) ((int) 0)), protoReader);
+                return global::rpc.PBCrusadeFightMessagePBResultTypeSerializer.Read(((global::rpc.PBCrusadeFightMessage.PBResultType) 0), protoReader);
             }
         }
 
@@ -64,7 +64,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBEnlargeCityFightMessagePBResultTypeSerializer.Read(((global::rpc.PBEnlargeCityFightMessage.PBResultType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBEnlargeCityFightMessagePBResultTypeSerializer.Read(((global::rpc.PBEnlargeCityFightMessage.PBResultType) ((int) 0)), protoReader);
+                return global::rpc.PBEnlargeCityFightMessagePBResultTypeSerializer.Read(((global::rpc.PBEnlargeCityFightMessage.PBResultType) 0), protoReader);
             }
         }
 
@@ -72,7 +72,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBEquipHeroMessageHeroEquipPosSerializer.Read(((global::rpc.PBEquipHeroMessage.HeroEquipPos) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBEquipHeroMessageHeroEquipPosSerializer.Read(((global::rpc.PBEquipHeroMessage.HeroEquipPos) ((int) 0)), protoReader);
+                return global::rpc.PBEquipHeroMessageHeroEquipPosSerializer.Read(((global::rpc.PBEquipHeroMessage.HeroEquipPos) 0), protoReader);
             }
         }
 
@@ -80,7 +80,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessagePairKeySerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessagePairKey) ((int) obj)), protoReader);
             } else {
-                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessagePairKeySerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessagePairKey) ((int) 0)), protoReader);
+                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessagePairKeySerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessagePairKey) 0), protoReader);
             }
         }
 
@@ -88,7 +88,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessageTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessageType) ((int) obj)), protoReader);
             } else {
-                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessageTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessageType) ((int) 0)), protoReader);
+                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageMessageTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.MessageType) 0), protoReader);
             }
         }
 
@@ -96,7 +96,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageRoomTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.RoomType) ((int) obj)), protoReader);
             } else {
-                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageRoomTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.RoomType) ((int) 0)), protoReader);
+                return global::com.zenmera.highlordserver.proto.chat.PBChatViewMessageRoomTypeSerializer.Read(((global::com.zenmera.highlordserver.proto.chat.PBChatViewMessage.RoomType) 0), protoReader);
             }
         }
 
@@ -104,7 +104,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBMailOperationMessageOperationSerializer.Read(((global::rpc.PBMailOperationMessage.Operation) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBMailOperationMessageOperationSerializer.Read(((global::rpc.PBMailOperationMessage.Operation) ((int) 0)), protoReader);
+                return global::rpc.PBMailOperationMessageOperationSerializer.Read(((global::rpc.PBMailOperationMessage.Operation) 0), protoReader);
             }
         }
 
@@ -112,7 +112,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBRaidInstanceFightMessagePBResultTypeSerializer.Read(((global::rpc.PBRaidInstanceFightMessage.PBResultType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBRaidInstanceFightMessagePBResultTypeSerializer.Read(((global::rpc.PBRaidInstanceFightMessage.PBResultType) ((int) 0)), protoReader);
+                return global::rpc.PBRaidInstanceFightMessagePBResultTypeSerializer.Read(((global::rpc.PBRaidInstanceFightMessage.PBResultType) 0), protoReader);
             }
         }
 
@@ -120,7 +120,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBResortBagMessageCategorySerializer.Read(((global::rpc.PBResortBagMessage.Category) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBResortBagMessageCategorySerializer.Read(((global::rpc.PBResortBagMessage.Category) ((int) 0)), protoReader);
+                return global::rpc.PBResortBagMessageCategorySerializer.Read(((global::rpc.PBResortBagMessage.Category) 0), protoReader);
             }
         }
 
@@ -133,7 +133,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::rpc.PBResultTypeSerializer.Read(((global::rpc.PBResultType) ((int) obj)), protoReader);
             } else {
-                return global::rpc.PBResultTypeSerializer.Read(((global::rpc.PBResultType) ((int) 0)), protoReader);
+                return global::rpc.PBResultTypeSerializer.Read(((global::rpc.PBResultType) 0), protoReader);
             }
         }
 
@@ -141,7 +141,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::userconfigs.PBActivityConfPBActivityTypeSerializer.Read(((global::userconfigs.PBActivityConf.PBActivityType) ((int) obj)), protoReader);
             } else {
-                return global::userconfigs.PBActivityConfPBActivityTypeSerializer.Read(((global::userconfigs.PBActivityConf.PBActivityType) ((int) 0)), protoReader);
+                return global::userconfigs.PBActivityConfPBActivityTypeSerializer.Read(((global::userconfigs.PBActivityConf.PBActivityType) 0), protoReader);
             }
         }
 
@@ -149,7 +149,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::userconfigs.PBMailDataTypeConfSerializer.Read(((global::userconfigs.PBMailDataTypeConf) ((int) obj)), protoReader);
             } else {
-                return global::userconfigs.PBMailDataTypeConfSerializer.Read(((global::userconfigs.PBMailDataTypeConf) ((int) 0)), protoReader);
+                return global::userconfigs.PBMailDataTypeConfSerializer.Read(((global::userconfigs.PBMailDataTypeConf) 0), protoReader);
             }
         }
 
@@ -161,7 +161,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::userconfigs.PBMojoPriceConfPBCurrencyCodeSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBCurrencyCode) ((int) obj)), protoReader);
             } else {
-                return global::userconfigs.PBMojoPriceConfPBCurrencyCodeSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBCurrencyCode) ((int) 0)), protoReader);
+                return global::userconfigs.PBMojoPriceConfPBCurrencyCodeSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBCurrencyCode) 0), protoReader);
             }
         }
 
@@ -169,7 +169,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::userconfigs.PBMojoPriceConfPBPayMethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPayMethod) ((int) obj)), protoReader);
             } else {
-                return global::userconfigs.PBMojoPriceConfPBPayMethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPayMethod) ((int) 0)), protoReader);
+                return global::userconfigs.PBMojoPriceConfPBPayMethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPayMethod) 0), protoReader);
             }
         }
 
@@ -177,7 +177,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::userconfigs.PBMojoPriceConfPBPaySubmethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPaySubmethod) ((int) obj)), protoReader);
             } else {
-                return global::userconfigs.PBMojoPriceConfPBPaySubmethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPaySubmethod) ((int) 0)), protoReader);
+                return global::userconfigs.PBMojoPriceConfPBPaySubmethodSerializer.Read(((global::userconfigs.PBMojoPriceConf.PBPaySubmethod) 0), protoReader);
             }
         }
 
@@ -185,7 +185,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewAlliancePBAllianceTitleSerializer.Read(((global::view.PBViewAlliance.PBAllianceTitle) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewAlliancePBAllianceTitleSerializer.Read(((global::view.PBViewAlliance.PBAllianceTitle) ((int) 0)), protoReader);
+                return global::view.PBViewAlliancePBAllianceTitleSerializer.Read(((global::view.PBViewAlliance.PBAllianceTitle) 0), protoReader);
             }
         }
 
@@ -193,7 +193,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewAllianceInstancePBAllianceInstanceStatusSerializer.Read(((global::view.PBViewAllianceInstance.PBAllianceInstanceStatus) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewAllianceInstancePBAllianceInstanceStatusSerializer.Read(((global::view.PBViewAllianceInstance.PBAllianceInstanceStatus) ((int) 0)), protoReader);
+                return global::view.PBViewAllianceInstancePBAllianceInstanceStatusSerializer.Read(((global::view.PBViewAllianceInstance.PBAllianceInstanceStatus) 0), protoReader);
             }
         }
 
@@ -201,7 +201,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewAllianceSimpleAllianceWarStatusSerializer.Read(((global::view.PBViewAllianceSimple.AllianceWarStatus) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewAllianceSimpleAllianceWarStatusSerializer.Read(((global::view.PBViewAllianceSimple.AllianceWarStatus) ((int) 0)), protoReader);
+                return global::view.PBViewAllianceSimpleAllianceWarStatusSerializer.Read(((global::view.PBViewAllianceSimple.AllianceWarStatus) 0), protoReader);
             }
         }
 
@@ -209,7 +209,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewBuildingPBProduceTypeSerializer.Read(((global::view.PBViewBuilding.PBProduceType) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewBuildingPBProduceTypeSerializer.Read(((global::view.PBViewBuilding.PBProduceType) ((int) 0)), protoReader);
+                return global::view.PBViewBuildingPBProduceTypeSerializer.Read(((global::view.PBViewBuilding.PBProduceType) 0), protoReader);
             }
         }
 
@@ -217,7 +217,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewNotificationPBNotificationTypeSerializer.Read(((global::view.PBViewNotification.PBNotificationType) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewNotificationPBNotificationTypeSerializer.Read(((global::view.PBViewNotification.PBNotificationType) ((int) 0)), protoReader);
+                return global::view.PBViewNotificationPBNotificationTypeSerializer.Read(((global::view.PBViewNotification.PBNotificationType) 0), protoReader);
             }
         }
 
@@ -225,7 +225,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewPVPOpponentPBGrabProbSerializer.Read(((global::view.PBViewPVPOpponent.PBGrabProb) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewPVPOpponentPBGrabProbSerializer.Read(((global::view.PBViewPVPOpponent.PBGrabProb) ((int) 0)), protoReader);
+                return global::view.PBViewPVPOpponentPBGrabProbSerializer.Read(((global::view.PBViewPVPOpponent.PBGrabProb) 0), protoReader);
             }
         }
 
@@ -233,7 +233,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewUserGuidePBGuideStatusSerializer.Read(((global::view.PBViewUserGuide.PBGuideStatus) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewUserGuidePBGuideStatusSerializer.Read(((global::view.PBViewUserGuide.PBGuideStatus) ((int) 0)), protoReader);
+                return global::view.PBViewUserGuidePBGuideStatusSerializer.Read(((global::view.PBViewUserGuide.PBGuideStatus) 0), protoReader);
             }
         }
 
@@ -244,7 +244,7 @@ namespace com.zenmera.highlord {
             if (obj != null) {
                 return global::view.PBViewUserSimpleUserSexSerializer.Read(((global::view.PBViewUserSimple.UserSex) ((int) obj)), protoReader);
             } else {
-                return global::view.PBViewUserSimpleUserSexSerializer.Read(((global::view.PBViewUserSimple.UserSex) ((int) 0)), protoReader);
+                return global::view.PBViewUserSimpleUserSexSerializer.Read(((global::view.PBViewUserSimple.UserSex) 0), protoReader);
             }
         }
 
@@ -253,23 +253,22 @@ namespace com.zenmera.highlord {
         /// Deserialize5 routine covers one group of 128 consecutive keys.
         /// </summary>
         protected override object Deserialize(int num, object obj, ProtoReader protoReader) {
-            int key=num;
             // Integer division picks the group. For example, key 300 gives 300 / 128 = 2 and goes
             // to Deserialize2, and key 127 gives 0. C# division truncates toward zero, so keys
             // from -127 to -1 also fall into case 0.
-            switch (((int) (key / 128))) {
+            switch (num / 128) {
                 case 0: 
-                    return Deserialize0(key, obj, protoReader);
+                    return Deserialize0(num, obj, protoReader);
                 case 1: 
-                    return Deserialize1(key, obj, protoReader);
+                    return Deserialize1(num, obj, protoReader);
                 case 2: 
-                    return Deserialize2(key, obj, protoReader);
+                    return Deserialize2(num, obj, protoReader);
                 case 3: 
-                    return Deserialize3(key, obj, protoReader);
+                    return Deserialize3(num, obj, protoReader);
                 case 4: 
-                    return Deserialize4(key, obj, protoReader);
+                    return Deserialize4(num, obj, protoReader);
                 case 5: 
-                    return Deserialize5(key, obj, protoReader);
+                    return Deserialize5(num, obj, protoReader);
                 // Keys of 768 or more, and keys of -128 or less, belong to no group. They return
                 // null instead of throwing, so callers must be ready for a null result.
                 default: 
