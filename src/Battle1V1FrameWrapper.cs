@@ -94,8 +94,7 @@ public class Battle1V1FrameWrapper : MonoBehaviour
 			for (int j = 0; j < pBViewCrusade.fightedHeros.Count; j += 3)
 			{
 				int num2 = pBViewCrusade.fightedHeros[j];
-				bool flag2 = pBViewCrusade.deadHeros.Contains(num2);
-				if (!flag2)
+				if (!pBViewCrusade.deadHeros.Contains(num2))
 				{
 					selectIndex = j / 3;
 					break;

@@ -138,8 +138,7 @@ namespace LittleEmpire2.GameLogic.UI
 			// user's level. The toast shows that value plus one.
 			int level = HeroInformationFrame.Hero.level;
 			int grabOpenLevel = App.Game.ConfigureMgr.Cfg.globalConf.grabOpenLevel;
-			bool flag = level < grabOpenLevel;
-			if (flag)
+			if (level < grabOpenLevel)
 			{
 				UICommon.ShowToast(string.Format(MultilanguageMgr.GetMutiText("text_1311"), grabOpenLevel + 1), 0f);
 			}
@@ -152,8 +151,7 @@ namespace LittleEmpire2.GameLogic.UI
 				// TargetHeroID is set before Active so the frame reads it when it opens.
 				if (flag2)
 				{
-					bool flag3 = dataSysUser.ViewUser.artifacts.Count > 0;
-					if (flag3)
+					if (dataSysUser.ViewUser.artifacts.Count > 0)
 					{
 						ArtifactWearFrame artifactWearFrame = (ArtifactWearFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactWearFrame);
 						artifactWearFrame.TargetHeroID = HeroInformationFrame.Hero.id;
@@ -166,8 +164,7 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else
 				{
-					bool flag4 = artifactByID != null;
-					if (flag4)
+					if (artifactByID != null)
 					{
 						ArtifactInfoFrame artifactInfoFrame = (ArtifactInfoFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameID.ArtifactInfoFrame);
 						artifactInfoFrame.Artifact = artifactByID;
@@ -195,8 +192,7 @@ namespace LittleEmpire2.GameLogic.UI
 			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			// Mastery needs user level >= masteryLevel. The toast shows masteryLevel + 1, so with
 			// a config of 20 it says 21.
-			bool flag = dataSysUser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel;
-			if (flag)
+			if (dataSysUser.ViewUser.level < App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel)
 			{
 				string text = MultilanguageMgr.GetMutiText("text_1407").Replace("{0}", (App.Game.ConfigureMgr.Cfg.globalConf.masteryLevel + 1).ToString());
 				UICommon.ShowToast(text, 0f);
@@ -230,8 +226,7 @@ namespace LittleEmpire2.GameLogic.UI
 			}
 			else
 			{
-				bool flag2 = equipId <= 0L || pBViewEquip.heroId == 0L;
-				if (flag2)
+				if (equipId <= 0L || pBViewEquip.heroId == 0L)
 				{
 					equipLevel = -1;
 					result = 0;
@@ -258,8 +253,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			double num = 0.0;
 			PBEquipEnhanceConf equipEnhanceConfs = App.Game.ConfigureMgr.Cfg.equipEnhanceConfs;
-			bool flag = equipEnhanceConfs != null;
-			if (flag)
+			if (equipEnhanceConfs != null)
 			{
 				for (int i = currnetLevel; i < toLevel; i++)
 				{
@@ -295,8 +289,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		private void HandleUpgradeAllHeroEquip(GUIMsg msg)
 		{
-			bool flag = HeroInformationFrame.Hero == null;
-			if (!flag)
+			if (HeroInformationFrame.Hero != null)
 			{
 				int num = 0;
 				// These calls also fill the per-slot target levels that the response callback
@@ -340,28 +333,23 @@ namespace LittleEmpire2.GameLogic.UI
 									// HeroEquips slot order is weapon 0, cloth 1, armet 2, left
 									// decoration 3, right decoration 4. This differs from the
 									// order used when summing the cost.
-									bool flag3 = oldWeaponLevel >= 0 && oldWeaponLevel < this.WeaponLevel;
-									if (flag3)
+									if (oldWeaponLevel >= 0 && oldWeaponLevel < this.WeaponLevel)
 									{
 										component.HeroEquips[0].GetComponent<HeroEquipItem>().GoEffect.EnableParticleEffect("UI2");
 									}
-									bool flag4 = oldClothIdLevel >= 0 && oldClothIdLevel < this.ClothLevel;
-									if (flag4)
+									if (oldClothIdLevel >= 0 && oldClothIdLevel < this.ClothLevel)
 									{
 										component.HeroEquips[1].GetComponent<HeroEquipItem>().GoEffect.EnableParticleEffect("UI2");
 									}
-									bool flag5 = oldArmetIdLevel >= 0 && oldArmetIdLevel < this.ArmetLevel;
-									if (flag5)
+									if (oldArmetIdLevel >= 0 && oldArmetIdLevel < this.ArmetLevel)
 									{
 										component.HeroEquips[2].GetComponent<HeroEquipItem>().GoEffect.EnableParticleEffect("UI2");
 									}
-									bool flag6 = oldDecorationLeftIdLevel >= 0 && oldDecorationLeftIdLevel < this.DecorationLeftLevel;
-									if (flag6)
+									if (oldDecorationLeftIdLevel >= 0 && oldDecorationLeftIdLevel < this.DecorationLeftLevel)
 									{
 										component.HeroEquips[3].GetComponent<HeroEquipItem>().GoEffect.EnableParticleEffect("UI2");
 									}
-									bool flag7 = oldDecorationRightIdLevel >= 0 && oldDecorationRightIdLevel < this.DecorationRightLevel;
-									if (flag7)
+									if (oldDecorationRightIdLevel >= 0 && oldDecorationRightIdLevel < this.DecorationRightLevel)
 									{
 										component.HeroEquips[4].GetComponent<HeroEquipItem>().GoEffect.EnableParticleEffect("UI2");
 									}
@@ -381,8 +369,7 @@ namespace LittleEmpire2.GameLogic.UI
 		public void ShowStrAtts()
 		{
 			DataSysUser dataSysUser = (DataSysUser)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER);
-			bool flag = this.Root != null;
-			if (flag)
+			if (this.Root != null)
 			{
 				HeroInformationFrameWapper component = this.Root.GetComponent<HeroInformationFrameWapper>();
 				component.PlayAttTween(0, HeroInformationFrame.Hero.weaponId, this.WeaponLevel, dataSysUser.ViewUser.level);
@@ -395,12 +382,10 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleHeroTypeMsg(GUIMsg msg)
 		{
-			bool flag = HeroInformationFrame.Hero == null;
-			if (!flag)
+			if (HeroInformationFrame.Hero != null)
 			{
 				PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(HeroInformationFrame.Hero.gid);
-				bool flag2 = warriorConf == null || warriorConf == null;
-				if (!flag2)
+				if (warriorConf != null)
 				{
 					UICommon.ShowToast(MultilanguageMgr.GetMutiText(UIUtils.GetHeroTypeText(warriorConf.type)), 0f);
 				}
@@ -414,8 +399,7 @@ namespace LittleEmpire2.GameLogic.UI
 
 		private void HandleHeroDetailInfoMsg(GUIMsg msg)
 		{
-			bool flag = HeroInformationFrame.Hero == null;
-			if (!flag)
+			if (HeroInformationFrame.Hero != null)
 			{
 				UIUtils.ShowHeroInfoDetailAttr(HeroInformationFrame.Hero, HeroAttrDetailFrameOpenMode.EFromHeroInfo);
 			}
@@ -437,8 +421,7 @@ namespace LittleEmpire2.GameLogic.UI
 		{
 			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			int skillManagerLevel = App.Game.ConfigureMgr.Cfg.globalConf.skillManagerLevel;
-			bool flag = dataSysUser.ViewUser.level >= skillManagerLevel;
-			if (flag)
+			if (dataSysUser.ViewUser.level >= skillManagerLevel)
 			{
 				App.Game.GUIFrameMgr.Active(GUIFrameID.HeroSkillManageFrame);
 			}
@@ -453,8 +436,7 @@ namespace LittleEmpire2.GameLogic.UI
 		private void HandleHeroAdvMsg(GUIMsg msg)
 		{
 			PBWarriorItemConf warriorConf = App.Game.ConfigureMgr.GetWarriorConf(HeroInformationFrame.Hero.gid);
-			bool flag = App.Game.ConfigureMgr.GetWarriorConf(HeroInformationFrame.Hero.gid) == null;
-			if (flag)
+			if (App.Game.ConfigureMgr.GetWarriorConf(HeroInformationFrame.Hero.gid) == null)
 			{
 				UICommon.ShowMessageBox(MultilanguageMgr.GetMutiText("text_417"), null);
 			}
@@ -550,8 +532,7 @@ namespace LittleEmpire2.GameLogic.UI
 		/// </summary>
 		public void OnDataChange(DataSysUser obj)
 		{
-			bool flag = HeroInformationFrame.Hero != null;
-			if (flag)
+			if (HeroInformationFrame.Hero != null)
 			{
 				this.Refresh();
 			}
@@ -565,30 +546,26 @@ namespace LittleEmpire2.GameLogic.UI
 		public void Refresh()
 		{
 			DataSysWarrior dataSysWarrior = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_WARRIOR) as DataSysWarrior;
-			bool flag = HeroInformationFrame.Hero != null && dataSysWarrior.GetHero(HeroInformationFrame.Hero.id) != null;
-			if (flag)
+			if (HeroInformationFrame.Hero != null && dataSysWarrior.GetHero(HeroInformationFrame.Hero.id) != null)
 			{
 				HeroInformationFrame.Hero = dataSysWarrior.GetHero(HeroInformationFrame.Hero.id);
 			}
 			this.CallWapperFunction("SetHeroModel", HeroInformationFrame.Hero);
 			this.CallWapperFunction("ShowChooseHero", HeroInformationFrame.ShowState);
 			this.CallWapperFunction("RefreshIndicators", null);
-			bool flag2 = HeroInformationFrame.CurTab == 0;
-			if (flag2)
+			if (HeroInformationFrame.CurTab == 0)
 			{
 				this.CallWapperFunction("SetHeroAttr", HeroInformationFrame.Hero);
 			}
 			else
 			{
-				bool flag3 = HeroInformationFrame.CurTab == 1;
-				if (flag3)
+				if (HeroInformationFrame.CurTab == 1)
 				{
 					this.CallWapperFunction("SetHeroSkill", HeroInformationFrame.Hero);
 				}
 				else
 				{
-					bool flag4 = HeroInformationFrame.CurTab == 2;
-					if (flag4)
+					if (HeroInformationFrame.CurTab == 2)
 					{
 						this.CallWapperFunction("RefreshSoldierUI", HeroInformationFrame.Hero);
 					}
@@ -610,12 +587,10 @@ namespace LittleEmpire2.GameLogic.UI
 			int result = 1;
 			for (int i = 1; i < 5; i++)
 			{
-				bool flag = i == 1;
-				if (flag)
+				if (i == 1)
 				{
 					pBSkillConf = App.Game.ConfigureMgr.GetSkillConf(HeroInformationFrame.Hero.skill1Gid);
-					bool flag2 = HeroInformationFrame.Hero.skill1Level != -1 && pBSkillConf != null;
-					if (!flag2)
+					if (HeroInformationFrame.Hero.skill1Level == -1 || pBSkillConf == null)
 					{
 						break;
 					}
@@ -623,12 +598,10 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				else
 				{
-					bool flag3 = i == 2;
-					if (flag3)
+					if (i == 2)
 					{
 						pBSkillConf = App.Game.ConfigureMgr.GetSkillConf(HeroInformationFrame.Hero.skill2Gid);
-						bool flag4 = HeroInformationFrame.Hero.skill2Level != -1 && pBSkillConf != null;
-						if (!flag4)
+						if (HeroInformationFrame.Hero.skill2Level == -1 || pBSkillConf == null)
 						{
 							result = i - 1;
 							break;
@@ -637,12 +610,10 @@ namespace LittleEmpire2.GameLogic.UI
 					}
 					else
 					{
-						bool flag5 = i == 3;
-						if (flag5)
+						if (i == 3)
 						{
 							pBSkillConf = App.Game.ConfigureMgr.GetSkillConf(HeroInformationFrame.Hero.skill3Gid);
-							bool flag6 = HeroInformationFrame.Hero.skill3Level != -1 && pBSkillConf != null;
-							if (!flag6)
+							if (HeroInformationFrame.Hero.skill3Level == -1 || pBSkillConf == null)
 							{
 								result = i - 1;
 								break;
@@ -651,12 +622,10 @@ namespace LittleEmpire2.GameLogic.UI
 						}
 						else
 						{
-							bool flag7 = i == 4;
-							if (flag7)
+							if (i == 4)
 							{
 								pBSkillConf = App.Game.ConfigureMgr.GetSkillConf(HeroInformationFrame.Hero.skill4Gid);
-								bool flag8 = HeroInformationFrame.Hero.skill4Level != -1 && pBSkillConf != null;
-								if (!flag8)
+								if (HeroInformationFrame.Hero.skill4Level == -1 || pBSkillConf == null)
 								{
 									result = i - 1;
 									break;
@@ -668,16 +637,14 @@ namespace LittleEmpire2.GameLogic.UI
 				}
 				// The user-level gate applies only to the main character. Other heroes skip
 				// straight to the level-range check.
-				bool flag9 = HeroInformationFrame.Hero.IsMainCharacter() && pBSkillConf.newLevelConf.needUserLevel > HeroInformationFrame.Hero.level;
-				if (flag9)
+				if (HeroInformationFrame.Hero.IsMainCharacter() && pBSkillConf.newLevelConf.needUserLevel > HeroInformationFrame.Hero.level)
 				{
 					result = i;
 					break;
 				}
 				long num2 = HeroInformationFrame.Hero.level;
 				int maxLevelRange = pBSkillConf.newLevelConf.maxLevelRange;
-				bool flag10 = num2 - (long)num > (long)(0u - maxLevelRange);
-				if (flag10)
+				if (num2 - (long)num > (long)(0u - maxLevelRange))
 				{
 					result++;
 				}
@@ -703,8 +670,7 @@ namespace LittleEmpire2.GameLogic.UI
 			DataSysUser dataSysUser = App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_SELFUSER) as DataSysUser;
 			// Destiny opens at user level >= destinyLevel. The toast shows destinyLevel + 1.
 			int destinyLevel = App.Game.ConfigureMgr.Cfg.globalConf.destinyLevel;
-			bool flag = dataSysUser.ViewUser.level >= destinyLevel;
-			if (flag)
+			if (dataSysUser.ViewUser.level >= destinyLevel)
 			{
 				App.Game.GUIFrameMgr.Active(GUIFrameID.FateFrame);
 			}
