@@ -308,7 +308,7 @@ public class ActivityFrameWrapper : MonoBehaviour
 	{
 		RefreshActivityIcon (true);
 		if (CurActivityType != 0) {
-			OnClkActivityIcon (CurActivityType);
+			Refresh ();
 		} else {
 			// With no listed confs, no page is opened.
 			if (ActivityConfs.Count > 0) {

@@ -133,13 +133,10 @@ public class ArtifactInfoFrameWrapper : MonoBehaviour
     {
         this.isPreview = isPreview;
 
-        // hideComposeGuide is set true just above, so the middle button is always hidden in
-        // preview and the compose label branch is never taken.
         if (isPreview)
         {
             LeftRightButtonObjs.SetActive(false);
             RightButton.gameObject.SetActive(false);
-            hideComposeGuide = true;
 
             //突破那个界面还可以显示部分按钮
             if (!App.Game.GUIFrameMgr.IsActive((int)FrameId.ARTIFACT_SYNTHESIS_FRAME) && !hideComposeGuide)

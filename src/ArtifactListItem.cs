@@ -280,10 +280,9 @@ public class ArtifactListItem: MonoBehaviour
 
 	void OnEnhanceBtn()
 	{
-		Logger.Log("Artifact w/ ID: " + artifact.gid +" is clicked."); 
-		// The log line above reads artifact.gid before this null check runs.
 		if (artifact != null)
 		{
+			Logger.Log("Artifact w/ ID: " + artifact.gid +" is clicked."); 
 			if(!artifact.IsHighestLevel())
 			{
                 ArtifactEnhanceFrame frame = (ArtifactEnhanceFrame)App.Game.GUIFrameMgr.GetFrame(GUIFrameType.FRAME_ID_ARTIFACT_ENHANCE_FRAME);

@@ -1001,9 +1001,9 @@ public class BattleMainFrameWapper : MonoBehaviour
                 case Battle3DState.EBattleType.eInstance:
                     ShowSurrenderButton();
                     // In eInstance the auto button needs the first spell head to be visible and
-                    // the level requirement met; VIP is not checked here.
+                    // the level requirement met, or a VIP level that grants it.
                     AutoSkill.SetActive(spellHeadsWrapper[0].gameObject.activeSelf 
-				           && playerData.ViewUser.level >= ConfigureMgr.Cfg.globalConf.autoSkillLevel);
+				           && (playerData.ViewUser.level >= ConfigureMgr.Cfg.globalConf.autoSkillLevel || App.Game.ConfigureMgr.GetVipConf(playerData.ViewUser.vip.vipLevel).autoSkill));
                     break;
                 case Battle3DState.EBattleType.eAllianceBattle:
                 case Battle3DState.EBattleType.eArena:

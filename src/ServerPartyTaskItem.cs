@@ -242,7 +242,7 @@ public class ServerPartyTaskItem : MonoBehaviour
     /// </summary>
     private void DoTaskLink(int Link, int difficultMask = -1)
     {
-        bool closeFrame = false;
+        bool closeFrame = true;
         Logger.LogYellow("Do task link: " + Link + " diff " + difficultMask);
         // Level ids are only opened when the player's level is high enough and the level is
         // unlocked; an unknown id does nothing.
@@ -265,12 +265,9 @@ public class ServerPartyTaskItem : MonoBehaviour
                 else
                 {
                     UICommon.ShowToast(MultilanguageMgr.GetMutiText("text_666"), 0);
-                    // Only this branch sets closeFrame, and the early return below skips the close
-                    // check, so the task frame is never closed here.
-                    closeFrame = true;
+                    closeFrame = false;
                 }
             }
-            return;
         }
 
         switch (Link)
@@ -467,8 +464,6 @@ public class ServerPartyTaskItem : MonoBehaviour
                 break;
         }
 
-		// Reached only for links 1000 or below, where closeFrame is never set to true, so the main
-		// frame stays open.
 		if (closeFrame) {
 			App.Game.GUIFrameMgr.DeActive((int)FrameType.ServerPartyTaskMain, true);
 		}

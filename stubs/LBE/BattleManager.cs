@@ -11,7 +11,7 @@ namespace LBE
 	{
 		public static float Grid_Width = 1.4f;
 
-		// the game offers to skip a fight once it has run this many frames (2 s)
+		// the game offers to skip a fight once it has run a third of this many frames
 		public static int Skip_After_Frames = 60;
 
 		public const int Frames_Per_Second = 30;

@@ -92,6 +92,11 @@ namespace LittleEmpire2.Tests
 				Transform mine = table.GetChild(ActivityFrameWrapper.MyActivityRank - 1);
 				Assert.Equal(user.ViewUser.userInfo.name, mine.Find("Name").GetComponent<UILabel>().text);
 				Assert.Equal("1", table.GetChild(0).Find("Rank").GetComponent<UILabel>().text);
+				// reopened on the same page, it asks for the ranking again
+				Click("UI Root/Activity/Close");
+				ActivityFrameWrapper.MyActivityRank = 0;
+				Click(Panel + "TopLeft/ButtonActivity");
+				Assert.True(RunUntil(() => ActivityFrameWrapper.MyActivityRank > 0));
 			}
 			finally
 			{

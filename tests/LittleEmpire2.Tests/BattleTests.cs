@@ -172,8 +172,11 @@ namespace LittleEmpire2.Tests
 			{
 				Home();
 				// a pikeman strong enough to last until the skip is offered, and to win
-				Prepare(1001, new WarriorInfo(10000001, 100, 0, 0));
+				Battle3DState battle = Prepare(1001, new WarriorInfo(10000001, 100, 0, 0));
 				Fight();
+				// offered after a third of Skip_After_Frames
+				Assert.True(GameRunner.RunUntil(() => GameObject.Find(Main + "SkipBattleButton") != null));
+				Assert.True(battle.GetBattleManager().FrameCount < BattleManager.Skip_After_Frames);
 				Assert.Equal(1.2f, Time.timeScale, 3);
 				Click(Main + "UserHeadInfoObject/SpeedUp");
 				Assert.Equal(2.4f, Time.timeScale, 3);
@@ -251,6 +254,27 @@ namespace LittleEmpire2.Tests
 			{
 				// the choice is kept for the next fights
 				BattleMainFrameWapper.IsAutoSkilling = false;
+				Leave();
+			}
+		}
+
+		[Fact]
+		public void AutoSpellIsOfferedBelowItsLevelToAVipWhoseRankGrantsIt()
+		{
+			DataSysUser user = Home();
+			int level = user.ViewUser.level, vip = user.ViewUser.vip.vipLevel;
+			try
+			{
+				user.ViewUser.level = App.Game.ConfigureMgr.Cfg.globalConf.autoSkillLevel - 1;
+				user.ViewUser.vip.vipLevel = 1;
+				Prepare(1001, new WarriorInfo(10000001, 100, 0, 0));
+				Fight();
+				Assert.NotNull(GameObject.Find(Main + "AutoSkill"));
+			}
+			finally
+			{
+				user.ViewUser.level = level;
+				user.ViewUser.vip.vipLevel = vip;
 				Leave();
 			}
 		}

@@ -123,6 +123,11 @@ namespace LittleEmpire2.Tests
 			PlayTo(App.Game.ConfigureMgr.Cfg.globalConf.towerOpenLevel);
 			try
 			{
+				// the new-server party's tower task opens the tower and closes the party
+				Click(Panel + "TopLeft/ButtonServerParty");
+				Click("UI Root/ServerParty/Grid/Task4/Button");
+				Assert.True(Mgr.IsActive(GUIFrameID.TowerRaidUIFrame) && !Mgr.IsActive(GUIFrameID.ServerPartyFrame));
+				CloseScreens();
 				for (int floor = 1; floor <= 2; floor++)
 				{
 					Click(Camp);

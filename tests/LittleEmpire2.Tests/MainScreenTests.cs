@@ -90,6 +90,7 @@ namespace LittleEmpire2.Tests
 			Click("UI Root/Shop/Grid/Item50000063");
 			Click("UI Root/ShopCount/Item/Buy");
 			Assert.True(RunUntil(() => GameObject.Find(Panel + "BottomRight/ButtonInventroy/BagIndicator") != null));
+			Click("UI Root/ShopCount/Item/Buy");
 			CloseScreens();
 			int beer = user.GetItem(50000063).count;
 			Click(Panel + "BottomRight/ButtonInventroy");
@@ -99,7 +100,12 @@ namespace LittleEmpire2.Tests
 			Assert.True(RunUntil(() => user.GetItem(50000063).count == beer - 1));
 			Assert.Equal("Used Beer", TipFrame.Instance.Text);
 			Assert.Equal(beer > 1, GameObject.Find("UI Root/Bag/Grid/Item50000063") != null);
-			Click("UI Root/Bag/Close");
+			// a use answered after the bag closed is told once: its text is not told again by a later use
+			UICamera.Click(GameObject.Find("UI Root/Bag/Grid/Item50000063/Use"));
+			Mgr.DeActive(GUIFrameID.BagFrame);
+			Assert.True(RunUntil(() => (user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count) == beer - 2));
+			Assert.Equal("Used Beer", TipFrame.Instance.Text);
+			Assert.Empty(BagFrame.UseItemSuccessText);
 		}
 
 		[Fact]

@@ -1506,9 +1506,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             if (!PauseBattle)
                 battleManager.Update(Time.deltaTime);
-            // The skip button can show only after Skip_After_Frames frames. ShowSkip checks a
-            // third of that, so the stricter check here is the one that gates it.
-            if (!isSkipToEnd && !skipShown && battleManager.FrameCount > BattleManager.Skip_After_Frames)
+            if (!isSkipToEnd && !skipShown && battleManager.FrameCount > BattleManager.Skip_After_Frames / 3)
                 ShowSkip();
         }
         /// <summary>

@@ -638,7 +638,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                         }
                     }
                     // The text is cleared after display, so a later use without new text shows
-                    // nothing. The other branch does not clear it.
+                    // nothing.
                     BagFrame.UseItemSuccessText = string.Empty;
                     var dataSys = App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem;
                     // The bag is rebuilt even when only the transaction result screen is open. The
@@ -656,6 +656,7 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         UICommon.ShowToast(BagFrame.UseItemSuccessText);
                     }
+                    BagFrame.UseItemSuccessText = string.Empty;
                 }
                 // The stamina refresh goes to ArtifactSynthesisFrame while the stamina buy screen
                 // is active.

@@ -125,11 +125,9 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
         public static void HandleFindUserResponse(PBBaseMessage msg)
         {
             PBFindUserMessage resp = msg.findUser;
-            if (resp.commonResponse.success)
+            if (resp == null || resp.commonResponse.success)
             {
                 Debug.Log("HandleFindUserResponse");
-                // Checking resp here comes after resp has already been dereferenced above, so only
-                // a missing response body reaches the toast.
                 if (resp == null || resp.response == null)
                 {
                     Debug.Log("HandleFindUserResponse is null!");

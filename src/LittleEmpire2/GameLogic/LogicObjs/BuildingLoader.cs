@@ -60,9 +60,7 @@ namespace LittleEmpire2.GameLogic.LogicObjs
 
             App.ResourceMgr.GetAsset(meshName + ".prefab", meshName + ".prefab", new ResListener(OnLoadMeshPrefab, string.Empty), param.isAsyncLoad, 1, size);
             App.ResourceMgr.GetAsset(textureName + ".png", textureName + "_tex", new ResListener(OnLoadTexture, string.Empty), param.isAsyncLoad, 1, size);
-            // The lightmap request reuses the key textureName + "_tex", the same as the texture
-            // request above.
-            App.ResourceMgr.GetAsset(lmtextureName + ".png", textureName + "_tex", new ResListener(OnLoadlmTexture, string.Empty), param.isAsyncLoad, 1, size);
+            App.ResourceMgr.GetAsset(lmtextureName + ".png", lmtextureName + "_tex", new ResListener(OnLoadlmTexture, string.Empty), param.isAsyncLoad, 1, size);
         }
 
         private void ResReadyNotify()

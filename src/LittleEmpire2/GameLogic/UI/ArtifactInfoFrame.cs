@@ -30,8 +30,8 @@ namespace LittleEmpire2.GameLogic.UI
             CallWapperFunction("SetData", Artifact);
             CallWapperFunction("SetTargetHeroID", TargetHeroID);
             CallWapperFunction("SetRichMode", IsRichMode);
-            CallWapperFunction("SetPreview", IsPreview);
             CallWapperFunction("HideComposeGuide", HideComposeGuide);
+            CallWapperFunction("SetPreview", IsPreview);
         }
     }
 }
