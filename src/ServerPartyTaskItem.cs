@@ -245,7 +245,7 @@ public class ServerPartyTaskItem : MonoBehaviour
         bool closeFrame = true;
         Logger.LogYellow("Do task link: " + Link + " diff " + difficultMask);
         // Level ids are only opened when the player's level is high enough and the level is
-        // unlocked; an unknown id does nothing.
+        // unlocked; an unknown id opens nothing.
         if (Link > 1000)
         {
             var instanceLevelConfig = App.Game.ConfigureMgr.InstanceConfMgr.GetInstanceLevelConfig(Link);

@@ -103,7 +103,7 @@ namespace LittleEmpire2.Tests
 			// a use answered after the bag closed is told once: its text is not told again by a later use
 			UICamera.Click(GameObject.Find("UI Root/Bag/Grid/Item50000063/Use"));
 			Mgr.DeActive(GUIFrameID.BagFrame);
-			Assert.True(RunUntil(() => (user.GetItem(50000063) == null ? 0 : user.GetItem(50000063).count) == beer - 2));
+			Assert.True(RunUntil(() => ((DataSysItem)App.Game.DataSysMgr.GetDataSys(DataSysMgr.DATASYS_ITEM)).GetItemCount(50000063) == beer - 2));
 			Assert.Equal("Used Beer", TipFrame.Instance.Text);
 			Assert.Empty(BagFrame.UseItemSuccessText);
 		}

@@ -1506,8 +1506,7 @@ namespace LittleEmpire2.GameLogic.GameState
                 return;
             if (!PauseBattle)
                 battleManager.Update(Time.deltaTime);
-            if (!isSkipToEnd && !skipShown && battleManager.FrameCount > BattleManager.Skip_After_Frames / 3)
-                ShowSkip();
+            ShowSkip();
         }
         /// <summary>
         /// Callable from outside this class. It shows the skip button at most once per fight

@@ -637,9 +637,6 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                             UICommon.ShowToast(BagFrame.UseItemSuccessText);
                         }
                     }
-                    // The text is cleared after display, so a later use without new text shows
-                    // nothing.
-                    BagFrame.UseItemSuccessText = string.Empty;
                     var dataSys = App.Game.DataSysMgr.GetDataSys(DATASYS_DEFINE.DataSysItem) as DataSysItem;
                     // The bag is rebuilt even when only the transaction result screen is open. The
                     // bag redraws only if it is open.
@@ -656,8 +653,10 @@ namespace LittleEmpire2.GameLogic.HttpMsgHandle
                     {
                         UICommon.ShowToast(BagFrame.UseItemSuccessText);
                     }
-                    BagFrame.UseItemSuccessText = string.Empty;
                 }
+                // The text is cleared after display, so a later use without new text shows
+                // nothing.
+                BagFrame.UseItemSuccessText = string.Empty;
                 // The stamina refresh goes to ArtifactSynthesisFrame while the stamina buy screen
                 // is active.
                 if (App.Game.GUIFrameMgr.IsActive(FRAME_DEFINE.StaminaBuyFrame))
