@@ -267,11 +267,12 @@ namespace LittleEmpire2.GameLogic.UI
             }
         }
         /// <summary>
-        /// Switches to the unit id before the current one in dictionary order, wrapping to the last,
-        /// then reopens the frame to rebuild it with a fresh snapshot.
+        /// Cancels the current unit's queue as Close does, switches to the unit id before it in
+        /// dictionary order, wrapping to the last, then reopens the frame to rebuild it with a fresh snapshot.
         /// </summary>
         void HandlePreRecruitMsg(GUIMsg msg)
         {
+            HandleCloseMsg(msg);
             DataSysSoldierRecruitment dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment) as DataSysSoldierRecruitment;
             // With a single unit nothing differs, so CurrentId stays the same and the frame just
             // reloads.
@@ -289,10 +290,12 @@ namespace LittleEmpire2.GameLogic.UI
             App.Game.GUIFrameMgr.Active(FrameCode.SoldierRecruitmentFrame);
         }
         /// <summary>
-        /// Switches to the unit id after the current one in dictionary order, wrapping to the first.
+        /// Cancels the current unit's queue as Close does, then switches to the unit id after it in
+        /// dictionary order, wrapping to the first.
         /// </summary>
         void HandleNextRecruitMsg(GUIMsg msg)
         {
+            HandleCloseMsg(msg);
             DataSysSoldierRecruitment dataSys = App.Game.DataSysMgr.GetDataSys(DataSystemType.SoldierRecruitment) as DataSysSoldierRecruitment;
             bool passed = false;
             bool moved = false;
